@@ -1,0 +1,641 @@
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Documents;
+using System.Windows.Media;
+using System.Windows.Shapes;
+using AForge;
+using System.Threading;
+using AForge.Imaging;
+using AForge.Imaging.Filters;
+using AForge.Video.DirectShow;
+using System.Windows.Forms;
+using System.Drawing;
+using System.IO;
+using System.Windows.Interop;
+using AForge.Controls;
+using System.Windows.Threading;
+using System.Runtime.InteropServices;
+using System.Drawing.Imaging;
+using System.ComponentModel;
+using AForge.Video;
+using NAudio.CoreAudioApi;
+using NAudio.Wave;
+using SharpAviAudio;
+using SharpAviAudio.Output;
+using SharpAvi;
+using SharpAvi.Codecs;
+using SharpAvi.Output;
+using System.ComponentModel.Composition;
+using System.Timers;
+using NAudio.Mixer;
+using NAudio.MediaFoundation;
+
+namespace Lansalin
+{
+    /// <summary>
+    /// Interaction logic for camera.xaml
+    /// </summary>
+    public partial class lrecording : Window
+    {
+        
+
+
+        #region membersoftheclass
+
+        
+        private const int statLength = 15;
+
+        /// <summary>
+        /// Like every field below, flags start false, counters start at 0 and object references
+        /// start null until the class assigns them.
+        /// </summary>
+        private bool writefile;
+        private bool modocamara;
+        private bool modopantalla;
+        private bool modoaudio;
+        /// <summary>
+        /// A FilterInfoCollection lists the DirectShow devices present when it is built. Devices
+        /// plugged in or removed later show up only after it is created again.
+        /// </summary>
+        private FilterInfoCollection audiodevices;
+        private FilterInfoCollection audiocodecs;
+        private FilterInfoCollection videocodecs;
+        private bool custompathbool;
+        private string snapshotnewpath;
+        private string snapshotcustompath;
+        private string custompath;
+        public float opacitylittleviewvalue;
+        private VideoSourcePlayer viewplayer;
+
+        public componentswindow componenteindow;
+        public System.IO.FileInfo file;
+        public MainImageSourceList selectedimages;
+        public ConfigurationWindow configurationwindow;
+        public AudioConfiguration audioconfiguration;
+
+
+        public littleviewproperties littleproperties;
+
+
+
+
+        #region different filters
+
+        private GammaCorrection gamafilter;
+        private SaturationCorrection saturationfilter;
+        /// <summary>
+        /// AForge raises ScreenCaptureStream.NewFrame on its own background thread. The frame
+        /// bitmap is disposed after the handler returns, so a frame kept beyond the handler must be
+        /// cloned.
+        /// </summary>
+        private ScreenCaptureStream stream;
+
+        /// <summary>
+        /// Qualified because System.Timers and System.Threading are imported too, and each also
+        /// defines Timer. A Forms timer raises Tick on the thread whose message loop created it, so
+        /// its handler can touch the window directly.
+        /// </summary>
+        private System.Windows.Forms.Timer countback;
+        /// <summary>
+        /// NAudio's WaveIn uses window callbacks by default, so it needs a thread with a running
+        /// message loop.
+        /// </summary>
+        private NAudio.Wave.WaveIn waveInStream;
+        /// <summary>
+        /// A WAV header records the data length, and WaveFileWriter writes it when disposed.
+        /// Without disposal the file keeps a wrong length.
+        /// </summary>
+        private NAudio.Wave.WaveFileWriter writersound;
+        private System.Windows.Forms.SaveFileDialog gard;
+        /// <summary>
+        /// Indexes such as maindeviceindex and viewdeviceindex point into this list. They stay
+        /// valid only while the collection they were taken from is kept.
+        /// </summary>
+        private FilterInfoCollection videosources;
+        private string highestsolution2;
+        private Sepia erosionfilter;
+
+        private AForge.Imaging.Filters.GammaCorrection gammaviewfilter;
+        private AForge.Imaging.Filters.SaturationCorrection saturationviewfilter;
+        private AForge.Imaging.Filters.ContrastCorrection contrastviewfilter;
+        private AForge.Imaging.Filters.BrightnessCorrection brightnessviewfilter;
+
+        #endregion
+
+        public int volumein;
+
+        public int volumeout;
+
+       
+        private string highestSolution;
+        public double desiredVolume;
+        public UnsignedMixerControl volumeControl;
+        public List<string> devicesnames;
+        public bool camerasavailable;
+        public bool littleviewavailable;
+        public bool InPause;
+
+        public int maindeviceindex;
+        public int viewdeviceindex;
+        public int mainresolutionindex;
+        private int setquality;
+        public int viewresolutionindex;
+
+
+        public bool textcomplement;
+        public bool mainimagecomplement;
+        public bool imageaddoncomplement;
+
+
+
+
+        #endregion
+
+        #region declarealltheobjectclasses
+        public MainWindow presentationwindow;
+
+        private int countingback;
+        private int screensavertimeout;
+        public bool recordingmedia;
+        public bool recordingsystem;
+
+        
+        private System.Windows.Forms.DialogResult d;
+        
+
+        #region different filters
+        private Erosion dilatiationfilter;
+        private GaussianBlur gausianationfilter;
+        private Grayscale grayfilter;
+        private BrightnessCorrection brightnessfilter;
+        private ContrastCorrection contrastfilter;
+        #endregion
+
+
+        #region declareobjectsfrompresentationaddon
+
+        public bool littleview;
+
+        private warningsmessages exception;
+
+        public int contrastview;
+        public int contrastnormal;
+        public int brightnessview;
+        public int brightnessnormal;
+        public int gamaview;
+        public int gamanormal;
+        public int saturationview;
+        public int saturationnormal;
+
+        private bool invertfilter;
+
+
+        #endregion
+
+        #endregion
+
+        #region objectsusedtorecordusignavi
+
+        public string VideoFilePath;
+        public string SoundFilePath;
+
+
+        #endregion
+
+        #region variablerelatedtosizeofthecapture
+
+
+        private int newheigh;
+        private int newwidth;
+
+        public int imagex;
+        public int imagey;
+
+        /// <summary>
+        /// Written as System.Drawing.Size because System.Windows also defines a Size type.
+        /// </summary>
+        public System.Drawing.Size newsize;
+
+        private bool soloscreen;
+        private bool readyforaction;
+        /// <summary>
+        /// A System.Drawing.Rectangle in screen pixel coordinates, the type ScreenCaptureStream
+        /// takes for its capture region.
+        /// </summary>
+        private System.Drawing.Rectangle screenArea;
+
+        public bool screenprepare;
+
+        private bool cameraprepare;
+        private bool littleprepare;
+        #endregion
+
+        #region booleanstohelpon
+        public bool countdownisrunning;
+        public bool videohassound;
+        protected bool addlittleview;
+        #endregion
+
+        #region objectstouse
+        private bool erosioning, dilatiating, gausianing, graysfilter;
+        #endregion
+
+        #region booleanstouseforlanguages
+        private bool languagespanish;
+        private bool languageenglish;
+        #endregion
+
+        #region variablesforSharpaviAudio.Output()
+        /// <summary>
+        /// These and the two fields after it are fully qualified because both SharpAviAudio.Output
+        /// and SharpAvi.Output are imported and both define AviWriter and the stream interfaces. An
+        /// unqualified name would be ambiguous and would not compile.
+        /// </summary>
+        public SharpAviAudio.Output.IAviVideoStream vidstream;
+        public SharpAviAudio.Output.IAviAudioStream audstream;
+        public SharpAviAudio.Output.AviWriter mixedavi;
+        #endregion
+
+        #region backgroundwork
+        /// <summary>
+        /// DoWork runs on a thread-pool thread. ProgressChanged and RunWorkerCompleted return to
+        /// the creating thread only when the worker is created on the UI thread.
+        /// </summary>
+        private BackgroundWorker customworker;
+        #endregion
+
+        #region variablesfromthebackgroundworker
+        /// <summary>
+        /// This and the writer named ko come from SharpAvi.Output, not SharpAviAudio.Output. Frames
+        /// written through one writer's streams cannot go into a file opened by the other writer.
+        /// </summary>
+        public SharpAvi.Output.IAviVideoStream stream3;
+
+
+
+        #endregion
+
+        #region statVariablesToRememberFormatSatisticsRefresh
+        private int statReady;
+        private int statIndex;
+        #endregion
+
+        #region variablesaddedfromthesharpaviexample
+        private string newpath;
+        /// <summary>
+        /// Declared decimal, the same type as SharpAvi's AviWriter.FramesPerSecond, so it can be
+        /// assigned there without conversion.
+        /// </summary>
+        private decimal framerate;
+        private decimal newframerate;
+        private bool audiovideo;
+        
+        /// <summary>
+        /// A SharpAvi AviWriter writes its index and final header sizes only when it is closed. A
+        /// file whose writer is never closed is left incomplete.
+        /// </summary>
+        public SharpAvi.Output.AviWriter ko;
+        private bool formatlocked;
+        private float fps;
+        private bool overridefile;
+
+        private int u;
+
+
+        public int seguidor;
+
+        /// <summary>
+        /// System.Timers.Timer raises Elapsed on a thread-pool thread unless SynchronizingObject is
+        /// set. Window controls must be reached through the Dispatcher from there.
+        /// </summary>
+        private System.Timers.Timer fpscompanion;
+
+
+        #endregion
+
+
+        #region diferentFilters
+
+        private Edges convolution;
+        private HistogramEqualization histogramfilter;
+        private HueModifier huefilter;
+        private Invert inverttwofilter;
+        private RotateChannels rotatefilter;
+
+        private bool edgebool;
+        private bool histogrambool;
+        private bool huemodifierbool;
+        private bool inverttwobool;
+        private bool rotatefilterbool;
+
+
+        #endregion
+
+        #region reandpositioningtheform
+
+        counterform counterFORM;
+
+        #endregion
+
+        #region newvariablestomixaudios
+
+        private bool audioseal;
+        FileInfo videofile;
+        FileInfo audiofile;
+        FileInfo mixedfiles;
+
+        private bool canrecord;
+
+        private bool snapshotcustompathbool;
+        #endregion
+
+        #region formatsfromtheframework
+
+        /// <summary>
+        /// An uncompressed frame takes width × height × bitsperpixel / 8 bytes. For example, 640 ×
+        /// 480 × 24 / 8 = 921600 bytes.
+        /// </summary>
+        private int bitsperpixel;
+
+        #endregion
+
+        #region variableforsconsoletimeout
+
+        private int secondint;
+
+        private int minuteint;
+
+        private int hourint;
+
+        #endregion
+
+        #region variablesrelatetoframeratetimer
+
+        private bool usefinalizing;
+
+        private int multiplier;
+
+        #endregion
+
+
+        #region beckgroundworkertomix
+
+        /// <summary>
+        /// Same threading rules as customworker. DoWork must not touch window controls.
+        /// </summary>
+        private BackgroundWorker mixerworker;
+        private WaveFormat waveFormaT;
+        /// <summary>
+        /// Loopback capture records what the default playback device is rendering, in that device's
+        /// shared mix format. Its WaveFormat can therefore differ from the microphone stream's.
+        /// </summary>
+        private WasapiLoopbackCapture wasapi;
+        public int bytesPerSecond;
+        public int granularity;
+        public int channelcount;
+        public int bitsPerSample;
+        public int sampleRate;
+        /// <summary>
+        /// For PCM this equals sampleRate × channelcount × bitsPerSample / 8. For example, 44100 ×
+        /// 2 × 16 / 8 = 176400 bytes per second.
+        /// </summary>
+        public int averageBytesPerSecond;
+        private WaveOut waveOut;
+        /// <summary>
+        /// By default NAudio's BufferedWaveProvider holds five seconds of audio. While
+        /// DiscardOnBufferOverflow is false, AddSamples throws once the buffer is full, so it must
+        /// be read at least as fast as it is filled.
+        /// </summary>
+        public BufferedWaveProvider waveProvider;
+        #endregion
+
+        #region variabletouseCombobox
+
+        private string combobox1Text;
+
+        #endregion
+
+        #region objecttotestusability
+
+        private bool used;
+
+
+        #endregion
+
+        #region variablesfornewfilters
+
+        private bool ycbcrbool;
+        private bool sharpenbool;
+        private bool differencebool;
+        private bool homogenitybool;
+        private bool mirrorbool;
+        private bool jitterbool;
+        private bool ycbcrbooltwo;
+
+        private Jitter jitterfilter;
+        private YCbCrLinear ycbcrfilter;
+        private Sharpen sharpenfilter;
+        private Mirror mirrorfilter;
+        private YCbCrFiltering ycbcrfiltertwo;
+
+
+
+        #endregion
+
+        #region alternative
+
+        private bool usd;
+
+
+
+
+
+        #endregion
+
+
+    #region booleanstocanusethelittlview
+
+        private bool canuselittleview;
+
+        #endregion
+
+        #region variablesForwatermark
+
+        private bool watermarklogobool;
+        private bool watermarktextbool;
+        private bool existenteatermark;
+        private string logopath;
+        private Bitmap logbit;
+        private string mywatermarkstring;
+
+        #endregion
+
+        #region cropvariables
+
+        private bool cropingimage;
+
+        #region ventana
+
+        private cropwindow hu;
+
+        #endregion
+        private int cropwidth;
+        private int cropheight;
+        private bool cropimage;
+        private Crop cro;
+        #endregion
+
+        #region changingresolution
+
+        private int customnewheight;
+        private int customnewwidth;
+
+        private bool otherresolution;
+        #endregion
+
+
+        #region showcursor
+
+        private bool showcursor;
+
+        #endregion
+
+        #region setseparatedsizesforaudioandvideo
+
+        
+
+        #endregion
+
+        #region useplayeraddon
+        
+       public PelberixPlayeraddon playeer;
+        
+       #endregion
+
+
+       #region keepthewindowofrecordingasiswhenhidden
+
+       [DllImport("user32.dll")]
+       private static extern int SetWindowLong(HandleRef hWnd, int nIndex, int dwNewLong);
+
+       #endregion
+
+        #region layoutelements
+
+        internal lrecording recording;
+        internal System.Windows.Controls.Grid grid1;
+        internal System.Windows.Controls.TextBlock textBlock2;
+        internal System.Windows.Controls.TextBlock textBlock4;
+        /// <summary>
+        /// Qualified because System.Drawing.Rectangle is also in scope.
+        /// </summary>
+        internal System.Windows.Shapes.Rectangle Saverecorbtn;
+        internal System.Windows.Controls.TextBlock textBlockhourre;
+        internal System.Windows.Controls.TextBlock textBlockminuterec;
+        internal System.Windows.Controls.TextBlock textBlocksecondrec;
+        internal System.Windows.Shapes.Ellipse stoprecordingbtn;
+        internal System.Windows.Shapes.Ellipse startrecordingbtn;
+        internal System.Windows.Controls.Label labeldevice;
+        internal System.Windows.Controls.TextBlock textBlock1;
+        internal System.Windows.Controls.Grid grid3;
+        internal System.Windows.Controls.Button snapshotbtn;
+        internal System.Windows.Controls.Button savebitmapbtn;
+        internal System.Windows.Controls.TextBlock textBlock3;
+        internal System.Windows.Controls.Canvas canvas3;
+        internal System.Windows.Forms.Integration.WindowsFormsHost windowsFormsHost3;
+        internal System.Windows.Controls.TextBox textboxsnapshot;
+        internal System.Windows.Controls.TextBox textboxvideoname;
+        internal System.Windows.Controls.TextBlock textBlock10;
+        internal System.Windows.Controls.TextBlock textBlock11;
+        internal System.Windows.Controls.Canvas canvas2;
+        internal System.Windows.Forms.Integration.WindowsFormsHost windowsFormsHost2;
+        internal System.Windows.Controls.GroupBox groupresolution;
+        internal System.Windows.Controls.Label label6;
+        internal System.Windows.Controls.Label label7;
+        internal System.Windows.Controls.TextBlock textBlockwidth;
+        internal System.Windows.Controls.TextBlock textBlockheigh;
+        internal System.Windows.Controls.Label labelamazing;
+        internal System.Windows.Controls.CheckBox checkBox1;
+        internal System.Windows.Controls.Grid grid4;
+        internal System.Windows.Forms.Integration.WindowsFormsHost windowsFormsHost1;
+        internal System.Windows.Controls.Grid grid5;
+        internal System.Windows.Controls.TextBlock Hourbox;
+        internal System.Windows.Controls.TextBlock Minutebox;
+        internal System.Windows.Controls.TextBlock Secondbox;
+        /// <summary>
+        /// Qualified because System.Drawing and AForge.Imaging, both imported, each define an Image
+        /// type as well.
+        /// </summary>
+        internal System.Windows.Controls.Image image1;
+        internal System.Windows.Controls.Grid grid6;
+        internal System.Windows.Controls.Button littleviewbtn;
+        internal System.Windows.Controls.Button propertiesvideobtn;
+        internal System.Windows.Controls.Button propertiesaudiobtn;
+        internal System.Windows.Controls.Button startstopbtn;
+        internal System.Windows.Controls.Button pictures;
+        internal System.Windows.Controls.Grid grid7;
+        internal System.Windows.Controls.Grid statusgrid;
+        internal System.Windows.Controls.TextBlock Recordingboxt;
+        internal System.Windows.Controls.TextBlock Statusboxt;
+        internal System.Windows.Controls.Button playerbtn;
+        internal System.Windows.Controls.Menu menu1;
+        internal System.Windows.Controls.MenuItem reloaddeviceviewbtn;
+        internal System.Windows.Controls.MenuItem reloadvideobtn;
+        internal System.Windows.Controls.MenuItem soloopciones;
+        internal System.Windows.Controls.MenuItem Initiatewhenopening;
+        public System.Windows.Controls.MenuItem activatetextcomplements;
+        public System.Windows.Controls.MenuItem activatemainimagecomplements;
+        public System.Windows.Controls.MenuItem activateimageaddon;
+        public System.Windows.Controls.MenuItem activatelittleview;
+        internal System.Windows.Controls.MenuItem wateroptions;
+        internal System.Windows.Controls.MenuItem watermarklogo;
+        internal System.Windows.Controls.MenuItem watermarktext;
+        internal System.Windows.Controls.MenuItem opcionesitem;
+        internal System.Windows.Controls.MenuItem setrecordedfilename;
+        internal System.Windows.Controls.MenuItem setsnapshotfilename;
+        internal System.Windows.Controls.MenuItem menuitemsetrecordedfilename;
+        internal System.Windows.Controls.MenuItem menuitemsetsnapshotfilename;
+        internal System.Windows.Controls.MenuItem previewview;
+        internal System.Windows.Controls.MenuItem viewsixitem;
+        internal System.Windows.Controls.MenuItem viewfiveitem;
+        internal System.Windows.Controls.MenuItem langitem;
+        internal System.Windows.Controls.MenuItem espanolitem;
+        internal System.Windows.Controls.MenuItem englishitem;
+        internal System.Windows.Controls.MenuItem MenuItemOpenPlayer;
+        internal System.Windows.Controls.MenuItem cameramode;
+        internal System.Windows.Controls.MenuItem screenmode;
+        internal System.Windows.Controls.MenuItem justaudio;
+        internal System.Windows.Controls.MenuItem help;
+        internal System.Windows.Controls.MenuItem aboutcamerastudio;
+        internal System.Windows.Controls.MenuItem Buycamerastudio;
+        internal System.Windows.Controls.Grid grid2;
+        internal System.Windows.Controls.GroupBox groupfilters;
+        internal System.Windows.Controls.Button nonebtn;
+        internal System.Windows.Controls.Button Grayscalebtn;
+        internal System.Windows.Controls.Button Gaussianbtn;
+        internal System.Windows.Controls.Button dilatebtn;
+        internal System.Windows.Controls.Button erosionbtn;
+        internal System.Windows.Controls.Button rotatechannelsbtn;
+        internal System.Windows.Controls.Button inverttwobtn;
+        internal System.Windows.Controls.Button huemodifierbtn;
+        internal System.Windows.Controls.Button histogrambtn;
+        internal System.Windows.Controls.Button edgebtn;
+        internal System.Windows.Controls.Button invertbtn;
+        internal System.Windows.Controls.Button YCbCrLinearbtn;
+        internal System.Windows.Controls.Button YCbCrfilteringtwo;
+        internal System.Windows.Controls.Button sharpenbtn;
+        internal System.Windows.Controls.Button homogenitybtn;
+        internal System.Windows.Controls.Button differencebtn;
+        internal System.Windows.Controls.Button sobeledgebtn;
+        internal System.Windows.Controls.Button jitterbtn;
+        internal System.Windows.Controls.GroupBox groupBox1;
+        internal System.Windows.Controls.TextBox textBoxwatermark;
+        internal System.Windows.Controls.TextBox textBoxlogo;
+        internal System.Windows.Controls.Button button1;
+        internal System.Windows.Controls.Image image2;
+
+        #endregion
+
+    }
+}
