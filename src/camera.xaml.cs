@@ -6,7 +6,6 @@ using System.Windows.Media;
 using System.Windows.Shapes;
 using AForge;
 using System.Threading;
-using AForge.Imaging;
 using AForge.Imaging.Filters;
 using AForge.Video.DirectShow;
 using System.Windows.Forms;

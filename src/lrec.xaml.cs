@@ -15,7 +15,6 @@ using System.Windows.Markup;
 using System.Windows.Shapes;
 using System.Windows.Media.Effects;
 using System.Drawing.Imaging;
-using AForge.Imaging;
 using AForge.Imaging.Filters;
 using AForge.Video;
 using AForge.Video.DirectShow;

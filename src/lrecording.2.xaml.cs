@@ -1,5 +1,4 @@
 using AForge.Controls;
-using AForge.Imaging;
 using AForge.Imaging.Filters;
 using AForge.Video;
 using AForge.Video.DirectShow;

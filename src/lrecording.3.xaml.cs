@@ -6,8 +6,6 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Windows.Shapes;
 using AForge.Controls;
-using AForge.Imaging;
-using AForge.Imaging.ColorReduction;
 using AForge.Imaging.Filters;
 using AForge.Video;
 using AForge.Video.DirectShow;

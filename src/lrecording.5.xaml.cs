@@ -19,7 +19,6 @@ using SharpAvi.Output;
 using SharpAvi.Codecs;
 using AForge.Imaging.Filters;
 using System.Resources;
-using AForge.Imaging;
 
 namespace Lansalin
 {

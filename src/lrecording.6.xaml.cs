@@ -17,7 +17,6 @@ using System.Media;
 using NAudio.Wave;
 
 
-using Mpeg_aac_recording;
 using AForge.Imaging.Filters;
 
 using MouseEventArgs = System.Windows.Input.MouseEventArgs;

@@ -351,7 +351,7 @@ namespace Lansalin
             FontFamily fontFamily = new FontFamily(System.Drawing.Text.GenericFontFamilies.SansSerif);
             format.FormatFlags = StringFormatFlags.DirectionRightToLeft;
             SolidBrush solidBrush = new SolidBrush(Color.FloralWhite); 
-            Font font = new Font(fontFamily, 12, FontStyle.Regular, GraphicsUnit.Point);
+            Font font = new Font(fontFamily, 12, System.Drawing.FontStyle.Regular, GraphicsUnit.Point);
             grfx.DrawString(texttoadd, new System.Drawing.Font(texttoadd, 16), solidBrush, (float)main.Width, 0, format);
             grfx.Save();
         }
