@@ -23,7 +23,6 @@ using NAudio.Wave;
 using SharpAviAudio;
 using SharpAviAudio.Output;
 using SharpAvi;
-using SharpAvi.Codecs;
 using SharpAvi.Output;
 using System.ComponentModel.Composition;
 using System.Timers;

@@ -19,7 +19,6 @@ using AForge.Imaging.Filters;
 using AForge.Video;
 using AForge.Video.DirectShow;
 using SharpAvi;
-using SharpAvi.Codecs;
 using SharpAvi.Output;
 using NAudio.Wave;
 using WinForms = System.Windows.Forms;

@@ -6,7 +6,6 @@ using Lansalin.Properties;
 using Microsoft.Win32;
 using NAudio.Wave;
 using SharpAvi;
-using SharpAvi.Codecs;
 using SharpAvi.Output;
 using System;
 using System.Drawing.Imaging;

@@ -15,7 +15,6 @@ using Microsoft.Win32;
 using NAudio.CoreAudioApi;
 using NAudio.Wave;
 using SharpAvi;
-using SharpAvi.Codecs;
 using SharpAvi.Output;
 using SharpAviAudio;
 using System.Windows.Controls.Primitives;
@@ -96,16 +95,11 @@ namespace Lansalin
             try
             {
                 seguidor = 0;
-                // The stream starts as 32 bpp here. The size, codec and final depth are set just
-                // below, before any frame is written.
+                // The stream starts as 32 bpp here. The size and final depth are set just below,
+                // before any frame is written. No codec is set, so the frames stay uncompressed.
                 vidstream = mixedavi.AddVideoStream(1, 1, SharpAviAudio.BitsPerPixel.Bpp32);
                 vidstream.Width = newwidth;
                 vidstream.Height = newheigh;
-
-                // The encoder takes its size from newwidth and newheigh, so those must already
-                // hold the chosen resolution.
-                SharpAviAudio.Codecs.MotionJpegVideoEncoderWpf encoder = new SharpAviAudio.Codecs.MotionJpegVideoEncoderWpf(newwidth, newheigh, setquality);
-                vidstream.Codec = encoder.Codec;
 
                 // multiplier is the bytes per pixel used for frame buffers. Values other than 32,
                 // 24 or 16 leave multiplier and BitsPerPixel as they were.
@@ -239,9 +233,6 @@ namespace Lansalin
                 stream3 = ko.AddVideoStream();
                 stream3.Width = newwidth;
                 stream3.Height = newheigh;
-
-                SharpAvi.Codecs.MotionJpegVideoEncoderWpf encoder = new SharpAvi.Codecs.MotionJpegVideoEncoderWpf(newwidth, newheigh, setquality);
-                stream3.Codec = encoder.Codec;
 
                 if (bitsperpixel == 32)
                 {

@@ -16,7 +16,6 @@ using System.Drawing;
 using AForge.Controls;
 using SharpAvi;
 using SharpAvi.Output;
-using SharpAvi.Codecs;
 using AForge.Imaging.Filters;
 using System.Resources;
 
