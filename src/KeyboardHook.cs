@@ -1,0 +1,116 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Lansalin
+{
+    /// <summary>
+    /// System-wide hot keys. Each RegisterHotKey call takes the next id on a hidden window; when
+    /// one of them is pressed anywhere, KeyPressed is raised on the thread that created the hook.
+    /// </summary>
+    public sealed class KeyboardHook : IDisposable
+    {
+        private const int WM_HOTKEY = 0x0312;
+
+        [DllImport("user32.dll", SetLastError = true)]
+        private static extern bool RegisterHotKey(IntPtr hWnd, int id, uint fsModifiers, uint vk);
+
+        [DllImport("user32.dll", SetLastError = true)]
+        private static extern bool UnregisterHotKey(IntPtr hWnd, int id);
+
+        /// <summary>
+        /// Hidden window that receives WM_HOTKEY. Its lParam holds the MOD_ flags in the low word
+        /// and the virtual key in the high word.
+        /// </summary>
+        private sealed class HotKeyWindow : System.Windows.Forms.NativeWindow
+        {
+            public event EventHandler<KeyPressedEventArgs> KeyPressed;
+
+            public HotKeyWindow()
+            {
+                CreateHandle(new System.Windows.Forms.CreateParams());
+            }
+
+            protected override void WndProc(ref System.Windows.Forms.Message m)
+            {
+                base.WndProc(ref m);
+                if (m.Msg == WM_HOTKEY)
+                {
+                    long param = m.LParam.ToInt64();
+                    // The MOD_ flags (Alt 1, Control 2, Shift 4, Win 8) have the same values as
+                    // System.Windows.Input.ModifierKeys.
+                    System.Windows.Input.ModifierKeys modifier = (System.Windows.Input.ModifierKeys)(param & 0xFFFF);
+                    System.Windows.Forms.Keys key = (System.Windows.Forms.Keys)((param >> 16) & 0xFFFF);
+                    if (KeyPressed != null)
+                    {
+                        KeyPressed(this, new KeyPressedEventArgs(modifier, key));
+                    }
+                }
+            }
+        }
+
+        private readonly HotKeyWindow window = new HotKeyWindow();
+        private int currentid;
+
+        public event EventHandler<KeyPressedEventArgs> KeyPressed;
+
+        public KeyboardHook()
+        {
+            window.KeyPressed += delegate (object sender, KeyPressedEventArgs e)
+            {
+                if (KeyPressed != null)
+                {
+                    KeyPressed(this, e);
+                }
+            };
+        }
+
+        /// <summary>
+        /// Registers modifier + key for the whole system. The lrecording constructor registers
+        /// 39 combinations without a try, so a combination that another program already holds is
+        /// skipped quietly instead of stopping the start of the program.
+        /// </summary>
+        public void RegisterHotKey(System.Windows.Input.ModifierKeys modifier, System.Windows.Forms.Keys key)
+        {
+            currentid++;
+            RegisterHotKey(window.Handle, currentid, (uint)modifier, (uint)(key & System.Windows.Forms.Keys.KeyCode));
+        }
+
+        /// <summary>
+        /// Unregisters every hot key and destroys the hidden window.
+        /// </summary>
+        public void Dispose()
+        {
+            for (int i = currentid; i > 0; i--)
+            {
+                UnregisterHotKey(window.Handle, i);
+            }
+            currentid = 0;
+            window.DestroyHandle();
+        }
+    }
+
+    /// <summary>
+    /// The modifier and key of a pressed hot key.
+    /// </summary>
+    public class KeyPressedEventArgs : EventArgs
+    {
+        private readonly System.Windows.Input.ModifierKeys modifier;
+        private readonly System.Windows.Forms.Keys key;
+
+        internal KeyPressedEventArgs(System.Windows.Input.ModifierKeys modifier, System.Windows.Forms.Keys key)
+        {
+            this.modifier = modifier;
+            this.key = key;
+        }
+
+        public System.Windows.Input.ModifierKeys Modifier
+        {
+            get { return modifier; }
+        }
+
+        public System.Windows.Forms.Keys Key
+        {
+            get { return key; }
+        }
+    }
+}
