@@ -1,0 +1,82 @@
+// Stands in for the SharpAvi library's video-only AVI writer (namespaces SharpAvi, SharpAvi.Output), which NuGet does not
+// serve here. Own code written from the callers (lrecording.3 customworker_DoWork, lrecording.g recorder_DoWork,
+// StopRecording); the file format work is in AviFile.cs.
+namespace SharpAvi
+{
+    public enum BitsPerPixel
+    {
+        Bpp16 = 16,
+        Bpp24 = 24,
+        Bpp32 = 32
+    }
+}
+
+namespace SharpAvi.Codecs
+{
+    // The record path no longer uses an encoder; this keeps the sources' 'using SharpAvi.Codecs;' lines resolvable.
+    internal static class NoCodecs
+    {
+    }
+}
+
+namespace SharpAvi.Output
+{
+    public interface IAviVideoStream
+    {
+        int Width { get; set; }
+        int Height { get; set; }
+        BitsPerPixel BitsPerPixel { get; set; }
+        /// <summary>FourCC of the compression; null (the default) is uncompressed (BI_RGB).</summary>
+        string Codec { get; set; }
+        void WriteFrame(bool keyFrame, byte[] data, int start, int count);
+    }
+
+    public class AviWriter
+    {
+        private readonly AviFile file;
+
+        public AviWriter(string fileName)
+        {
+            file = new AviFile(fileName);
+        }
+
+        public decimal FramesPerSecond
+        {
+            get { return file.FramesPerSecond; }
+            set { file.FramesPerSecond = value; }
+        }
+
+        public IAviVideoStream AddVideoStream()
+        {
+            return new VideoStream(file, file.AddTrack(true));
+        }
+
+        public void Close()
+        {
+            file.Close();
+        }
+
+        private sealed class VideoStream : IAviVideoStream
+        {
+            private readonly AviFile file;
+            private readonly AviTrack track;
+
+            internal VideoStream(AviFile file, AviTrack track)
+            {
+                this.file = file;
+                this.track = track;
+                track.bitsperpixel = 32;
+            }
+
+            public int Width { get { return track.width; } set { track.width = value; } }
+            public int Height { get { return track.height; } set { track.height = value; } }
+            public BitsPerPixel BitsPerPixel { get { return (BitsPerPixel)track.bitsperpixel; } set { track.bitsperpixel = (int)value; } }
+            public string Codec { get { return track.codec; } set { track.codec = value; } }
+
+            public void WriteFrame(bool keyFrame, byte[] data, int start, int count)
+            {
+                file.Write(track, keyFrame, data, start, count);
+            }
+        }
+    }
+}
