@@ -11,14 +11,6 @@ namespace SharpAvi
     }
 }
 
-namespace SharpAvi.Codecs
-{
-    // The record path no longer uses an encoder; this keeps the sources' 'using SharpAvi.Codecs;' lines resolvable.
-    internal static class NoCodecs
-    {
-    }
-}
-
 namespace SharpAvi.Output
 {
     public interface IAviVideoStream
