@@ -1,0 +1,155 @@
+using System;
+using System.Windows.Forms;
+
+namespace Lansalin
+{
+    /// <summary>
+    /// Video settings: recording mode, sources, picture corrections, overlay grid and position,
+    /// countdown, timed stop, and where the sound of a video is kept.
+    /// </summary>
+    public partial class ConfigurationWindow : System.Windows.Forms.Form
+    {
+        public bool languageenglish;
+        public bool languagespanish;
+
+        // Overlay position chosen in textBoxX and textBoxY.
+        public int xposition;
+        public int yposition;
+        // Grid divisions from comboBoxX and comboBoxY: an overlay is width / widthreference by
+        // height / heighreference. Never 0, since the lists hold only numbers from 3 up.
+        public int widthreference = 3;
+        public int heighreference = 3;
+
+        public ConfigurationWindow()
+        {
+            InitializeComponent();
+            comboBoxX.SelectedIndex = 0;
+            comboBoxY.SelectedIndex = 0;
+            comboBoxbitsperpixel.SelectedIndex = 1;
+            comboBoxhour.SelectedIndex = 0;
+            comboBoxminute.SelectedIndex = 0;
+            comboBoxsecond.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// The close box only hides the window, so it can be shown again.
+        /// </summary>
+        private void ConfigurationWindow_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                Hide();
+            }
+        }
+
+        private void comboBoxX_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            widthreference = Convert.ToInt32(comboBoxX.SelectedItem);
+        }
+
+        private void comboBoxY_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            heighreference = Convert.ToInt32(comboBoxY.SelectedItem);
+        }
+
+        /// <summary>
+        /// The position boxes can be typed in or picked from; only whole numbers are taken.
+        /// </summary>
+        private void textBoxX_TextChanged(object sender, EventArgs e)
+        {
+            int value;
+            if (Int32.TryParse(textBoxX.Text, out value))
+            {
+                xposition = value;
+            }
+        }
+
+        private void textBoxY_TextChanged(object sender, EventArgs e)
+        {
+            int value;
+            if (Int32.TryParse(textBoxY.Text, out value))
+            {
+                yposition = value;
+            }
+        }
+
+        public void LoadLanguage()
+        {
+            if (languageenglish)
+            {
+                this.Text = "Configuration";
+                groupBoxmode.Text = "Recording mode";
+                radioButtoncameraactive.Text = "Camera";
+                screencheck.Text = "Screen";
+                radioButtonjustaudio.Text = "Sound only";
+                group1.Text = "Video source";
+                labeldevice.Text = "Camera:";
+                labelresolution.Text = "Resolution:";
+                labelbitsperpixel.Text = "Bits per pixel:";
+                labelquality.Text = "Quality:";
+                labelframerate.Text = "Frame rate:";
+                labelfps.Text = "Frames per second:";
+                checkBoxcursor.Text = "Show the mouse cursor";
+                checkBoxcrop.Text = "Crop the screen";
+                buttoncrop.Text = "Select area...";
+                group2.Text = "Picture";
+                labelbrightnesscaption.Text = "Brightness:";
+                labelcontrastcaption.Text = "Contrast:";
+                labelgamacaption.Text = "Gamma:";
+                labelsaturationcaption.Text = "Saturation:";
+                group3.Text = "Little view";
+                labeldeviceview.Text = "Camera:";
+                labelresolutionview.Text = "Resolution:";
+                button1.Text = "Little view picture...";
+                group4.Text = "Overlay grid and position";
+                labelcolumns.Text = "Columns:";
+                labelrows.Text = "Rows:";
+                buttonset.Text = "Apply";
+                labelx.Text = "X position:";
+                labely.Text = "Y position:";
+                groupBoxrecording.Text = "Recording";
+                labelcountdown.Text = "Countdown (seconds):";
+                checkBox1.Text = "Stop recording at:";
+                checkBoxaudiovideo.Text = "Keep the sound inside the video file (AVI)";
+            }
+            if (languagespanish)
+            {
+                this.Text = "Configuración";
+                groupBoxmode.Text = "Modo de grabación";
+                radioButtoncameraactive.Text = "Cámara";
+                screencheck.Text = "Pantalla";
+                radioButtonjustaudio.Text = "Sólo sonido";
+                group1.Text = "Fuente de vídeo";
+                labeldevice.Text = "Cámara:";
+                labelresolution.Text = "Resolución:";
+                labelbitsperpixel.Text = "Bits por píxel:";
+                labelquality.Text = "Calidad:";
+                labelframerate.Text = "Velocidad de cuadros:";
+                labelfps.Text = "Cuadros por segundo:";
+                checkBoxcursor.Text = "Mostrar el cursor del ratón";
+                checkBoxcrop.Text = "Recortar la pantalla";
+                buttoncrop.Text = "Elegir área...";
+                group2.Text = "Imagen";
+                labelbrightnesscaption.Text = "Brillo:";
+                labelcontrastcaption.Text = "Contraste:";
+                labelgamacaption.Text = "Gamma:";
+                labelsaturationcaption.Text = "Saturación:";
+                group3.Text = "Vista pequeña";
+                labeldeviceview.Text = "Cámara:";
+                labelresolutionview.Text = "Resolución:";
+                button1.Text = "Imagen de la vista pequeña...";
+                group4.Text = "Cuadrícula y posición de los añadidos";
+                labelcolumns.Text = "Columnas:";
+                labelrows.Text = "Filas:";
+                buttonset.Text = "Aplicar";
+                labelx.Text = "Posición X:";
+                labely.Text = "Posición Y:";
+                groupBoxrecording.Text = "Grabación";
+                labelcountdown.Text = "Cuenta atrás (segundos):";
+                checkBox1.Text = "Detener la grabación a las:";
+                checkBoxaudiovideo.Text = "Guardar el sonido dentro del archivo de vídeo (AVI)";
+            }
+        }
+    }
+}
