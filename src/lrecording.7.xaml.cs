@@ -36,9 +36,12 @@ namespace Lansalin
                 System.Windows.Forms.ComboBox minutes = justaudio ? audioconfiguration.comboBoxminute : configurationwindow.comboBoxminute;
                 System.Windows.Forms.ComboBox seconds = justaudio ? audioconfiguration.comboBoxsecond : configurationwindow.comboBoxsecond;
                 usefinalizing = finalizing.Checked;
-                hourint = Convert.ToInt32(hours.Text);
-                minuteint = Convert.ToInt32(minutes.Text);
-                secondint = Convert.ToInt32(seconds.Text);
+                if (usefinalizing == true)
+                {
+                    hourint = Convert.ToInt32(hours.Text);
+                    minuteint = Convert.ToInt32(minutes.Text);
+                    secondint = Convert.ToInt32(seconds.Text);
+                }
 
                 bitsperpixel = Convert.ToInt32(configurationwindow.comboBoxbitsperpixel.Text);
                 // The box holds "4.4", so it is read with the invariant culture whatever the
@@ -125,6 +128,19 @@ namespace Lansalin
                     audiofile = new FileInfo(justaudio ? newpath : soundpath);
                     mainaudiolist.Add(audiofile);
                 }
+                // The DataAvailable handlers drop every buffer until recordingmedia is set below.
+                if (wasapi != null)
+                {
+                    wasapi.StartRecording();
+                }
+                if (waveInStream != null)
+                {
+                    waveInStream.StartRecording();
+                }
+                if (waveOut != null)
+                {
+                    waveOut.Play();
+                }
                 #endregion
 
                 #region video
@@ -156,19 +172,6 @@ namespace Lansalin
 
                 recordingmedia = true;
                 InPause = false;
-                if (wasapi != null)
-                {
-                    wasapi.StartRecording();
-                }
-                if (waveInStream != null)
-                {
-                    waveInStream.StartRecording();
-                }
-                if (waveOut != null)
-                {
-                    waveOut.Play();
-                }
-
                 counter = new System.Windows.Forms.Timer();
                 counter.Tick += new EventHandler(counter_Tick);
                 counter.Start();
@@ -184,9 +187,26 @@ namespace Lansalin
             }
             catch (Exception ex)
             {
-                // A device or file that cannot be opened leaves nothing running behind it.
-                recordingmedia = true;
-                StopRecording();
+                // A device or file that cannot be opened leaves no device running behind it;
+                // Dispose closes the sound file.
+                writefile = false;
+                usd = false;
+                if (wasapi != null)
+                {
+                    wasapi.Dispose();
+                    wasapi = null;
+                }
+                if (waveOut != null)
+                {
+                    waveOut.Dispose();
+                    waveOut = null;
+                }
+                if (waveInStream != null)
+                {
+                    waveInStream.Dispose();
+                    waveInStream = null;
+                }
+                Dispose();
                 if (languageenglish == true)
                 {
                     exception.Text = "Recording Exception";
@@ -235,6 +255,7 @@ namespace Lansalin
                         CaptureDesktopWithCursor(image);
                     }
                     // The player disposes the frame it handed in once a new one is returned.
+                    Bitmap captured = image;
                     if (cropimage == true && cro != null)
                     {
                         image = cro.Apply(image);
@@ -243,7 +264,7 @@ namespace Lansalin
                     if (image.Width != newwidth || image.Height != newheigh)
                     {
                         Bitmap resized = ResizeMyBitmap(image, newwidth, newheigh);
-                        if (cropimage == true)
+                        if (image != captured)
                         {
                             image.Dispose();
                         }
