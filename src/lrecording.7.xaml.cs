@@ -84,7 +84,7 @@ namespace Lansalin
                     newpath = getNextFileName(newpath);
                 }
                 string soundpath = System.IO.Path.ChangeExtension(newpath, ".wav");
-                if (overridefile == false && !justaudio)
+                if (overridefile == false && !justaudio && audiovideo == false)
                 {
                     soundpath = getNextFileName(soundpath);
                 }
