@@ -90,7 +90,8 @@ namespace Lansalin
             this.groupBoxrecording.SuspendLayout();
             this.SuspendLayout();
             //
-            // groupBoxmode: the three modes are one radio group
+            // groupBoxmode: the three modes are one radio group. It only shows the mode that the mode
+            // chooser and the mode menu set, so it takes no clicks.
             //
             this.groupBoxmode.Controls.Add(this.radioButtoncameraactive);
             this.groupBoxmode.Controls.Add(this.screencheck);
@@ -99,6 +100,7 @@ namespace Lansalin
             this.groupBoxmode.Name = "groupBoxmode";
             this.groupBoxmode.Size = new System.Drawing.Size(350, 48);
             this.groupBoxmode.Text = "Recording mode";
+            this.groupBoxmode.Enabled = false;
             this.radioButtoncameraactive.AutoSize = true;
             this.radioButtoncameraactive.Location = new System.Drawing.Point(12, 20);
             this.radioButtoncameraactive.Name = "radioButtoncameraactive";

@@ -88,6 +88,7 @@ namespace Lansalin
                                 this.exception.Text = "Petición Imposible";
                                 this.exception.label1.Text = "No se encontraron cámaras conectadas al computador.";
                             }
+                            this.exception.Visible = true;
                             this.exception.Activate();
                             configurationwindow.group3.Enabled = false;
                             configurationwindow.group2.Enabled = false;
@@ -123,6 +124,7 @@ namespace Lansalin
                         this.exception.Text = "Petición Imposible";
                         this.exception.label1.Text = "No se encontraron cámaras conectadas al computador.";
                     }
+                    this.exception.Visible = true;
                     this.exception.Activate();
                     littleviewavailable = false;
                     camerasavailable = false;
@@ -246,6 +248,7 @@ namespace Lansalin
                                 this.exception.label1.Text = "La cámara de Littleview no puede ser la misma de la cámara principal.";
 
                             }
+                            this.exception.Visible = true;
                             this.exception.Activate();
                         }//end else more than 1 (camera)
                     }//end if cámara is checked
@@ -286,6 +289,7 @@ namespace Lansalin
                         this.exception.label1.Text = "No se encontró una cámara para Littleview.";
                     
                     }
+                    this.exception.Visible = true;
                     this.exception.Activate();
 
                 }//end else 0
@@ -328,10 +332,9 @@ namespace Lansalin
                       // read.
                       highestSolution = "0;0";
                       highestsolution2 = "0;0";
+                            configurationwindow.resolutionbox.Items.Clear();
                             foreach (VideoCapabilities videoCapabilitye in videoSource.VideoCapabilities)
                             {
-                                // Entries are added to whatever the box already holds, in
-                                // capability order.
                                 configurationwindow.resolutionbox.Items.Add(String.Format("{0}x{1}",
                                 videoCapabilitye.FrameSize.Width, videoCapabilitye.FrameSize.Height));
 
@@ -397,6 +400,7 @@ namespace Lansalin
                         this.exception.label1.Text = "No se encontró una cámara para Previsualizar.";
                     
                     }
+                    this.exception.Visible = true;
                     this.exception.Activate();
 
                 }

@@ -143,6 +143,7 @@ namespace Lansalin
                             exception.Text = "Carpeta no encontrada";
                             exception.label1.Text = "La carpeta seleccionada no existe o fue cambiada de lugar. Cambiando a carpeta predeterminada.";
                             }
+                        exception.Visible = true;
                         exception.Activate();
                         menuitemsetrecordedfilename.IsChecked = false;
                         }
@@ -161,6 +162,7 @@ namespace Lansalin
                                 exception.Text = "Carpeta no encontrada";
                                 exception.label1.Text = "La carpeta seleccionada no existe o fue cambiada de lugar. Cambiando a carpeta predeterminada.";
                                 }
+                            exception.Visible = true;
                             exception.Activate();
                             menuitemsetrecordedfilename.IsChecked = false;
                             }
@@ -246,6 +248,7 @@ namespace Lansalin
                         exception.Text = "Directorio inexistente";
                         exception.label1.Text = "No se encontró el directorio de destino. Deshabilite la función de directorio de usar el directorio seleccionado e intente de nuevo.";
                         }
+                    exception.Visible = true;
                     }
                 else
                     {
@@ -268,6 +271,7 @@ namespace Lansalin
                         // screen.
                         counterFORM.Location = new Pointer(System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width - (counterFORM.Width),
                         System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height - (counterFORM.Height));
+                        counterFORM.label1.Text = countingback.ToString();
                         counterFORM.Show();
                         // A new timer with a fresh Tick subscription is created on each call, so a
                         // single timer never gets a duplicate handler. It fires every 1000 ms.
@@ -302,6 +306,7 @@ namespace Lansalin
                                 if (!String.Equals("0", configurationwindow.countdown.Text))
                                     {
                                     counterFORM = new counterform();
+                                    counterFORM.label1.Text = countingback.ToString();
                                     counterFORM.Show();
                                     countback.Interval = 1000;
                                     countback.Tick += new EventHandler(countback_Tick);
@@ -979,6 +984,8 @@ namespace Lansalin
                     // video device exists. The first device is selected in both lists.
                     if (videosources.Count > 0)
                         {
+                        configurationwindow.devicebox.Items.Clear();
+                        configurationwindow.Boxdeviceview.Items.Clear();
                         foreach (FilterInfo videodevice in videosources)
                             {
                             configurationwindow.devicebox.Items.Add(videodevice.Name);

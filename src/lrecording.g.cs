@@ -289,6 +289,10 @@ namespace Lansalin {
             try {
                 string mydocuments = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
                 if ((menuitemsetsnapshotfilename.IsChecked == true) && (string.IsNullOrEmpty(snapshotcustompath) == false)) {
+                    if (System.IO.Path.HasExtension(snapshotcustompath)) {
+                        snapshotcustompath = new System.IO.FileInfo(snapshotcustompath).DirectoryName;
+                    }
+
                     snapshotcustompath = snapshotcustompath + "\\";
                     if ((System.IO.Directory.Exists(snapshotcustompath) == false)) {
                         System.IO.Directory.CreateDirectory(snapshotcustompath);
@@ -431,7 +435,7 @@ namespace Lansalin {
                     }
                 }
 
-                if (string.IsNullOrEmpty(snapshotcustompath) == false) {
+                if (string.IsNullOrEmpty(snapshotcustompath) == false && System.IO.Path.HasExtension(snapshotcustompath)) {
                     if (languagespanish) {
                         textboxsnapshot.Text = System.IO.Path.GetFileNameWithoutExtension(snapshotcustompath);
                     }
@@ -458,7 +462,7 @@ namespace Lansalin {
                     }
                 }
 
-                if (string.IsNullOrEmpty(custompath) == false) {
+                if (string.IsNullOrEmpty(custompath) == false && System.IO.Path.HasExtension(custompath)) {
                     if (languagespanish) {
                         textboxvideoname.Text = System.IO.Path.GetFileNameWithoutExtension(custompath);
                     }

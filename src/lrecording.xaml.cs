@@ -173,10 +173,12 @@ namespace Lansalin
             littleproperties.sliderbrightness.Value = Properties.Settings.Default.littlebrightness;
             littleproperties.sliderGama.Value = Properties.Settings.Default.littlegama;
             littleproperties.slidercontrast.Value = Properties.Settings.Default.littlecontrast;
+            littleproperties.slidersaturation.Value = Properties.Settings.Default.littlesaturation;
 
             configurationwindow.trackBrightness.Value = Properties.Settings.Default.normalbrightness;
             configurationwindow.trackGama.Value = Properties.Settings.Default.normalgama;
             configurationwindow.trackContrast.Value = Properties.Settings.Default.normalcontrast;
+            configurationwindow.tracksaturation.Value = Properties.Settings.Default.normalsaturation;
 
             configurationwindow.countdown.Text = Convert.ToString(Properties.Settings.Default.countdownvalue);
             configurationwindow.frameratebox.Text = "4.4";

@@ -66,6 +66,8 @@ namespace AForge.Controls
         {
             if (videoSource != null)
                 videoSource.WaitForStop();
+            SetFrame(null);
+            Invalidate();
         }
 
         public void Stop()
