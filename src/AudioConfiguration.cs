@@ -17,11 +17,6 @@ namespace Lansalin
         public AudioConfiguration()
         {
             InitializeComponent();
-            comboBox1.SelectedIndex = 1;
-            comboBoxrate.SelectedIndex = 5;
-            comboBoxhour.SelectedIndex = 0;
-            comboBoxminute.SelectedIndex = 0;
-            comboBoxsecond.SelectedIndex = 0;
         }
 
         /// <summary>
@@ -43,23 +38,6 @@ namespace Lansalin
 
         public void LoadLanguage()
         {
-            if (languageenglish)
-            {
-                this.Text = "Sound configuration";
-                groupBoxinput.Text = "Sound source";
-                radioButtonselecteddevice.Text = "Recording device:";
-                radioButtonsystemsound.Text = "The system's sound (what the computer plays)";
-                checkBoxrecordmic.Text = "Also record the microphone";
-                groupBoxlevel.Text = "Microphone level";
-                radioButtondevicevolume.Text = "Set the device's level with this slider";
-                radioButtonleavelevel.Text = "Leave the device's level as it is";
-                groupBoxplayer.Text = "Player volume";
-                groupBoxformat.Text = "Sound format";
-                labelformat.Text = "Format:";
-                labelrate.Text = "Sample rate (Hz):";
-                groupBoxstop.Text = "Timed stop";
-                checkBox1.Text = "Stop recording at:";
-            }
             if (languageespanol)
             {
                 this.Text = "Configuración de sonido";

@@ -23,12 +23,6 @@ namespace Lansalin
         public ConfigurationWindow()
         {
             InitializeComponent();
-            comboBoxX.SelectedIndex = 0;
-            comboBoxY.SelectedIndex = 0;
-            comboBoxbitsperpixel.SelectedIndex = 1;
-            comboBoxhour.SelectedIndex = 0;
-            comboBoxminute.SelectedIndex = 0;
-            comboBoxsecond.SelectedIndex = 0;
         }
 
         /// <summary>
@@ -76,43 +70,6 @@ namespace Lansalin
 
         public void LoadLanguage()
         {
-            if (languageenglish)
-            {
-                this.Text = "Configuration";
-                groupBoxmode.Text = "Recording mode";
-                radioButtoncameraactive.Text = "Camera";
-                screencheck.Text = "Screen";
-                radioButtonjustaudio.Text = "Sound only";
-                group1.Text = "Video source";
-                labeldevice.Text = "Camera:";
-                labelresolution.Text = "Resolution:";
-                labelbitsperpixel.Text = "Bits per pixel:";
-                labelquality.Text = "Quality:";
-                labelframerate.Text = "Frame rate:";
-                labelfps.Text = "Frames per second:";
-                checkBoxcursor.Text = "Show the mouse cursor";
-                checkBoxcrop.Text = "Crop the screen";
-                buttoncrop.Text = "Select area...";
-                group2.Text = "Picture";
-                labelbrightnesscaption.Text = "Brightness:";
-                labelcontrastcaption.Text = "Contrast:";
-                labelgamacaption.Text = "Gamma:";
-                labelsaturationcaption.Text = "Saturation:";
-                group3.Text = "Little view";
-                labeldeviceview.Text = "Camera:";
-                labelresolutionview.Text = "Resolution:";
-                button1.Text = "Little view picture...";
-                group4.Text = "Overlay grid and position";
-                labelcolumns.Text = "Columns:";
-                labelrows.Text = "Rows:";
-                buttonset.Text = "Apply";
-                labelx.Text = "X position:";
-                labely.Text = "Y position:";
-                groupBoxrecording.Text = "Recording";
-                labelcountdown.Text = "Countdown (seconds):";
-                checkBox1.Text = "Stop recording at:";
-                checkBoxaudiovideo.Text = "Keep the sound inside the video file (AVI)";
-            }
             if (languagespanish)
             {
                 this.Text = "Configuración";

@@ -7,15 +7,12 @@ namespace Lansalin
     /// System-wide hot keys. Each RegisterHotKey call takes the next id on a hidden window; when
     /// one of them is pressed anywhere, KeyPressed is raised on the thread that created the hook.
     /// </summary>
-    public sealed class KeyboardHook : IDisposable
+    public sealed class KeyboardHook
     {
         private const int WM_HOTKEY = 0x0312;
 
         [DllImport("user32.dll", SetLastError = true)]
         private static extern bool RegisterHotKey(IntPtr hWnd, int id, uint fsModifiers, uint vk);
-
-        [DllImport("user32.dll", SetLastError = true)]
-        private static extern bool UnregisterHotKey(IntPtr hWnd, int id);
 
         /// <summary>
         /// Hidden window that receives WM_HOTKEY. Its lParam holds the MOD_ flags in the low word
@@ -73,19 +70,6 @@ namespace Lansalin
         {
             currentid++;
             RegisterHotKey(window.Handle, currentid, (uint)modifier, (uint)(key & System.Windows.Forms.Keys.KeyCode));
-        }
-
-        /// <summary>
-        /// Unregisters every hot key and destroys the hidden window.
-        /// </summary>
-        public void Dispose()
-        {
-            for (int i = currentid; i > 0; i--)
-            {
-                UnregisterHotKey(window.Handle, i);
-            }
-            currentid = 0;
-            window.DestroyHandle();
         }
     }
 

@@ -33,22 +33,6 @@ namespace Lansalin
 
         public void LoadLanguage()
         {
-            if (languageenglish)
-            {
-                this.Text = "Images";
-                this.buttonimage1.Text = "Image 1...";
-                this.buttonimage2.Text = "Image 2...";
-                this.buttonimage3.Text = "Image 3...";
-                this.buttonimage4.Text = "Image 4...";
-                this.buttonimage5.Text = "Image 5...";
-                this.buttonimage6.Text = "Image 6...";
-                this.groupBoximage.Text = "Overlay image (drawn on one grid cell)";
-                this.groupBoxmain.Text = "Main image (covers the whole frame)";
-                this.labelxposition.Text = "X position:";
-                this.labelyposition.Text = "Y position:";
-                this.labelwidthreference.Text = "Grid columns:";
-                this.labelheighreference.Text = "Grid rows:";
-            }
             if (languageespanol)
             {
                 this.Text = "Imágenes";

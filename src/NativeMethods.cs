@@ -34,7 +34,7 @@ namespace Lansalin
         private const uint SPI_GETSCREENSAVEACTIVE = 0x0010;
         private const uint SPI_SETSCREENSAVEACTIVE = 0x0011;
         // Only broadcasts the change. Without SPIF_UPDATEINIFILE it is not written to the user
-        // profile, so it lasts for this session only.
+        // profile, so it lasts until the next logon.
         private const uint SPIF_SENDWININICHANGE = 0x0002;
 
         [DllImport("user32.dll", SetLastError = true)]

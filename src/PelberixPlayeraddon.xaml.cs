@@ -28,20 +28,10 @@ namespace Lansalin
 
         public void LoadLanguage()
         {
-            if (languageenglish)
-            {
-                this.Title = "Pelberix Player";
-                textBlockfiles.Text = "Files recorded in this session";
-                buttonplay.Content = "Play";
-                buttonstop.Content = "Stop";
-                audiolabel = "Audio";
-                videolabel = "Video";
-                mixedlabel = "Mixed";
-            }
             if (languageespanol)
             {
-                this.Title = "Reproductor Pelberix";
-                textBlockfiles.Text = "Archivos grabados en esta sesión";
+                this.Title = "Reproductor";
+                textBlockfiles.Text = "Archivos grabados desde que se inició el programa";
                 buttonplay.Content = "Reproducir";
                 buttonstop.Content = "Detener";
                 audiolabel = "Audio";

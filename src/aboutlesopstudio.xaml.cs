@@ -15,13 +15,6 @@ namespace Lansalin
 
         public void LoadLanguage()
         {
-            if (languageenglish)
-            {
-                this.Title = "About Pelberix Camera Studio";
-                textBlockname.Text = "Pelberix Camera Studio";
-                textBlockdescription.Text = "Records the camera, the screen and audio into video and audio files.";
-                buttonclose.Content = "Close";
-            }
             if (languageespanol)
             {
                 this.Title = "Acerca de Pelberix Camera Studio";

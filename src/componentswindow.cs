@@ -25,7 +25,6 @@ namespace Lansalin
         public componentswindow()
         {
             InitializeComponent();
-            comboBoxsize.SelectedIndex = 0;
             colorA = trackBartransparence.Value;
             colorR = trackBarcolorR.Value;
             colorG = trackBarcolorg.Value;
@@ -93,31 +92,6 @@ namespace Lansalin
 
         public void LoadLanguage()
         {
-            if (languageenglish)
-            {
-                this.Text = "Text over the video";
-                groupBoxtext.Text = "Text";
-                labeltext.Text = "Text:";
-                labelfont.Text = "Font:";
-                labelsize.Text = "Size:";
-                groupBoxposition.Text = "Position";
-                labelx.Text = "X position:";
-                labely.Text = "Y position:";
-                groupBoxcolour.Text = "Colour";
-                radioButtonblack.Text = "Black";
-                radioButtonwhite.Text = "White";
-                radioButtongray.Text = "Gray";
-                radioButtonred.Text = "Red";
-                radioButtongreen.Text = "Green";
-                radioButtonblue.Text = "Blue";
-                radioButtonyellow.Text = "Yellow";
-                radioButtonPurple.Text = "Purple";
-                radioButtonpersonalized.Text = "Custom:";
-                labelred.Text = "Red:";
-                labelgreen.Text = "Green:";
-                labelblue.Text = "Blue:";
-                labelalpha.Text = "Opacity:";
-            }
             if (languagespanish)
             {
                 this.Text = "Texto sobre el vídeo";

@@ -66,7 +66,6 @@ namespace Lansalin
             this.sliderbrightness.TickFrequency = 51;
             this.sliderbrightness.LargeChange = 51;
             this.sliderbrightness.Value = 0;
-            this.sliderbrightness.ValueChanged += new System.EventHandler(this.slider_ValueChanged);
             //
             // label1brightness
             //
@@ -89,7 +88,6 @@ namespace Lansalin
             this.slidercontrast.TickFrequency = 25;
             this.slidercontrast.LargeChange = 25;
             this.slidercontrast.Value = 0;
-            this.slidercontrast.ValueChanged += new System.EventHandler(this.slider_ValueChanged);
             //
             // label3contrast
             //
@@ -112,7 +110,6 @@ namespace Lansalin
             this.sliderGama.TickFrequency = 49;
             this.sliderGama.LargeChange = 49;
             this.sliderGama.Value = 100;
-            this.sliderGama.ValueChanged += new System.EventHandler(this.slider_ValueChanged);
             //
             // labelgama
             //
@@ -135,7 +132,6 @@ namespace Lansalin
             this.slidersaturation.TickFrequency = 20;
             this.slidersaturation.LargeChange = 20;
             this.slidersaturation.Value = 0;
-            this.slidersaturation.ValueChanged += new System.EventHandler(this.slider_ValueChanged);
             //
             // labelsaturation
             //
@@ -158,7 +154,6 @@ namespace Lansalin
             this.trackBaropacity.TickFrequency = 10;
             this.trackBaropacity.LargeChange = 10;
             this.trackBaropacity.Value = 100;
-            this.trackBaropacity.ValueChanged += new System.EventHandler(this.slider_ValueChanged);
             //
             // labelopacity
             //

@@ -1,6 +1,4 @@
-// Stand-in for the AForge.NET video player control (namespace AForge.Controls) that this program calls; own code
-// written from the callers (Recording camerasource/preparelittleview, lrecording.3 recordingthescreen, lrecording.g
-// TakeSnapshot/StartStopVideoPlayer), not the library.
+// Stand-in for the AForge.NET video player control (namespace AForge.Controls).
 using System;
 using System.Drawing;
 using System.Windows.Forms;

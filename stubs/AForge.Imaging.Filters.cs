@@ -1,6 +1,4 @@
-// Stand-in for the AForge.NET image filters (namespace AForge.Imaging.Filters) that this program calls; own code
-// written from the callers (lrecording.2/.5/.6 Add*Filter and the slider handlers, Recording viewplayer_NewFrame,
-// lrecording hu_MouseUp, and the record path's videoplayer_NewFrame), not the library. They work on 24 bpp RGB and
+// Stand-in for the AForge.NET image filters (namespace AForge.Imaging.Filters). They work on 24 bpp RGB and
 // 32 bpp (Argb, Rgb, PArgb) bitmaps and leave alpha alone.
 using System;
 using System.Drawing;
@@ -40,14 +38,6 @@ namespace AForge.Imaging.Filters
             {
                 image.UnlockBits(data);
             }
-        }
-
-        /// <summary>A filtered copy; the image itself is left as it is.</summary>
-        public Bitmap Apply(Bitmap image)
-        {
-            Bitmap copy = (Bitmap)image.Clone();
-            ApplyInPlace(copy);
-            return copy;
         }
 
         protected virtual unsafe void Process(byte* p, int w, int h, int stride, int ps)

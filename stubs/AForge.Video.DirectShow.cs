@@ -1,7 +1,5 @@
-// Stand-in for the AForge.NET DirectShow device types (namespace AForge.Video.DirectShow) that this program calls; own
-// code written from the callers (Recording listdevices, preparemainview, preparelittleview, camerasource), not the
-// library. A camera is a device: there is no DirectShow here, so VideoCaptureDevice is a plain stand-in for one,
-// two of which are listed; it paints a simple moving picture. The audio list is NAudio's wave-in devices.
+// Stand-in for the AForge.NET DirectShow device types (namespace AForge.Video.DirectShow). VideoCaptureDevice is a
+// plain stand-in for a camera that paints a moving picture; the audio list is NAudio's wave-in devices.
 using System;
 using System.Collections.ObjectModel;
 using System.Drawing;
@@ -34,7 +32,7 @@ namespace AForge.Video.DirectShow
 
     /// <summary>
     /// The devices of a category when the list is built. Video: the two stand-in cameras. Audio: NAudio's wave-in
-    /// devices, whose index is the WaveIn device number (an empty list where winmm is missing, as under Mono).
+    /// devices, whose index is the WaveIn device number.
     /// </summary>
     public class FilterInfoCollection : Collection<FilterInfo>
     {
@@ -47,15 +45,8 @@ namespace AForge.Video.DirectShow
             }
             else if (category == FilterCategory.AudioInputDevice)
             {
-                try
-                {
-                    for (int i = 0; i < NAudio.Wave.WaveIn.DeviceCount; i++)
-                        Add(new FilterInfo(NAudio.Wave.WaveIn.GetCapabilities(i).ProductName, "wavein:" + i));
-                }
-                catch (Exception)
-                {
-                    Clear();
-                }
+                for (int i = 0; i < NAudio.Wave.WaveIn.DeviceCount; i++)
+                    Add(new FilterInfo(NAudio.Wave.WaveIn.GetCapabilities(i).ProductName, "wavein:" + i));
             }
         }
     }

@@ -1,6 +1,5 @@
-// Stand-in for the AForge.NET video source types (namespace AForge.Video) that this program calls; own code written
-// from the callers (VideoSourcePlayer, lrecording.3 preparingthescreen/recordingthescreen, lrecording.g
-// companion_Elapsed), not the library. ScreenCaptureStream does the real work: it copies a screen region.
+// Stand-in for the AForge.NET video source types (namespace AForge.Video). ScreenCaptureStream does the real
+// work: it copies a screen region.
 using System;
 using System.Diagnostics;
 using System.Drawing;

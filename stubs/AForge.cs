@@ -1,5 +1,4 @@
-// Stand-in for the AForge.NET core type (namespace AForge) that this program calls; own code written from the callers
-// (lrecording.6 AddYcbcrLinearFilter, Addycbcrfiltertwo), not the library.
+// Stand-in for the AForge.NET core type (namespace AForge).
 namespace AForge
 {
     /// <summary>A closed range of floats, as the YCbCr filters take it.</summary>

@@ -1,5 +1,5 @@
-// Stands in for DirectShowLib, which NuGet does not serve here. Own code written from its one caller, lrecording.g
-// GetVideoCompressor (called by nothing): there is no DirectShow behind it, so no compressor is ever listed.
+// Plain stand-in for DirectShowLib (namespace DirectShowLib): there is no DirectShow behind it, so no compressor is
+// ever listed.
 using System;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
