@@ -1,9 +1,5 @@
-// The RIFF AVI 1.0 file writer shared by the SharpAvi and SharpAviAudio stand-ins (SharpAvi.cs, SharpAviAudio.cs).
-// Own code written from what the record path calls; no library source is reproduced.
-// Layout: RIFF 'AVI ' { LIST 'hdrl' (avih, one LIST 'strl' per stream), JUNK up to a fixed offset, LIST 'movi', idx1 }.
-// Chunks go to disk as they come; only the index entries stay in memory. The headers are written at Close, into
-// the room reserved in front of 'movi', so they take the stream properties as they are at the end.
-// Plain AVI 1.0 (no OpenDML): the RIFF sizes are 32 bits, so a file must stay under 4 GB.
+// Stands in for the file writing of SharpAvi and SharpAviAudio. OpenDML 1.02: RIFF 'AVI ' { hdrl, JUNK, movi, idx1 },
+// then RIFF 'AVIX' { movi } parts, each under 1 GiB; every movi ends in one ix## standard index a stream.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -11,29 +7,35 @@ using System.Text;
 
 namespace SharpAvi
 {
-    /// <summary>The header values and counters of one stream. Codec null or empty means uncompressed (BI_RGB).</summary>
+    /// <summary>The header values and counters of one stream. Video is uncompressed (BI_RGB).</summary>
     internal sealed class AviTrack
     {
         internal bool video;
         internal string chunkid;
         internal int width, height, bitsperpixel;
-        internal string codec;
         internal short format = 1;
         internal int channels, bitspersample, samplerate, blockalign, bytespersecond;
-        internal int chunks, maxchunk, firstchunk;
-        internal long bytes;
+        internal int chunks, maxchunk, partchunks;
+        internal long bytes, partbytes;
+        // Super index entries, one a part: ix## position, ix## size, chunks, bytes.
+        internal readonly List<long[]> super = new List<long[]>();
     }
 
     internal sealed class AviFile
     {
-        // Headers for up to about a dozen streams fit in front of 'movi'; the record path adds one or two.
-        private const int movioffset = 2048;
+        // 64 super index entries a stream cover 64 parts (64 GiB; the 5-minute trial at 1920x1080x32 bpp, 4.4 fps needs 11);
+        // the headers of up to three streams with them fit in front of the first 'movi'.
+        private const int superentries = 64;
+        private const int movioffset = 4096;
+        private const int partlimit = 1 << 30;
         private readonly FileStream file;
         private readonly BinaryWriter w;
         private readonly List<AviTrack> tracks = new List<AviTrack>();
-        private readonly List<int[]> index = new List<int[]>();
+        // The current part's chunks: track, keyframe (1 or 0), position, size.
+        private readonly List<long[]> part = new List<long[]>();
         private readonly object gate = new object();
-        private bool closed;
+        private long riff, movi = movioffset;
+        private bool closed, full;
 
         internal decimal FramesPerSecond = 30;
 
@@ -41,7 +43,7 @@ namespace SharpAvi
         {
             file = new FileStream(fileName, FileMode.Create, FileAccess.Write, FileShare.Read);
             w = new BinaryWriter(file, Encoding.ASCII);
-            file.Position = movioffset + 12;
+            file.Position = movi + 12;
         }
 
         internal AviTrack AddTrack(bool video)
@@ -56,49 +58,44 @@ namespace SharpAvi
             }
         }
 
-        /// <summary>Writes one '00db' or '01wb' chunk. Uncompressed rows of Width*BytesPerPixel are padded to 4 bytes as a DIB needs.
-        /// Writes after Close are dropped: capture callbacks may still run while the recording stops.</summary>
+        /// <summary>Writes one '00db' or '01wb' chunk as given, first starting a new part if this one would pass 1 GiB.
+        /// Writes after Close are dropped, as capture callbacks may still run while the recording stops; so are all writes
+        /// once the last part the super indexes hold is full.</summary>
         internal void Write(AviTrack t, bool keyframe, byte[] data, int start, int count)
         {
             lock (gate)
             {
-                if (closed)
+                if (closed || full)
                 {
                     return;
                 }
-                int row = t.width * t.bitsperpixel / 8;
-                int pad = (4 - row % 4) % 4;
-                bool padrows = t.video && string.IsNullOrEmpty(t.codec) && pad != 0 && count == row * t.height;
-                int size = padrows ? (row + pad) * t.height : count;
-                long chunkpos = file.Position;
-                w.Write(Encoding.ASCII.GetBytes(t.chunkid));
-                w.Write(size);
-                if (padrows)
+                // Room for this chunk, the ix## chunks and, in the first part, idx1.
+                long need = 8 + count + (count & 1) + 32 * tracks.Count + (part.Count + 1) * (riff == 0 ? 24 : 8);
+                if (file.Position + need - riff > partlimit)
                 {
-                    byte[] zeros = new byte[pad];
-                    for (int y = 0; y < t.height; y++)
+                    if (tracks.Exists(x => x.super.Count + 1 >= superentries))
                     {
-                        w.Write(data, start + y * row, row);
-                        w.Write(zeros);
+                        full = true;
+                        return;
                     }
+                    EndPart();
+                    riff = file.Position;
+                    movi = riff + 12;
+                    file.Position = movi + 12;
                 }
-                else
-                {
-                    w.Write(data, start, count);
-                }
-                if ((size & 1) != 0)
+                part.Add(new long[] { tracks.IndexOf(t), keyframe ? 1 : 0, file.Position, count });
+                Fourcc(t.chunkid);
+                w.Write(count);
+                w.Write(data, start, count);
+                if ((count & 1) != 0)
                 {
                     w.Write((byte)0);
                 }
-                // idx1 offsets count from the 'movi' fourcc.
-                index.Add(new int[] { tracks.IndexOf(t), keyframe ? 0x10 : 0, (int)(chunkpos - (movioffset + 8)), size });
-                if (t.chunks == 0)
-                {
-                    t.firstchunk = size;
-                }
                 t.chunks++;
-                t.bytes += size;
-                t.maxchunk = Math.Max(t.maxchunk, size);
+                t.partchunks++;
+                t.bytes += count;
+                t.partbytes += count;
+                t.maxchunk = Math.Max(t.maxchunk, count);
             }
         }
 
@@ -111,31 +108,73 @@ namespace SharpAvi
                     return;
                 }
                 closed = true;
-                long moviend = file.Position;
-                w.Write(Encoding.ASCII.GetBytes("idx1"));
-                w.Write(index.Count * 16);
-                foreach (int[] e in index)
-                {
-                    w.Write(Encoding.ASCII.GetBytes(tracks[e[0]].chunkid));
-                    w.Write(e[1]);
-                    w.Write(e[2]);
-                    w.Write(e[3]);
-                }
-                long end = file.Position;
-                file.Position = 0;
-                Fourcc("RIFF");
-                w.Write((uint)(end - 8));
-                Fourcc("AVI ");
+                EndPart();
+                file.Position = 12;
                 WriteHeaders();
                 long junk = file.Position;
                 Fourcc("JUNK");
                 w.Write((int)(movioffset - junk - 8));
-                file.Position = movioffset;
-                Fourcc("LIST");
-                w.Write((uint)(moviend - movioffset - 8));
-                Fourcc("movi");
                 w.Close();
             }
+        }
+
+        /// <summary>Ends the current part: its ix## chunks, idx1 in the first part, and the RIFF and movi headers.</summary>
+        private void EndPart()
+        {
+            for (int i = 0; i < tracks.Count; i++)
+            {
+                AviTrack t = tracks[i];
+                if (t.partchunks == 0)
+                {
+                    continue;
+                }
+                long ix = Fourcc("ix" + t.chunkid.Substring(0, 2));
+                w.Write(24 + t.partchunks * 8);
+                w.Write((short)2);                   // longs per entry
+                w.Write((byte)0);                    // sub type
+                w.Write((byte)1);                    // AVI_INDEX_OF_CHUNKS
+                w.Write(t.partchunks);
+                Fourcc(t.chunkid);
+                w.Write(movi + 8);                   // base offset: the 'movi' fourcc
+                w.Write(0);
+                foreach (long[] e in part)
+                {
+                    if (e[0] == i)
+                    {
+                        // Offset of the chunk data; bit 31 of the size marks a non-key frame.
+                        w.Write((int)(e[2] + 8 - (movi + 8)));
+                        w.Write((int)e[3] | (e[1] != 0 ? 0 : int.MinValue));
+                    }
+                }
+                t.super.Add(new long[] { ix, file.Position - ix, t.partchunks, t.partbytes });
+                t.partchunks = 0;
+                t.partbytes = 0;
+            }
+            long moviend = file.Position;
+            if (riff == 0)
+            {
+                // idx1 offsets count from the 'movi' fourcc.
+                Fourcc("idx1");
+                w.Write(part.Count * 16);
+                foreach (long[] e in part)
+                {
+                    Fourcc(tracks[(int)e[0]].chunkid);
+                    w.Write(e[1] != 0 ? 0x10 : 0);
+                    w.Write((int)(e[2] - (movi + 8)));
+                    w.Write((int)e[3]);
+                }
+            }
+            part.Clear();
+            long end = file.Position;
+            file.Position = riff;
+            Fourcc("RIFF");
+            w.Write((int)(end - riff - 8));
+            Fourcc(riff == 0 ? "AVI " : "AVIX");
+            file.Position = movi;
+            Fourcc("LIST");
+            w.Write((int)(moviend - movi - 8));
+            Fourcc("movi");
+            file.Position = end;
         }
 
         private void WriteHeaders()
@@ -159,7 +198,8 @@ namespace SharpAvi
             w.Write((int)Math.Min(maxbytes, int.MaxValue));
             w.Write(0);                              // padding granularity
             w.Write(0x10 | 0x100);                   // AVIF_HASINDEX | AVIF_ISINTERLEAVED
-            w.Write(v != null ? v.chunks : 0);       // total frames
+            // Frames of the first part; dmlh holds the total.
+            w.Write(v != null && v.super.Count > 0 ? (int)v.super[0][2] : 0);
             w.Write(0);                              // initial frames
             w.Write(tracks.Count);
             w.Write(maxchunk);
@@ -174,14 +214,7 @@ namespace SharpAvi
                 Fourcc("strh");
                 w.Write(56);
                 Fourcc(t.video ? "vids" : "auds");
-                if (t.video && !string.IsNullOrEmpty(t.codec))
-                {
-                    Fourcc(t.codec);
-                }
-                else
-                {
-                    w.Write(0);
-                }
+                w.Write(0);                          // handler
                 w.Write(0);                          // flags
                 w.Write((short)0);                   // priority
                 w.Write((short)0);                   // language
@@ -189,7 +222,7 @@ namespace SharpAvi
                 w.Write(t.video ? (int)scale : t.blockalign);
                 w.Write(t.video ? (int)rate : t.bytespersecond);
                 w.Write(0);                          // start
-                w.Write(t.video ? t.chunks : (int)(t.blockalign > 0 ? t.bytes / t.blockalign : 0));
+                w.Write(t.video ? t.chunks : Blocks(t, t.bytes));
                 w.Write(t.maxchunk);
                 w.Write(-1);                         // quality
                 w.Write(t.video ? 0 : t.blockalign); // sample size
@@ -207,15 +240,8 @@ namespace SharpAvi
                     w.Write(t.height);
                     w.Write((short)1);
                     w.Write((short)t.bitsperpixel);
-                    if (string.IsNullOrEmpty(t.codec))
-                    {
-                        w.Write(0);
-                    }
-                    else
-                    {
-                        Fourcc(t.codec);
-                    }
-                    w.Write(t.chunks > 0 ? t.firstchunk : (t.width * t.bitsperpixel / 8 + 3) / 4 * 4 * t.height);
+                    w.Write(0);                      // BI_RGB
+                    w.Write((t.width * t.bitsperpixel / 8 + 3) / 4 * 4 * t.height);
                     w.Write(new byte[16]);
                 }
                 else
@@ -230,9 +256,38 @@ namespace SharpAvi
                     w.Write((short)t.bitspersample);
                     w.Write((short)0);
                 }
+                // Super index: one entry a part, durations in frames or sound blocks.
+                Fourcc("indx");
+                w.Write(24 + superentries * 16);
+                w.Write((short)4);                   // longs per entry
+                w.Write((byte)0);                    // sub type
+                w.Write((byte)0);                    // AVI_INDEX_OF_INDEXES
+                w.Write(t.super.Count);
+                Fourcc(t.chunkid);
+                w.Write(new byte[12]);
+                foreach (long[] s in t.super)
+                {
+                    w.Write(s[0]);
+                    w.Write((int)s[1]);
+                    w.Write(t.video ? (int)s[2] : Blocks(t, s[3]));
+                }
+                w.Write(new byte[(superentries - t.super.Count) * 16]);
                 EndList(strl);
             }
+            long odml = Fourcc("LIST");
+            w.Write(0);
+            Fourcc("odml");
+            Fourcc("dmlh");
+            w.Write(248);
+            w.Write(v != null ? v.chunks : 0);       // total frames
+            w.Write(new byte[244]);
+            EndList(odml);
             EndList(hdrl);
+        }
+
+        private static int Blocks(AviTrack t, long bytes)
+        {
+            return (int)(t.blockalign > 0 ? bytes / t.blockalign : 0);
         }
 
         private long Fourcc(string id)

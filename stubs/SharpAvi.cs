@@ -1,6 +1,4 @@
-// Stands in for the SharpAvi library's video-only AVI writer (namespaces SharpAvi, SharpAvi.Output), which NuGet does not
-// serve here. Own code written from the callers (lrecording.3 customworker_DoWork, lrecording.g recorder_DoWork,
-// StopRecording); the file format work is in AviFile.cs.
+// Stands in for SharpAvi's video-only AVI writer (namespaces SharpAvi, SharpAvi.Output); AviFile.cs writes the file.
 namespace SharpAvi
 {
     public enum BitsPerPixel
@@ -18,8 +16,6 @@ namespace SharpAvi.Output
         int Width { get; set; }
         int Height { get; set; }
         BitsPerPixel BitsPerPixel { get; set; }
-        /// <summary>FourCC of the compression; null (the default) is uncompressed (BI_RGB).</summary>
-        string Codec { get; set; }
         void WriteFrame(bool keyFrame, byte[] data, int start, int count);
     }
 
@@ -63,7 +59,6 @@ namespace SharpAvi.Output
             public int Width { get { return track.width; } set { track.width = value; } }
             public int Height { get { return track.height; } set { track.height = value; } }
             public BitsPerPixel BitsPerPixel { get { return (BitsPerPixel)track.bitsperpixel; } set { track.bitsperpixel = (int)value; } }
-            public string Codec { get { return track.codec; } set { track.codec = value; } }
 
             public void WriteFrame(bool keyFrame, byte[] data, int start, int count)
             {

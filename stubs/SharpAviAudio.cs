@@ -1,6 +1,5 @@
-// Stands in for SharpAviAudio, the AVI writer with a sound stream (namespaces SharpAviAudio, SharpAviAudio.Output), which
-// NuGet does not serve here. Own code written from the callers (lrecording.3 mixerworker_DoWork, wasapi_DataAvailable,
-// waveInStream_DataAvailable, StopRecording; lrecording.g recorder_DoWork); the file format work is in AviFile.cs.
+// Stands in for SharpAviAudio, the AVI writer with a sound stream (namespaces SharpAviAudio, SharpAviAudio.Output);
+// AviFile.cs writes the file.
 using SharpAvi;
 
 namespace SharpAviAudio
@@ -29,8 +28,6 @@ namespace SharpAviAudio.Output
         int Width { get; set; }
         int Height { get; set; }
         BitsPerPixel BitsPerPixel { get; set; }
-        /// <summary>FourCC of the compression; null (the default) is uncompressed (BI_RGB).</summary>
-        string Codec { get; set; }
         void WriteFrame(bool keyFrame, byte[] data, int start, int count);
     }
 
@@ -100,7 +97,6 @@ namespace SharpAviAudio.Output
             public int Width { get { return track.width; } set { track.width = value; } }
             public int Height { get { return track.height; } set { track.height = value; } }
             public BitsPerPixel BitsPerPixel { get { return (BitsPerPixel)track.bitsperpixel; } set { track.bitsperpixel = (int)value; } }
-            public string Codec { get { return track.codec; } set { track.codec = value; } }
 
             public void WriteFrame(bool keyFrame, byte[] data, int start, int count)
             {
