@@ -4,8 +4,8 @@ using System.Runtime.InteropServices;
 namespace Lansalin
 {
     /// <summary>
-    /// System-wide hot keys. Each RegisterHotKey call takes the next id on a hidden window; when
-    /// one of them is pressed anywhere, KeyPressed is raised on the thread that created the hook.
+    /// System-wide hot keys, registered on a hidden window; when one of them is pressed anywhere,
+    /// KeyPressed is raised on the thread that created the hook.
     /// </summary>
     public sealed class KeyboardHook
     {
@@ -13,6 +13,9 @@ namespace Lansalin
 
         [DllImport("user32.dll", SetLastError = true)]
         private static extern bool RegisterHotKey(IntPtr hWnd, int id, uint fsModifiers, uint vk);
+
+        [DllImport("user32.dll", SetLastError = true)]
+        private static extern bool UnregisterHotKey(IntPtr hWnd, int id);
 
         /// <summary>
         /// Hidden window that receives WM_HOTKEY. Its lParam holds the MOD_ flags in the low word
@@ -46,7 +49,6 @@ namespace Lansalin
         }
 
         private readonly HotKeyWindow window = new HotKeyWindow();
-        private int currentid;
 
         public event EventHandler<KeyPressedEventArgs> KeyPressed;
 
@@ -68,8 +70,24 @@ namespace Lansalin
         /// </summary>
         public void RegisterHotKey(System.Windows.Input.ModifierKeys modifier, System.Windows.Forms.Keys key)
         {
-            currentid++;
-            RegisterHotKey(window.Handle, currentid, (uint)modifier, (uint)(key & System.Windows.Forms.Keys.KeyCode));
+            RegisterHotKey(window.Handle, HotKeyId(modifier, key), (uint)modifier, (uint)(key & System.Windows.Forms.Keys.KeyCode));
+        }
+
+        /// <summary>
+        /// Gives modifier + key back to the other programs until it is registered again.
+        /// </summary>
+        public void UnregisterHotKey(System.Windows.Input.ModifierKeys modifier, System.Windows.Forms.Keys key)
+        {
+            UnregisterHotKey(window.Handle, HotKeyId(modifier, key));
+        }
+
+        /// <summary>
+        /// Each combination keeps one id (modifiers in the high byte, key code in the low byte),
+        /// so that it can be let go of and taken again.
+        /// </summary>
+        private static int HotKeyId(System.Windows.Input.ModifierKeys modifier, System.Windows.Forms.Keys key)
+        {
+            return ((int)modifier << 8) | (int)(key & System.Windows.Forms.Keys.KeyCode);
         }
     }
 

@@ -412,6 +412,23 @@ namespace Lansalin
         }
 
         /// <summary>
+        /// Takes (hold true) or gives back (hold false) the hot keys that other programs use for
+        /// their own work: Control with Z, X, C, V, S or A (undo, cut, copy, paste, save, select
+        /// all) and Shift with a letter. They are held only while this window is active.
+        /// </summary>
+        private void holdsharedhotkeys(bool hold)
+        {
+            foreach (System.Windows.Forms.Keys key in new[] { System.Windows.Forms.Keys.Z, System.Windows.Forms.Keys.X, System.Windows.Forms.Keys.C, System.Windows.Forms.Keys.V, System.Windows.Forms.Keys.S, System.Windows.Forms.Keys.A })
+            {
+                if (hold) hook.RegisterHotKey(ModifierKeys.Control, key); else hook.UnregisterHotKey(ModifierKeys.Control, key);
+            }
+            foreach (System.Windows.Forms.Keys key in new[] { System.Windows.Forms.Keys.Z, System.Windows.Forms.Keys.X, System.Windows.Forms.Keys.C, System.Windows.Forms.Keys.V, System.Windows.Forms.Keys.B, System.Windows.Forms.Keys.M, System.Windows.Forms.Keys.P })
+            {
+                if (hold) hook.RegisterHotKey(ModifierKeys.Shift, key); else hook.UnregisterHotKey(ModifierKeys.Shift, key);
+            }
+        }
+
+        /// <summary>
         /// Evento Closing de presentation window y su condicionamiento de cerrar la aplicación.
         /// </summary>
         private void presentationwindow_Closing(object sender, System.ComponentModel.CancelEventArgs e)
@@ -474,7 +491,7 @@ namespace Lansalin
 
                     configurationwindow.label16.Text = "Without an possible existent Little View camera, this options are disabled.";
                     configurationwindow.label16.Visible = true;
-                    configurationwindow.label25.Visible = true;
+                    configurationwindow.label25.Visible = !configurationwindow.screencheck.Checked;
                     configurationwindow.label25.Text = "No camera existent to change this options.";
                 }
                 if (languagespanish)
@@ -953,12 +970,16 @@ namespace Lansalin
         #region Setter de el valor del contador regresivo
         /// <summary>
         /// Saves the countdown length when the box loses focus. Text that is not a whole number, or
-        /// is too large for an int, throws before anything is saved.
+        /// is too large for an int, is not saved, and the countdown falls back to the saved value.
         /// </summary>
         private void countdown_LostFocus(object sender, EventArgs e)
         {
-            Settings.Default.countdownvalue = Convert.ToInt32(this.configurationwindow.countdown.Text);
-            Settings.Default.Save();
+            Int32 countvalue;
+            if (Int32.TryParse(this.configurationwindow.countdown.Text, out countvalue))
+            {
+                Settings.Default.countdownvalue = countvalue;
+                Settings.Default.Save();
+            }
         }
 
         /// <summary>

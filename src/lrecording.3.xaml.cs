@@ -71,22 +71,26 @@ namespace Lansalin
             }
             catch (Exception f1)
             {
-                // Stopping first closes the output, so nothing more is written after a failed
-                // buffer.
-                StopRecording();
-                if (languageenglish == true)
+                // Stopping closes the output, so nothing more is written once it has run. This runs
+                // on the capture thread, which disposing the capture waits for, so the stop and the
+                // message are handed to the window's thread.
+                Dispatcher.BeginInvoke(new Action(() =>
                 {
-                    exception.Text = "Audio Conection Exception";
-                    exception.label1.Text = "An Exception ocurred while recording system sound.";
-                }
-                if (languagespanish == true)
-                {
-                    exception.Text = "Excepción en la captura de audio";
-                    exception.label1.Text = "Una excepción ocurrio mientras se grababa el audio del sistema.";
-                }
-                exception.Visible = true;
-                exception.label1.Text = f1.InnerException.TargetSite.ToString();
-                exception.Focus();
+                    StopRecording();
+                    if (languageenglish == true)
+                    {
+                        exception.Text = "Audio Conection Exception";
+                        exception.label1.Text = "An Exception ocurred while recording system sound.";
+                    }
+                    if (languagespanish == true)
+                    {
+                        exception.Text = "Excepción en la captura de audio";
+                        exception.label1.Text = "Una excepción ocurrio mientras se grababa el audio del sistema.";
+                    }
+                    exception.Visible = true;
+                    exception.label1.Text += " " + (f1.InnerException ?? f1).TargetSite;
+                    exception.Focus();
+                }));
             }
         }
 
@@ -195,14 +199,19 @@ namespace Lansalin
                 {
                     mainmixedlist.Remove(mixedfiles);
                 }
-                recordingmedia = true;
+                recordingmedia = false;
                 InPause = false;
                 formatlocked = true;
                 videopermise = true;
                 vidstream = null;
                 audstream = null;
+                try
+                {
+                    mixedavi.Close();
+                }
+                catch { }
                 mixedavi = null;
-                System.Windows.MessageBox.Show(f.InnerException.ToString() + ". " + f.Data.ToString() + ".", "Thrown Exception!!!");
+                System.Windows.MessageBox.Show((f.InnerException ?? f).ToString() + ". " + f.Data.ToString() + ".", "Thrown Exception!!!");
             }
         }
 
@@ -274,13 +283,18 @@ namespace Lansalin
                 {
                     mainaudiolist.Remove(audiofile);
                 }
-                recordingmedia = true;
+                recordingmedia = false;
                 InPause = false;
                 formatlocked = true;
                 videopermise = true;
                 stream3 = null;
+                try
+                {
+                    ko.Close();
+                }
+                catch { }
                 ko = null;
-                System.Windows.MessageBox.Show(f.InnerException.ToString() + ". " + f.Data.ToString() + ".", "Thrown Exception!!!");
+                System.Windows.MessageBox.Show((f.InnerException ?? f).ToString() + ". " + f.Data.ToString() + ".", "Thrown Exception!!!");
             }
         }
 
@@ -391,7 +405,7 @@ namespace Lansalin
                     exception.label1.Text = "Una excepción ocurrio mientras se grababa el audio.";
                 }
                 exception.Visible = true;
-                exception.label1.Text = f1.InnerException.TargetSite.ToString();
+                exception.label1.Text += " " + (f1.InnerException ?? f1).TargetSite;
                 exception.Focus();
             }
         }
@@ -695,7 +709,7 @@ namespace Lansalin
                 InPause = false;
                 videopermise = false;
                 exception.Text = g.Message;
-                exception.label1.Text = g.InnerException.ToString() + ". " + g.Data.ToString() + ".";
+                exception.label1.Text = (g.InnerException ?? g).ToString() + ". " + g.Data.ToString() + ".";
                 exception.Visible = true;
                 exception.Focus();
             }
@@ -841,12 +855,12 @@ namespace Lansalin
                 Lansalin.Properties.Settings.Default.Quality = configurationwindow.comboBoxquality.Text;
                 Lansalin.Properties.Settings.Default.audiokhz = audioconfiguration.comboBoxrate.Text;
                 Lansalin.Properties.Settings.Default.bitsperpixel = configurationwindow.comboBoxbitsperpixel.Text;
-                // A non-numeric countdown throws here, which skips Save, the window closes and
-                // Shutdown, and goes to the catch.
-                Lansalin.Properties.Settings.Default.countdownvalue = Convert.ToInt32(configurationwindow.countdown.Text);
+                // A countdown that is not a whole number keeps the saved value.
+                Int32 countvalue;
+                Lansalin.Properties.Settings.Default.countdownvalue = Int32.TryParse(configurationwindow.countdown.Text, out countvalue) ? countvalue : Lansalin.Properties.Settings.Default.countdownvalue;
                 Lansalin.Properties.Settings.Default.languageenglish = englishitem.IsChecked;
                 Lansalin.Properties.Settings.Default.languageespanol = espanolitem.IsChecked;
-                Lansalin.Properties.Settings.Default.countdownvalue = Convert.ToInt32(configurationwindow.countdown.Text);
+                Lansalin.Properties.Settings.Default.countdownvalue = Int32.TryParse(configurationwindow.countdown.Text, out countvalue) ? countvalue : Lansalin.Properties.Settings.Default.countdownvalue;
                 Lansalin.Properties.Settings.Default.littlebrightness = littleproperties.sliderbrightness.Value;
                 Lansalin.Properties.Settings.Default.littlegama = littleproperties.sliderGama.Value;
                 Lansalin.Properties.Settings.Default.littlecontrast = littleproperties.slidercontrast.Value;
@@ -940,12 +954,12 @@ namespace Lansalin
                 if (languageenglish == true)
                 {
                     exception.Text = "Video Conection Exception";
-                    exception.label1.Text = "Impossible to Initiate a Screen Lecture. Code:" + error.InnerException.ToString();
+                    exception.label1.Text = "Impossible to Initiate a Screen Lecture. Code:" + (error.InnerException ?? error).ToString();
                 }
                 if (languagespanish == true)
                 {
                     exception.Text = "Excepción de conexión de video";
-                    exception.label1.Text = "Imposible iniciar lectura de pantalla. Código:" + error.InnerException.ToString();
+                    exception.label1.Text = "Imposible iniciar lectura de pantalla. Código:" + (error.InnerException ?? error).ToString();
                 }
                 exception.Visible = true;
                 exception.Focus();
@@ -968,6 +982,7 @@ namespace Lansalin
                     // twice per frame.
                     if (videoplayer != null)
                     {
+                        videoplayer.BackgroundImage?.Dispose();
                         videoplayer.Dispose();
                         videoplayer = null;
                     }
@@ -1124,7 +1139,7 @@ namespace Lansalin
                 }
                 catch { }
                 soloscreen = false;
-                System.Windows.MessageBox.Show(f.InnerException.TargetSite.ToString(), "Imposible to Conect");
+                System.Windows.MessageBox.Show(Convert.ToString((f.InnerException ?? f).TargetSite), "Imposible to Conect");
             }
         }
         #endregion

@@ -229,7 +229,7 @@ namespace Lansalin
         /// The camera and screen branch needs canrecord and either a running camera
         /// (readyforaction) or screen capture (soloscreen).
         /// </summary>
-        private void initiatecountdown()
+        private async void initiatecountdown()
             {
             try
                 {
@@ -341,9 +341,9 @@ namespace Lansalin
                 exception.Visible = true;
                 exception.button1.Enabled = false;
                 exception.Focus();
-                // This sleep blocks the calling thread for 4 seconds. After it, the summary text
-                // is replaced with the base exception detail.
-                Thread.Sleep(4000);
+                // After 4 seconds, in which the window stays live, the summary text is replaced
+                // with the base exception detail.
+                await System.Threading.Tasks.Task.Delay(4000);
                 if (languageenglish == true)
                     {
                     exception.label1.Text = "Code: " + i.GetBaseException().ToString() + ". " + i.Message + "...";

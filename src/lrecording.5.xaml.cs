@@ -203,34 +203,52 @@ namespace Lansalin
                     // slot 6. Each one covers the whole frame, so where several are checked, a
                     // later slot hides an earlier one unless its picture has transparency. The
                     // guard tests imN, but the picture actually drawn is read again from the fileN
-                    // path on each call. Image.FromFile throws if that file is gone or is not a
-                    // readable image.
+                    // path on each call and released once drawn. Image.FromFile throws if that
+                    // file is gone or is not a readable image.
                     if(selectedimages.radioButtonm1.Checked && selectedimages.im1!=null)
                     {
                         // The picture is stretched to the frame, not kept at its own size. For
                         // example, an 800x600 picture on a 640x480 frame is scaled to exactly
                         // 640x480 at the top left corner.
-                        graphics.DrawImage(System.Drawing.Image.FromFile(selectedimages.file1), new System.Drawing.Rectangle(0, 0, width, height));
+                        using (System.Drawing.Image picture = System.Drawing.Image.FromFile(selectedimages.file1))
+                        {
+                            graphics.DrawImage(picture, new System.Drawing.Rectangle(0, 0, width, height));
+                        }
                     }
                     if (selectedimages.radioButtonm2.Checked && selectedimages.im2 != null)
                     {
-                        graphics.DrawImage(System.Drawing.Image.FromFile(selectedimages.file2), new System.Drawing.Rectangle(0, 0, width, height));
+                        using (System.Drawing.Image picture = System.Drawing.Image.FromFile(selectedimages.file2))
+                        {
+                            graphics.DrawImage(picture, new System.Drawing.Rectangle(0, 0, width, height));
+                        }
                     }
                     if (selectedimages.radioButtonm3.Checked && selectedimages.im3 != null)
                     {
-                        graphics.DrawImage(System.Drawing.Image.FromFile(selectedimages.file3), new System.Drawing.Rectangle(0, 0, width, height));
+                        using (System.Drawing.Image picture = System.Drawing.Image.FromFile(selectedimages.file3))
+                        {
+                            graphics.DrawImage(picture, new System.Drawing.Rectangle(0, 0, width, height));
+                        }
                     }
                     if (selectedimages.radioButtonm4.Checked && selectedimages.im4 != null)
                     {
-                        graphics.DrawImage(System.Drawing.Image.FromFile(selectedimages.file4), new System.Drawing.Rectangle(0, 0, width, height));
+                        using (System.Drawing.Image picture = System.Drawing.Image.FromFile(selectedimages.file4))
+                        {
+                            graphics.DrawImage(picture, new System.Drawing.Rectangle(0, 0, width, height));
+                        }
                     }
                     if (selectedimages.radioButtonm5.Checked && selectedimages.im5 != null)
                     {
-                        graphics.DrawImage(System.Drawing.Image.FromFile(selectedimages.file5), new System.Drawing.Rectangle(0, 0, width, height));
+                        using (System.Drawing.Image picture = System.Drawing.Image.FromFile(selectedimages.file5))
+                        {
+                            graphics.DrawImage(picture, new System.Drawing.Rectangle(0, 0, width, height));
+                        }
                     }
                     if (selectedimages.radioButtonm6.Checked && selectedimages.im6 != null)
                     {
-                        graphics.DrawImage(System.Drawing.Image.FromFile(selectedimages.file6), new System.Drawing.Rectangle(0, 0, width, height));
+                        using (System.Drawing.Image picture = System.Drawing.Image.FromFile(selectedimages.file6))
+                        {
+                            graphics.DrawImage(picture, new System.Drawing.Rectangle(0, 0, width, height));
+                        }
                     }
                     // Graphics.Save records the drawing state and returns it. It does not write
                     // newimage to any file.

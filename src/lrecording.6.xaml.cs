@@ -1215,12 +1215,12 @@ namespace Lansalin
 
         private void activatelittleview_Checked(object sender, RoutedEventArgs e)
         {
-            addlittleview = false;
+            addlittleview = true;
         }
 
         private void activatelittleview_Unchecked(object sender, RoutedEventArgs e)
         {
-            addlittleview = true;
+            addlittleview = false;
         }
 
         private void YCbCrLinearbtn_MouseEnter(object sender, MouseEventArgs e)

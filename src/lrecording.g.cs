@@ -183,7 +183,32 @@ namespace Lansalin {
             using (System.ComponentModel.BackgroundWorker recorder = new System.ComponentModel.BackgroundWorker() {
             }) {
                 recorder.DoWork += new System.ComponentModel.DoWorkEventHandler(recorder_DoWork);
+                recorder.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(recorder_RunWorkerCompleted);
                 recorder.RunWorkerAsync();
+            }
+        }
+
+        /// <summary>
+        /// A frame that cannot be written while recording (a full disk, a closed stream) ends the
+        /// recording and says why, on the window's thread.
+        /// </summary>
+        void recorder_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e) {
+            if (e.Error != null && recordingmedia) {
+                System.Windows.Application.Current.Dispatcher.BeginInvoke(new System.Action(() => {
+                    StopRecording();
+                    if (languageenglish) {
+                        exception.Text = "Video Recording Exception";
+                        exception.label1.Text = "An Exception ocurred while writing the video. " + e.Error.Message;
+                    }
+
+                    if (languagespanish) {
+                        exception.Text = "Excepción al grabar el video";
+                        exception.label1.Text = "Una excepción ocurrio mientras se escribía el video. " + e.Error.Message;
+                    }
+
+                    exception.Visible = true;
+                    exception.Focus();
+                }));
             }
         }
 
@@ -380,8 +405,7 @@ namespace Lansalin {
                         picturebox2.Image = null;
                     }
 
-                    System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(newwidth, newheigh);
-                    bmp = videoplayer.GetCurrentVideoFrame();
+                    System.Drawing.Bitmap bmp = videoplayer.GetCurrentVideoFrame();
                     picturebox2.Image = ((System.Drawing.Image)(bmp.Clone()));
                     picturebox2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
                     bmp.Dispose();
@@ -509,7 +533,7 @@ namespace Lansalin {
                 this.groupresolution.Header = "Resolución Video";
                 this.MenuItemOpenPlayer.Header = "Reproductor";
                 this.activateimageaddon.Header = "Activar adición de Imagen";
-                this.activatelittleview.Header = "No Agregar LittleView";
+                this.activatelittleview.Header = "Agregar LittleView";
                 this.activatemainimagecomplements.Header = "Activar cambio de imagen principal";
                 this.activatetextcomplements.Header = "Activar adición de texto";
                 this.Initiatewhenopening.Header = "Capturar Video al Iniciar el Programa";
@@ -614,7 +638,7 @@ namespace Lansalin {
             }
         }
 
-        private void ReloadDevice() {
+        private async void ReloadDevice() {
             //Load the programm considering the selected mode
             try {
                 if ((recordingmedia == false)) {
@@ -643,13 +667,13 @@ namespace Lansalin {
                     if (configurationwindow.radioButtonjustaudio.Checked) {
                         if (languageenglish) {
                             Recordingboxt.Text = "You are on Only Audio mode";
-                            System.Threading.Thread.Sleep(2000);
+                            await System.Threading.Tasks.Task.Delay(2000);
                             Recordingboxt.Text = "Waiting...";
                         }
 
                         if (languagespanish) {
                             Recordingboxt.Text = "Se encuentra en Modo Audio";
-                            System.Threading.Thread.Sleep(2000);
+                            await System.Threading.Tasks.Task.Delay(2000);
                             Recordingboxt.Text = "Esperando...";
                         }
                     }

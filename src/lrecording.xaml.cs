@@ -281,6 +281,8 @@ namespace Lansalin
             hook.RegisterHotKey(ModifierKeys.Shift, System.Windows.Forms.Keys.B);
             hook.RegisterHotKey(ModifierKeys.Shift, System.Windows.Forms.Keys.M);
             hook.RegisterHotKey(ModifierKeys.Shift, System.Windows.Forms.Keys.P);
+            Activated += delegate { holdsharedhotkeys(true); };
+            Deactivated += delegate { holdsharedhotkeys(false); };
 
             Hourbox.Text = "00";
             Minutebox.Text = "00";
@@ -293,6 +295,7 @@ namespace Lansalin
             erosioning = false;
             configurationwindow.comboBoxbitsperpixel.Text = "32";
             picturebox2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            videoplayer.BackgroundImage.Dispose();
             videoplayer.BackgroundImage = Image.FromFile(Path.Combine(Application.StartupPath, "Images/lesopstudiopresentation.png"));
             videoplayer.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             SizeToContent = SizeToContent.Manual;
