@@ -349,7 +349,7 @@ namespace Lansalin
                                 camerasource();
                             }
 
-                          if (Initiatewhenopening.IsChecked == true)
+                          if (Initiatewhenopening.IsChecked != true)
                           {
                                if (this.languageenglish == true)
                                     {
@@ -418,7 +418,9 @@ namespace Lansalin
                 if (viewplayer != null)
                 {
                     // The previous player is disposed before a new one is hosted, so two players
-                    // never share viewSource.
+                    // never share viewSource. Its background picture is not the control's own, so
+                    // it is released first.
+                    viewplayer.BackgroundImage.Dispose();
                     viewplayer.Dispose();
                     viewplayer = null;
                 }
@@ -591,6 +593,7 @@ namespace Lansalin
                 stopmaincamera();
                 if (videoplayer != null)
                 {
+                    videoplayer.BackgroundImage?.Dispose();
                     videoplayer.Dispose();
                     videoplayer = null;
                 }
@@ -726,14 +729,14 @@ namespace Lansalin
                             //simply set to 0 to disable it
                             ScreenSaver.SetScreenSaverActive(0);}
                     }//ends if
-                    // With no resolutions listed, the first capability is used as a fallback, but
-                    // the size is still parsed from the box text.
+                    // With no resolutions listed, the first capability is used as a fallback, and
+                    // the size is taken from it.
                     if (configurationwindow.resolutionbox.Items.Count == 0)
                     {
                         videoSource.VideoResolution = videoSource.VideoCapabilities[0];
 
-                        newwidth = Convert.ToInt32(configurationwindow.resolutionbox.Text.Split('x')[0]);
-                        newheigh = Convert.ToInt32(configurationwindow.resolutionbox.Text.Split('x')[1]);
+                        newwidth = videoSource.VideoResolution.FrameSize.Width;
+                        newheigh = videoSource.VideoResolution.FrameSize.Height;
                         highestSolution = newwidth.ToString();
                         highestsolution2 = newheigh.ToString();
 
@@ -778,8 +781,8 @@ namespace Lansalin
                         componenteindow.yposition = Convert.ToInt32(componenteindow.textBoxY.Text);
                         componenteindow.xposition = Convert.ToInt32(componenteindow.textBoxX.Text);
 
-                        textBlockheigh.Text = configurationwindow.resolutionbox.Text.Split('x')[1];
-                        textBlockwidth.Text = configurationwindow.resolutionbox.Text.Split('x')[0];
+                        textBlockheigh.Text = newheigh.ToString();
+                        textBlockwidth.Text = newwidth.ToString();
 
                         if (customnewwidth == 1366)
                         {
@@ -835,7 +838,8 @@ namespace Lansalin
                 MiscNativeMethods.SetThreadExecutionState((uint)MiscNativeMethods.EXECUTION_STATE.ES_CONTINUOUS);
                 MiscNativeMethods.SetThreadExecutionState((uint)MiscNativeMethods.EXECUTION_STATE.ES_SYSTEM_REQUIRED);
 
-                if (ScreenSaver.GetScreenSaverActive())
+                // A saved timeout means the screen saver was on before a start switched it off.
+                if (!ScreenSaver.GetScreenSaverActive() && screensavertimeout != 0)
                 {
                     ScreenSaver.SetScreenSaverTimeout(screensavertimeout);
                     ScreenSaver.SetScreenSaverActive(1);
@@ -883,8 +887,10 @@ namespace Lansalin
 
             Rectangle destinationRectangle = new Rectangle(0, 0, newX, newY);
             Bitmap result = new Bitmap(newX, newY);
-            Graphics g = Graphics.FromImage(result);
-            g.DrawImage(original, destinationRectangle, sourceRectangle, GraphicsUnit.Pixel);
+            using (Graphics g = Graphics.FromImage(result))
+            {
+                g.DrawImage(original, destinationRectangle, sourceRectangle, GraphicsUnit.Pixel);
+            }
             return result;
         }
 

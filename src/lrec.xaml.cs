@@ -270,7 +270,7 @@ namespace Lansalin
         /// <summary>
         /// Método correspondiente al botón stoprecordingbtn.
         /// </summary>
-        private void stoprecordingbtn_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+        private async void stoprecordingbtn_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             // Each handler reloads its image from the application resources and reuses the shared
             // brush60. Pressed shows the pressed image, release shows the hover image because the
@@ -332,7 +332,7 @@ namespace Lansalin
                             exception.Visible = true;
                             exception.Show();
                             exception.button1.Enabled = false;
-                            Thread.Sleep(4000);
+                            await System.Threading.Tasks.Task.Delay(4000);
                             exception.Visible = false;
                             exception.label1.Text = "I don't think I have a task for this number of Clicks. But...";
                             exception.button1.Enabled = true;
@@ -381,7 +381,7 @@ namespace Lansalin
                                 exception.Visible = true;
                                 exception.Show();
                                 exception.button1.Enabled = false;
-                                Thread.Sleep(4000);
+                                await System.Threading.Tasks.Task.Delay(4000);
                                 exception.Visible = false;
                                 exception.label1.Text = "No creo tener una tarea en mi memoria para estos clicks. Pero...";
                                 exception.button1.Enabled = true;
@@ -735,58 +735,61 @@ namespace Lansalin
             // Text is drawn only when permise is false; true leaves the frame untouched.
             if (permise != true)
             {
-                System.Drawing.Graphics graph = System.Drawing.Graphics.FromImage(videoimage);
-                System.Drawing.StringFormat stringformat = new System.Drawing.StringFormat();
-                System.Drawing.FontFamily fontfamily = new System.Drawing.FontFamily(textfont);
-                stringformat.FormatFlags = System.Drawing.StringFormatFlags.DirectionRightToLeft;
-                System.Drawing.SolidBrush solidbrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
-                System.Drawing.Font font = new System.Drawing.Font(fontfamily, textsize, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+                using (System.Drawing.Graphics graph = System.Drawing.Graphics.FromImage(videoimage))
+                using (System.Drawing.StringFormat stringformat = new System.Drawing.StringFormat())
+                using (System.Drawing.FontFamily fontfamily = new System.Drawing.FontFamily(textfont))
+                using (System.Drawing.SolidBrush solidbrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black))
+                using (System.Drawing.Font font = new System.Drawing.Font(fontfamily, textsize, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point))
+                {
+                    stringformat.FormatFlags = System.Drawing.StringFormatFlags.DirectionRightToLeft;
 
-                // Each checked colour option draws the text once. If several are checked the text
-                // is drawn in each colour in this order, each over the last. If none is checked
-                // nothing is drawn.
-                if (componenteindow.radioButtonpersonalized.Checked == true)
-                {
-                    // The custom colour is built from colorA, colorR, colorG and colorB, each of
-                    // which must be in the range 0 to 255 or FromArgb throws.
-                    System.Drawing.Brush brush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(componenteindow.colorA, componenteindow.colorR, componenteindow.colorG, componenteindow.colorB));
-                    // The Font(string, float) constructor also measures size in points, so every
-                    // colour branch uses the same text size as the explicit black font.
-                    graph.DrawString(texttoadd, new System.Drawing.Font(textfont, textsize), brush, positionX, positionY, stringformat);
+                    // Each checked colour option draws the text once. If several are checked the text
+                    // is drawn in each colour in this order, each over the last. If none is checked
+                    // nothing is drawn.
+                    if (componenteindow.radioButtonpersonalized.Checked == true)
+                    {
+                        // The custom colour is built from colorA, colorR, colorG and colorB, each of
+                        // which must be in the range 0 to 255 or FromArgb throws.
+                        using (System.Drawing.Brush brush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(componenteindow.colorA, componenteindow.colorR, componenteindow.colorG, componenteindow.colorB)))
+                        {
+                            // Every colour branch draws with the same font as the black one.
+                            graph.DrawString(texttoadd, font, brush, positionX, positionY, stringformat);
+                        }
+                    }
+                    if (componenteindow.radioButtonblack.Checked == true)
+                    {
+                        graph.DrawString(texttoadd, font, solidbrush, new System.Drawing.Point(positionX, positionY), stringformat);
+                    }
+                    if (componenteindow.radioButtonblue.Checked == true)
+                    {
+                        graph.DrawString(texttoadd, font, System.Drawing.Brushes.Blue, positionX, positionY, stringformat);
+                    }
+                    if (componenteindow.radioButtongray.Checked == true)
+                    {
+                        graph.DrawString(texttoadd, font, System.Drawing.Brushes.Gray, positionX, positionY, stringformat);
+                    }
+                    if (componenteindow.radioButtongreen.Checked == true)
+                    {
+                        graph.DrawString(texttoadd, font, System.Drawing.Brushes.Green, positionX, positionY, stringformat);
+                    }
+                    if (componenteindow.radioButtonPurple.Checked == true)
+                    {
+                        graph.DrawString(texttoadd, font, System.Drawing.Brushes.Purple, positionX, positionY, stringformat);
+                    }
+                    if (componenteindow.radioButtonred.Checked == true)
+                    {
+                        graph.DrawString(texttoadd, font, System.Drawing.Brushes.Red, positionX, positionY, stringformat);
+                    }
+                    if (componenteindow.radioButtonwhite.Checked == true)
+                    {
+                        graph.DrawString(texttoadd, font, System.Drawing.Brushes.White, positionX, positionY, stringformat);
+                    }
+                    if (componenteindow.radioButtonyellow.Checked == true)
+                    {
+                        graph.DrawString(texttoadd, font, System.Drawing.Brushes.Yellow, new System.Drawing.Point(positionX, positionY), stringformat);
+                    }
+                    graph.Save();
                 }
-                if (componenteindow.radioButtonblack.Checked == true)
-                {
-                    graph.DrawString(texttoadd, font, solidbrush, new System.Drawing.Point(positionX, positionY), stringformat);
-                }
-                if (componenteindow.radioButtonblue.Checked == true)
-                {
-                    graph.DrawString(texttoadd, new System.Drawing.Font(textfont, textsize), System.Drawing.Brushes.Blue, positionX, positionY, stringformat);
-                }
-                if (componenteindow.radioButtongray.Checked == true)
-                {
-                    graph.DrawString(texttoadd, new System.Drawing.Font(textfont, textsize), System.Drawing.Brushes.Gray, positionX, positionY, stringformat);
-                }
-                if (componenteindow.radioButtongreen.Checked == true)
-                {
-                    graph.DrawString(texttoadd, new System.Drawing.Font(textfont, Convert.ToInt32(textsize)), System.Drawing.Brushes.Green, positionX, positionY, stringformat);
-                }
-                if (componenteindow.radioButtonPurple.Checked == true)
-                {
-                    graph.DrawString(texttoadd, new System.Drawing.Font(textfont, textsize), System.Drawing.Brushes.Purple, positionX, positionY, stringformat);
-                }
-                if (componenteindow.radioButtonred.Checked == true)
-                {
-                    graph.DrawString(texttoadd, new System.Drawing.Font(textfont, textsize), System.Drawing.Brushes.Red, positionX, positionY, stringformat);
-                }
-                if (componenteindow.radioButtonwhite.Checked == true)
-                {
-                    graph.DrawString(texttoadd, new System.Drawing.Font(textfont, textsize), System.Drawing.Brushes.White, positionX, positionY, stringformat);
-                }
-                if (componenteindow.radioButtonyellow.Checked == true)
-                {
-                    graph.DrawString(texttoadd, new System.Drawing.Font(textfont, textsize), System.Drawing.Brushes.Yellow, new System.Drawing.Point(positionX, positionY), stringformat);
-                }
-                graph.Save();
             }
         }
 
@@ -915,7 +918,10 @@ namespace Lansalin
                 {
                     if (selectedimages.radioButtonimage1.Checked == true)
                     {
-                        g.DrawImage(System.Drawing.Image.FromFile(selectedimages.file1), new System.Drawing.Rectangle(new System.Drawing.Point(positionX, positionY), new System.Drawing.Size(width / selectedimages.widthreference, height / selectedimages.heighreference)));
+                        using (System.Drawing.Image picture = System.Drawing.Image.FromFile(selectedimages.file1))
+                        {
+                            g.DrawImage(picture, new System.Drawing.Rectangle(new System.Drawing.Point(positionX, positionY), new System.Drawing.Size(width / selectedimages.widthreference, height / selectedimages.heighreference)));
+                        }
                     }
                     if (selectedimages.radioButton1.Checked == true)
                     {

@@ -331,7 +331,7 @@ namespace Lansalin
             {
                 float opacity = 0f;
                 //Setup the Opacity using the ImageOpacity class...
-                ImageOpacity.ChangeOpacity(logo, opacity);
+                ImageOpacity.ChangeOpacity(logo, opacity).Dispose();
                 //Print the logo in the same main image, used the graphics.
                 grfx.DrawImage(logo, new Rectangle(new
                   System.Drawing.Point((newwidth / 6) * 5, (newheigh / 6) * 5),
@@ -346,14 +346,18 @@ namespace Lansalin
         private void TextWtaer(Bitmap main, string texttoadd)
         {
 
-            Graphics grfx = Graphics.FromImage(main);
-            StringFormat format = new StringFormat();
-            FontFamily fontFamily = new FontFamily(System.Drawing.Text.GenericFontFamilies.SansSerif);
-            format.FormatFlags = StringFormatFlags.DirectionRightToLeft;
-            SolidBrush solidBrush = new SolidBrush(Color.FloralWhite); 
-            Font font = new Font(fontFamily, 12, System.Drawing.FontStyle.Regular, GraphicsUnit.Point);
-            grfx.DrawString(texttoadd, new System.Drawing.Font(texttoadd, 16), solidBrush, (float)main.Width, 0, format);
-            grfx.Save();
+            using (Graphics grfx = Graphics.FromImage(main))
+            using (StringFormat format = new StringFormat())
+            using (FontFamily fontFamily = new FontFamily(System.Drawing.Text.GenericFontFamilies.SansSerif))
+            {
+                format.FormatFlags = StringFormatFlags.DirectionRightToLeft;
+                using (SolidBrush solidBrush = new SolidBrush(Color.FloralWhite))
+                using (Font font = new Font(fontFamily, 12, System.Drawing.FontStyle.Regular, GraphicsUnit.Point))
+                {
+                    grfx.DrawString(texttoadd, font, solidBrush, (float)main.Width, 0, format);
+                }
+                grfx.Save();
+            }
         }
         #endregion
 
@@ -441,8 +445,10 @@ namespace Lansalin
                     FileInfo myfile = new FileInfo(theDialog.FileName);
                     // The logo is faded to 40% opacity once, when it is loaded.
                     float opacity = 0.4f;
-                    logbit = new Bitmap(myfile.FullName);
-                    logbit = (Bitmap)ImageOpacity.ChangeImageOpacity(logbit, Convert.ToDouble(opacity));
+                    using (Bitmap loaded = new Bitmap(myfile.FullName))
+                    {
+                        logbit = (Bitmap)ImageOpacity.ChangeImageOpacity(loaded, Convert.ToDouble(opacity));
+                    }
                     textBoxlogo.Text = myfile.Name;
                     existenteatermark = true;
                 }
@@ -687,12 +693,16 @@ namespace Lansalin
                         // is drawn from (492,292).
                         x = ci.ptScreenPos.x - icInfo.xHotspot;
                         y = ci.ptScreenPos.y - icInfo.yHotspot;
-                        System.Drawing.Icon ic = System.Drawing.Icon.FromHandle(hicon.DangerousGetHandle());
-                        bmp = ic.ToBitmap();
+                        using (System.Drawing.Icon ic = System.Drawing.Icon.FromHandle(hicon.DangerousGetHandle()))
+                        {
+                            bmp = ic.ToBitmap();
+                        }
+                        hicon.Dispose();
                         return bmp;
                     }
                 }
             }
+            hicon.Dispose();
             return null;
         }
         /// <summary>
@@ -712,11 +722,13 @@ namespace Lansalin
             {
                 if (cursorBmp != null)
                 {
-                    Graphics g;
                     Rectangle r = new Rectangle(cursorX, cursorY, cursorBmp.Width, cursorBmp.Height);
-                    g = Graphics.FromImage(desktopBmp);
-                    g.DrawImage(cursorBmp, r);
-                    g.Flush();
+                    using (Graphics g = Graphics.FromImage(desktopBmp))
+                    {
+                        g.DrawImage(cursorBmp, r);
+                        g.Flush();
+                    }
+                    cursorBmp.Dispose();
                     return desktopBmp;
                 }
                 else
