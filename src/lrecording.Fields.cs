@@ -32,7 +32,7 @@ using NAudio.MediaFoundation;
 namespace Lansalin
 {
     /// <summary>
-    /// Interaction logic for camera.xaml
+    /// The fields of the main recording window.
     /// </summary>
     public partial class lrecording : Window
     {
