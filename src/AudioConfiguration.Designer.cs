@@ -19,7 +19,7 @@ namespace Lansalin
         {
             this.groupBoxinput = new System.Windows.Forms.GroupBox();
             this.radioButtonselecteddevice = new System.Windows.Forms.RadioButton();
-            this.audiodeciveBox = new System.Windows.Forms.ComboBox();
+            this.audiodeviceBox = new System.Windows.Forms.ComboBox();
             this.radioButtonsystemsound = new System.Windows.Forms.RadioButton();
             this.checkBoxrecordmic = new System.Windows.Forms.CheckBox();
             this.groupBoxlevel = new System.Windows.Forms.GroupBox();
@@ -52,7 +52,7 @@ namespace Lansalin
             // groupBoxinput: the chosen device, or else the system's sound
             //
             this.groupBoxinput.Controls.Add(this.radioButtonselecteddevice);
-            this.groupBoxinput.Controls.Add(this.audiodeciveBox);
+            this.groupBoxinput.Controls.Add(this.audiodeviceBox);
             this.groupBoxinput.Controls.Add(this.radioButtonsystemsound);
             this.groupBoxinput.Controls.Add(this.checkBoxrecordmic);
             this.groupBoxinput.Location = new System.Drawing.Point(12, 8);
@@ -65,10 +65,10 @@ namespace Lansalin
             this.radioButtonselecteddevice.Name = "radioButtonselecteddevice";
             this.radioButtonselecteddevice.TabStop = true;
             this.radioButtonselecteddevice.Text = "Recording device:";
-            this.audiodeciveBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.audiodeciveBox.Location = new System.Drawing.Point(30, 44);
-            this.audiodeciveBox.Name = "audiodeciveBox";
-            this.audiodeciveBox.Size = new System.Drawing.Size(314, 21);
+            this.audiodeviceBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.audiodeviceBox.Location = new System.Drawing.Point(30, 44);
+            this.audiodeviceBox.Name = "audiodeviceBox";
+            this.audiodeviceBox.Size = new System.Drawing.Size(314, 21);
             this.radioButtonsystemsound.AutoSize = true;
             this.radioButtonsystemsound.Location = new System.Drawing.Point(12, 72);
             this.radioButtonsystemsound.Name = "radioButtonsystemsound";
@@ -229,7 +229,7 @@ namespace Lansalin
 
         private System.Windows.Forms.GroupBox groupBoxinput;
         public System.Windows.Forms.RadioButton radioButtonselecteddevice;
-        public System.Windows.Forms.ComboBox audiodeciveBox;
+        public System.Windows.Forms.ComboBox audiodeviceBox;
         private System.Windows.Forms.RadioButton radioButtonsystemsound;
         private System.Windows.Forms.CheckBox checkBoxrecordmic;
         private System.Windows.Forms.GroupBox groupBoxlevel;

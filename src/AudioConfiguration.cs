@@ -12,7 +12,7 @@ namespace Lansalin
         public bool languageenglish;
         public bool languageespanol;
         // Also record the microphone while recording the system's sound.
-        public bool redordmic;
+        public bool recordmic;
 
         public AudioConfiguration()
         {
@@ -33,7 +33,7 @@ namespace Lansalin
 
         private void checkBoxrecordmic_CheckedChanged(object sender, EventArgs e)
         {
-            redordmic = checkBoxrecordmic.Checked;
+            recordmic = checkBoxrecordmic.Checked;
         }
 
         public void LoadLanguage()

@@ -16,9 +16,9 @@ namespace Lansalin
         public int xposition;
         public int yposition;
         // Grid divisions from comboBoxX and comboBoxY: an overlay is width / widthreference by
-        // height / heighreference. Never 0, since the lists hold only numbers from 3 up.
+        // height / heightreference. Never 0, since the lists hold only numbers from 3 up.
         public int widthreference = 3;
-        public int heighreference = 3;
+        public int heightreference = 3;
 
         public ConfigurationWindow()
         {
@@ -44,7 +44,7 @@ namespace Lansalin
 
         private void comboBoxY_SelectedIndexChanged(object sender, EventArgs e)
         {
-            heighreference = Convert.ToInt32(comboBoxY.SelectedItem);
+            heightreference = Convert.ToInt32(comboBoxY.SelectedItem);
         }
 
         /// <summary>

@@ -60,8 +60,8 @@ namespace Lansalin
             this.textBoxyposition = new System.Windows.Forms.ComboBox();
             this.labelwidthreference = new System.Windows.Forms.Label();
             this.comboBoxwidthreference = new System.Windows.Forms.ComboBox();
-            this.labelheighreference = new System.Windows.Forms.Label();
-            this.comboBoxheighreference = new System.Windows.Forms.ComboBox();
+            this.labelheightreference = new System.Windows.Forms.Label();
+            this.comboBoxheightreference = new System.Windows.Forms.ComboBox();
             this.groupBoximage.SuspendLayout();
             this.groupBoxmain.SuspendLayout();
             this.SuspendLayout();
@@ -326,20 +326,20 @@ namespace Lansalin
             this.comboBoxwidthreference.TabIndex = 10;
             this.comboBoxwidthreference.SelectedIndexChanged += new System.EventHandler(this.comboBoxwidthreference_SelectedIndexChanged);
             //
-            // labelheighreference
+            // labelheightreference
             //
-            this.labelheighreference.AutoSize = true;
-            this.labelheighreference.Location = new System.Drawing.Point(530, 250);
-            this.labelheighreference.Text = "Grid rows:";
+            this.labelheightreference.AutoSize = true;
+            this.labelheightreference.Location = new System.Drawing.Point(530, 250);
+            this.labelheightreference.Text = "Grid rows:";
             //
-            // comboBoxheighreference
+            // comboBoxheightreference
             //
-            this.comboBoxheighreference.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxheighreference.Items.AddRange(new object[] { "2", "3", "4", "5", "6" });
-            this.comboBoxheighreference.Location = new System.Drawing.Point(620, 247);
-            this.comboBoxheighreference.Size = new System.Drawing.Size(50, 21);
-            this.comboBoxheighreference.TabIndex = 11;
-            this.comboBoxheighreference.SelectedIndexChanged += new System.EventHandler(this.comboBoxheighreference_SelectedIndexChanged);
+            this.comboBoxheightreference.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxheightreference.Items.AddRange(new object[] { "2", "3", "4", "5", "6" });
+            this.comboBoxheightreference.Location = new System.Drawing.Point(620, 247);
+            this.comboBoxheightreference.Size = new System.Drawing.Size(50, 21);
+            this.comboBoxheightreference.TabIndex = 11;
+            this.comboBoxheightreference.SelectedIndexChanged += new System.EventHandler(this.comboBoxheightreference_SelectedIndexChanged);
             //
             // MainImageSourceList
             //
@@ -366,8 +366,8 @@ namespace Lansalin
             this.Controls.Add(this.textBoxyposition);
             this.Controls.Add(this.labelwidthreference);
             this.Controls.Add(this.comboBoxwidthreference);
-            this.Controls.Add(this.labelheighreference);
-            this.Controls.Add(this.comboBoxheighreference);
+            this.Controls.Add(this.labelheightreference);
+            this.Controls.Add(this.comboBoxheightreference);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
@@ -415,7 +415,7 @@ namespace Lansalin
         public System.Windows.Forms.ComboBox textBoxyposition;
         public System.Windows.Forms.Label labelwidthreference;
         public System.Windows.Forms.ComboBox comboBoxwidthreference;
-        public System.Windows.Forms.Label labelheighreference;
-        public System.Windows.Forms.ComboBox comboBoxheighreference;
+        public System.Windows.Forms.Label labelheightreference;
+        public System.Windows.Forms.ComboBox comboBoxheightreference;
     }
 }

@@ -6,7 +6,7 @@ namespace Lansalin
 {
     /// <summary>
     /// The six picture slots. A slot checked in groupBoximage is drawn as an overlay of one grid
-    /// cell (widthreference by heighreference) at xposition, yposition; a slot checked in
+    /// cell (widthreference by heightreference) at xposition, yposition; a slot checked in
     /// groupBoxmain covers the whole frame. lrecording fills the two position lists.
     /// </summary>
     public partial class MainImageSourceList : System.Windows.Forms.Form
@@ -14,11 +14,11 @@ namespace Lansalin
         public string file1, file2, file3, file4, file5, file6;
         public Image im1, im2, im3, im4, im5, im6;
         /// <summary>
-        /// Grid divisions: the overlay is width / widthreference by height / heighreference.
+        /// Grid divisions: the overlay is width / widthreference by height / heightreference.
         /// Never 0.
         /// </summary>
         public int widthreference = 3;
-        public int heighreference = 3;
+        public int heightreference = 3;
         public int xposition;
         public int yposition;
         public bool languageenglish;
@@ -28,7 +28,7 @@ namespace Lansalin
         {
             InitializeComponent();
             comboBoxwidthreference.SelectedIndex = 1;
-            comboBoxheighreference.SelectedIndex = 1;
+            comboBoxheightreference.SelectedIndex = 1;
         }
 
         public void LoadLanguage()
@@ -47,7 +47,7 @@ namespace Lansalin
                 this.labelxposition.Text = "Posición X:";
                 this.labelyposition.Text = "Posición Y:";
                 this.labelwidthreference.Text = "Columnas:";
-                this.labelheighreference.Text = "Filas:";
+                this.labelheightreference.Text = "Filas:";
             }
         }
 
@@ -97,9 +97,9 @@ namespace Lansalin
             widthreference = Convert.ToInt32(comboBoxwidthreference.SelectedItem);
         }
 
-        private void comboBoxheighreference_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboBoxheightreference_SelectedIndexChanged(object sender, EventArgs e)
         {
-            heighreference = Convert.ToInt32(comboBoxheighreference.SelectedItem);
+            heightreference = Convert.ToInt32(comboBoxheightreference.SelectedItem);
         }
 
         /// <summary>

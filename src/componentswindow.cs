@@ -11,7 +11,7 @@ namespace Lansalin
         public bool languageenglish;
         public bool languagespanish;
 
-        public string writedtext = "";
+        public string writtentext = "";
         public string fonttype = "";
         public int fontsize = 8;
         public int xposition;
@@ -45,7 +45,7 @@ namespace Lansalin
 
         private void textBoxtoadd_TextChanged(object sender, EventArgs e)
         {
-            writedtext = textBoxtoadd.Text;
+            writtentext = textBoxtoadd.Text;
         }
 
         private void comboBoxfont_SelectedIndexChanged(object sender, EventArgs e)

@@ -72,16 +72,16 @@ namespace Lansalin
             }
 
         /// <summary>
-        /// The three hover states (enter, pressed, leave) all reuse brush80 and swap only its
+        /// The three hover states (enter, pressed, leave) all reuse openfolderbrush and swap only its
         /// image. If neither language flag is set, the hint text stays as it was.
         /// </summary>
-        private void Saverecorbtn_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
+        private void openfolderbtn_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
             {
             Uri imageUri_1 = new Uri("Images/openfolderenter.png", UriKind.Relative);
             StreamResourceInfo streamInfo_1 = System.Windows.Application.GetResourceStream(imageUri_1);
             BitmapFrame frame_1 = BitmapFrame.Create(streamInfo_1.Stream);
-            brush80.ImageSource = frame_1;
-            Saverecorbtn.Fill = brush80;
+            openfolderbrush.ImageSource = frame_1;
+            openfolderbtn.Fill = openfolderbrush;
             if (languageenglish == true)
                 {
                 textBlock1.Text = "Open Shortcut to your recorded files. (Key: M)";
@@ -92,13 +92,13 @@ namespace Lansalin
                 }
             }
 
-        private void Saverecorbtn_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e)
+        private void openfolderbtn_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e)
             {
             Uri imageUri_1 = new Uri("Images/openfolderleave.png", UriKind.Relative);
             StreamResourceInfo streamInfo_1 = System.Windows.Application.GetResourceStream(imageUri_1);
             BitmapFrame frame_1 = BitmapFrame.Create(streamInfo_1.Stream);
-            brush80.ImageSource = frame_1;
-            Saverecorbtn.Fill = brush80;
+            openfolderbrush.ImageSource = frame_1;
+            openfolderbtn.Fill = openfolderbrush;
             if (languageenglish == true)
                 {
                 textBlock1.Text = "Move your mouse over any control in order to know its attributes.";
@@ -113,13 +113,13 @@ namespace Lansalin
         /// The pressed image is shown before the folder is opened. openmydocuments may show a
         /// notice or start explorer first.
         /// </summary>
-        private void Saverecorbtn_MouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
+        private void openfolderbtn_MouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
             {
             Uri imageUri_1 = new Uri("Images/openfolderpressed.png", UriKind.Relative);
             StreamResourceInfo streamInfo_1 = System.Windows.Application.GetResourceStream(imageUri_1);
             BitmapFrame frame_1 = BitmapFrame.Create(streamInfo_1.Stream);
-            brush80.ImageSource = frame_1;
-            Saverecorbtn.Fill = brush80;
+            openfolderbrush.ImageSource = frame_1;
+            openfolderbtn.Fill = openfolderbrush;
             openmydocuments();
             }
         private void openmydocuments()
@@ -216,13 +216,13 @@ namespace Lansalin
         /// On release the pointer is still over the button, so the hover image is restored rather
         /// than the idle one.
         /// </summary>
-        private void Saverecorbtn_MouseLeftButtonUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
+        private void openfolderbtn_MouseLeftButtonUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
             {
             Uri imageUri_1 = new Uri("Images/openfolderenter.png", UriKind.Relative);
             StreamResourceInfo streamInfo_1 = System.Windows.Application.GetResourceStream(imageUri_1);
             BitmapFrame frame_1 = BitmapFrame.Create(streamInfo_1.Stream);
-            brush80.ImageSource = frame_1;
-            Saverecorbtn.Fill = brush80;
+            openfolderbrush.ImageSource = frame_1;
+            openfolderbtn.Fill = openfolderbrush;
             }
         /// <summary>
         /// Starts the countdown before recording. The audio-only branch does not check canrecord.
@@ -266,13 +266,13 @@ namespace Lansalin
                             {
                             countingback = Properties.Settings.Default.countdownvalue;
                             }
-                        counterFORM = new counterform();
+                        countdownform = new counterform();
                         // Places the counter window at the bottom-right corner of the primary
                         // screen.
-                        counterFORM.Location = new Pointer(System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width - (counterFORM.Width),
-                        System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height - (counterFORM.Height));
-                        counterFORM.label1.Text = countingback.ToString();
-                        counterFORM.Show();
+                        countdownform.Location = new Pointer(System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width - (countdownform.Width),
+                        System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height - (countdownform.Height));
+                        countdownform.label1.Text = countingback.ToString();
+                        countdownform.Show();
                         // A new timer with a fresh Tick subscription is created on each call, so a
                         // single timer never gets a duplicate handler. It fires every 1000 ms.
                         countback.Interval = 1000;
@@ -305,9 +305,9 @@ namespace Lansalin
                                     }
                                 if (!String.Equals("0", configurationwindow.countdown.Text))
                                     {
-                                    counterFORM = new counterform();
-                                    counterFORM.label1.Text = countingback.ToString();
-                                    counterFORM.Show();
+                                    countdownform = new counterform();
+                                    countdownform.label1.Text = countingback.ToString();
+                                    countdownform.Show();
                                     countback.Interval = 1000;
                                     countback.Tick += new EventHandler(countback_Tick);
                                     countback.Start();
@@ -322,11 +322,11 @@ namespace Lansalin
                 {
                 // The counter window is closed and released first, so a failed start leaves no
                 // counter on screen.
-                if (counterFORM != null)
+                if (countdownform != null)
                     {
-                    counterFORM.Close();
-                    counterFORM.Dispose();
-                    counterFORM = null;
+                    countdownform.Close();
+                    countdownform.Dispose();
+                    countdownform = null;
                     }
                 if (languageenglish == true)
                     {
@@ -370,11 +370,7 @@ namespace Lansalin
             SaveSnapshot();
             }
 
-        /// <summary>
-        /// The handler named erosionbtn applies the sepia filter, which matches its Control + 1
-        /// hint.
-        /// </summary>
-        private void erosionbtn_PreviewMouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
+        private void sepiabtn_PreviewMouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
             {
             AddSepiaFilter();
             }
@@ -394,11 +390,7 @@ namespace Lansalin
             AddGaussianBlurFilter();
             }
 
-        /// <summary>
-        /// The handler named dilatebtn applies the erosion filter, which matches its Control + 2
-        /// hint.
-        /// </summary>
-        private void dilatebtn_PreviewMouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
+        private void erosionbtn_PreviewMouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
             {
             AddErosionFilter();
             }
@@ -475,7 +467,7 @@ namespace Lansalin
                 }
             }
 
-        private void erosionbtn_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
+        private void sepiabtn_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
             {
             if (languageenglish == true)
                 {
@@ -487,7 +479,7 @@ namespace Lansalin
                 }
             }
 
-        private void erosionbtn_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e)
+        private void sepiabtn_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e)
             {
             if (languageenglish == true)
                 {
@@ -499,7 +491,7 @@ namespace Lansalin
                 }
             }
 
-        private void dilatebtn_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
+        private void erosionbtn_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
             {
             if (languageenglish == true)
                 {
@@ -511,7 +503,7 @@ namespace Lansalin
                 }
             }
 
-        private void dilatebtn_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e)
+        private void erosionbtn_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e)
             {
             if (languageenglish == true)
                 {

@@ -14,7 +14,7 @@ namespace Lansalin
 
     public partial class lrecording : Window
     { 
-        private byte[] bitm {set; get;}
+        private byte[] framebytes {set; get;}
 
         /// <summary>
         /// Fills the video and audio device boxes and, depending on the current mode, prepares the
@@ -142,14 +142,14 @@ namespace Lansalin
                 {
                     foreach (AForge.Video.DirectShow.FilterInfo filterInfo in this.audiodevices)
                     {
-                        audioconfiguration.audiodeciveBox.Items.Add(filterInfo.Name);
+                        audioconfiguration.audiodeviceBox.Items.Add(filterInfo.Name);
                     }
                 }//end if
                 // This tests the box rather than the device count, so a box filled earlier also
                 // gets a selection.
-                if (audioconfiguration.audiodeciveBox.Items.Count > 0)
+                if (audioconfiguration.audiodeviceBox.Items.Count > 0)
                 {
-                    audioconfiguration.audiodeciveBox.SelectedIndex = 0;
+                    audioconfiguration.audiodeviceBox.SelectedIndex = 0;
                 }
                 
             }//end try
@@ -330,8 +330,8 @@ namespace Lansalin
                     {
                       // The stored highest size is reset before a new device's capabilities are
                       // read.
-                      highestSolution = "0;0";
-                      highestsolution2 = "0;0";
+                      highestwidth = "0;0";
+                      highestheight = "0;0";
                             configurationwindow.resolutionbox.Items.Clear();
                             foreach (VideoCapabilities videoCapabilitye in videoSource.VideoCapabilities)
                             {
@@ -353,11 +353,11 @@ namespace Lansalin
                           {
                                if (this.languageenglish == true)
                                     {
-                                        Recordingboxt.Text = "Waiting to Initiate...";
+                                        Recordingbox.Text = "Waiting to Initiate...";
                                     }
                                     if (this.languagespanish == true)
                                     {
-                                        Recordingboxt.Text = "Esperando iniciar...";
+                                        Recordingbox.Text = "Esperando iniciar...";
                                     }
                           }//end if 
                     }//end if 
@@ -446,12 +446,12 @@ namespace Lansalin
                         viewplayer.Start();
                         if (this.languageenglish == true)
                         {
-                            Recordingboxt.Text = "LittleView is Active";
+                            Recordingbox.Text = "LittleView is Active";
                             littleviewbtn.Content = "Stop Little View";
                         }
                         if (this.languagespanish == true)
                         {
-                            Recordingboxt.Text = "LittleView esta activo";
+                            Recordingbox.Text = "LittleView esta activo";
                             littleviewbtn.Content = "Parar Little View";
                         }
 
@@ -490,12 +490,12 @@ namespace Lansalin
 
                         if (this.languageenglish == true)
                         {
-                            Recordingboxt.Text = "Little View is Active";
+                            Recordingbox.Text = "Little View is Active";
                             littleviewbtn.Content = "Stop Little View";
                         }
                         if (this.languagespanish == true)
                         {
-                            Recordingboxt.Text = "Little View esta activo";
+                            Recordingbox.Text = "Little View esta activo";
                             littleviewbtn.Content = "Parar Little View";
                         }
 
@@ -510,11 +510,11 @@ namespace Lansalin
                 {
                     if (this.languageenglish == true)
                     {
-                      Recordingboxt.Text = "Fail initialization of Little View"; 
+                      Recordingbox.Text = "Fail initialization of Little View"; 
                     }
                     if (this.languagespanish == true)
                     {
-                        Recordingboxt.Text = "Fallo carga de Little View";
+                        Recordingbox.Text = "Fallo carga de Little View";
                     }
                     // Stopping is only attempted when the view had got as far as becoming active.
                     // Any failure while doing so is ignored so the message below is still shown.
@@ -617,9 +617,9 @@ namespace Lansalin
                         // preparemainview. Part 0 is the width and part 1 is the height. For
                         // example, "1280x720" gives 1280 and 720.
                         newwidth = Convert.ToInt32(configurationwindow.resolutionbox.Text.Split('x')[0]);
-                        newheigh = Convert.ToInt32(configurationwindow.resolutionbox.Text.Split('x')[1]);
-                        highestSolution = newwidth.ToString();
-                        highestsolution2 = newheigh.ToString();
+                        newheight = Convert.ToInt32(configurationwindow.resolutionbox.Text.Split('x')[1]);
+                        highestwidth = newwidth.ToString();
+                        highestheight = newheight.ToString();
                         cleanPositions();
                         
                         // Convert.ToInt16 throws OverflowException above 32767 and FormatException
@@ -633,11 +633,11 @@ namespace Lansalin
                         // offered. For example, a height of 720 with 4 divisions gives 180 to 539.
                         // With 1 division the range is empty, and with 0 the division throws
                         // DivideByZeroException, which the catch below reports.
-                        for (int i = (newheigh / comboboxyselected); i < (newheigh / comboboxyselected) * ((comboboxyselected - 1)); i++)
+                        for (int i = (newheight / comboboxyselected); i < (newheight / comboboxyselected) * ((comboboxyselected - 1)); i++)
                         {
                             configurationwindow.textBoxY.Items.Add(i.ToString());
                             selectedimages.textBoxyposition.Items.Add(i.ToString());
-                            componenteindow.textBoxY.Items.Add(i.ToString());
+                            componentwindow.textBoxY.Items.Add(i.ToString());
                         }
 
                         // The X choices use the same rule on the width. For example, 1280 with 4
@@ -647,7 +647,7 @@ namespace Lansalin
                         {
                             configurationwindow.textBoxX.Items.Add(i.ToString());
                             selectedimages.textBoxxposition.Items.Add(i.ToString());
-                            componenteindow.textBoxX.Items.Add(i.ToString());
+                            componentwindow.textBoxX.Items.Add(i.ToString());
                         }
                         
                         //To avoid a mess with the positions of the items (images) in the recording picture stuff....
@@ -657,8 +657,8 @@ namespace Lansalin
                         selectedimages.textBoxxposition.SelectedIndex = 1;
                         selectedimages.textBoxyposition.SelectedIndex = 1;
 
-                        componenteindow.textBoxY.SelectedIndex = 1;
-                        componenteindow.textBoxX.SelectedIndex = 1;
+                        componentwindow.textBoxY.SelectedIndex = 1;
+                        componentwindow.textBoxX.SelectedIndex = 1;
 
                         // Positions are read back from the selected text, so each window starts at
                         // the second value of its list.
@@ -669,10 +669,10 @@ namespace Lansalin
                         configurationwindow.xposition = Convert.ToInt32(configurationwindow.textBoxX.Text);
                         
                         //componentes stuff
-                        componenteindow.writedtext = componenteindow.textBoxtoadd.Text;
+                        componentwindow.writtentext = componentwindow.textBoxtoadd.Text;
                                         
-                        componenteindow.yposition = Convert.ToInt32(componenteindow.textBoxY.Text);
-                        componenteindow.xposition = Convert.ToInt32(componenteindow.textBoxX.Text);
+                        componentwindow.yposition = Convert.ToInt32(componentwindow.textBoxY.Text);
+                        componentwindow.xposition = Convert.ToInt32(componentwindow.textBoxX.Text);
 
                         // The labels show the height and width taken from the same "WxH" text.
                         textBlockheigh.Text = configurationwindow.resolutionbox.Text.Split('x')[1];
@@ -708,13 +708,13 @@ namespace Lansalin
                         if (this.languageenglish == true)
                         {
                             startstopbtn.Content = "Stop";
-                            Recordingboxt.Text = "Primary Camera is Active";
+                            Recordingbox.Text = "Primary Camera is Active";
                             labelamazing.Content = "Camera Resolution";
                         }
                         if (this.languagespanish == true)
                         {
                             startstopbtn.Content = "Parar";
-                            Recordingboxt.Text = "Captura de Cámara";
+                            Recordingbox.Text = "Captura de Cámara";
                             labelamazing.Content = "Resolución Cámara";
                         }
                         //Screen Saver stuff:
@@ -736,27 +736,27 @@ namespace Lansalin
                         videoSource.VideoResolution = videoSource.VideoCapabilities[0];
 
                         newwidth = videoSource.VideoResolution.FrameSize.Width;
-                        newheigh = videoSource.VideoResolution.FrameSize.Height;
-                        highestSolution = newwidth.ToString();
-                        highestsolution2 = newheigh.ToString();
+                        newheight = videoSource.VideoResolution.FrameSize.Height;
+                        highestwidth = newwidth.ToString();
+                        highestheight = newheight.ToString();
 
                         cleanPositions();
 
                         int comboboxyselected = Convert.ToInt16(configurationwindow.comboBoxY.Text);
                         int comboboxxselected = Convert.ToInt16(configurationwindow.comboBoxX.Text);
 
-                        for (int i = (newheigh / comboboxyselected); i < (newheigh / comboboxyselected) * ((comboboxyselected - 1)); i++)
+                        for (int i = (newheight / comboboxyselected); i < (newheight / comboboxyselected) * ((comboboxyselected - 1)); i++)
                         {
                             configurationwindow.textBoxY.Items.Add(i.ToString());
                             selectedimages.textBoxyposition.Items.Add(i.ToString());
-                            componenteindow.textBoxY.Items.Add(i.ToString());
+                            componentwindow.textBoxY.Items.Add(i.ToString());
                         }
 
                         for (int i = (newwidth / comboboxxselected); i < (newwidth / comboboxxselected) * ((comboboxxselected - 1)); i++)
                         {
                             configurationwindow.textBoxX.Items.Add(i.ToString());
                             selectedimages.textBoxxposition.Items.Add(i.ToString());
-                            componenteindow.textBoxX.Items.Add(i.ToString());
+                            componentwindow.textBoxX.Items.Add(i.ToString());
                         }
 
                         //To avoid a mess with the positions of the items (images) in the recording picture stuff....
@@ -766,8 +766,8 @@ namespace Lansalin
                         selectedimages.textBoxxposition.SelectedIndex = 1;
                         selectedimages.textBoxyposition.SelectedIndex = 1;
 
-                        componenteindow.textBoxY.SelectedIndex = 1;
-                        componenteindow.textBoxX.SelectedIndex = 1;
+                        componentwindow.textBoxY.SelectedIndex = 1;
+                        componentwindow.textBoxX.SelectedIndex = 1;
 
                         selectedimages.xposition = Convert.ToInt32(selectedimages.textBoxxposition.Text);
                         selectedimages.yposition = Convert.ToInt32(selectedimages.textBoxyposition.Text);
@@ -776,12 +776,12 @@ namespace Lansalin
                         configurationwindow.xposition = Convert.ToInt32(configurationwindow.textBoxX.Text);
 
                         //componentes stuff
-                        componenteindow.writedtext = componenteindow.textBoxtoadd.Text;
+                        componentwindow.writtentext = componentwindow.textBoxtoadd.Text;
 
-                        componenteindow.yposition = Convert.ToInt32(componenteindow.textBoxY.Text);
-                        componenteindow.xposition = Convert.ToInt32(componenteindow.textBoxX.Text);
+                        componentwindow.yposition = Convert.ToInt32(componentwindow.textBoxY.Text);
+                        componentwindow.xposition = Convert.ToInt32(componentwindow.textBoxX.Text);
 
-                        textBlockheigh.Text = newheigh.ToString();
+                        textBlockheigh.Text = newheight.ToString();
                         textBlockwidth.Text = newwidth.ToString();
 
                         if (customnewwidth == 1366)
@@ -803,13 +803,13 @@ namespace Lansalin
                         if (this.languageenglish == true)
                         {
                             startstopbtn.Content = "Stop";
-                            Recordingboxt.Text = "Primary Camera is Active";
+                            Recordingbox.Text = "Primary Camera is Active";
                             labelamazing.Content = "Camera Resolution";
                         }
                         if (this.languagespanish == true)
                         {
                             startstopbtn.Content = "Parar";
-                            Recordingboxt.Text = "Captura de Cámara";
+                            Recordingbox.Text = "Captura de Cámara";
                             labelamazing.Content = "Resolución Cámara";
                         }
                         readyforaction = true;

@@ -66,7 +66,7 @@ namespace Lansalin
         public float opacitylittleviewvalue;
         private VideoSourcePlayer viewplayer;
 
-        public componentswindow componenteindow;
+        public componentswindow componentwindow;
         public System.IO.FileInfo file;
         public MainImageSourceList selectedimages;
         public ConfigurationWindow configurationwindow;
@@ -105,14 +105,14 @@ namespace Lansalin
         /// Without disposal the file keeps a wrong length.
         /// </summary>
         private NAudio.Wave.WaveFileWriter writersound;
-        private System.Windows.Forms.SaveFileDialog gard;
+        private System.Windows.Forms.SaveFileDialog savefiledialog;
         /// <summary>
         /// Indexes such as maindeviceindex and viewdeviceindex point into this list. They stay
         /// valid only while the collection they were taken from is kept.
         /// </summary>
         private FilterInfoCollection videosources;
-        private string highestsolution2;
-        private Sepia erosionfilter;
+        private string highestheight;
+        private Sepia sepiafilter;
 
         private AForge.Imaging.Filters.GammaCorrection gammaviewfilter;
         private AForge.Imaging.Filters.SaturationCorrection saturationviewfilter;
@@ -126,7 +126,7 @@ namespace Lansalin
         public int volumeout;
 
        
-        private string highestSolution;
+        private string highestwidth;
         public double desiredVolume;
         public UnsignedMixerControl volumeControl;
         public List<string> devicesnames;
@@ -159,12 +159,12 @@ namespace Lansalin
         public bool recordingsystem;
 
         
-        private System.Windows.Forms.DialogResult d;
+        private System.Windows.Forms.DialogResult dialogresult;
         
 
         #region different filters
-        private Erosion dilatiationfilter;
-        private GaussianBlur gausianationfilter;
+        private Erosion erosionfilter;
+        private GaussianBlur gaussianfilter;
         private Grayscale grayfilter;
         private BrightnessCorrection brightnessfilter;
         private ContrastCorrection contrastfilter;
@@ -204,7 +204,7 @@ namespace Lansalin
         #region variablerelatedtosizeofthecapture
 
 
-        private int newheigh;
+        private int newheight;
         private int newwidth;
 
         public int imagex;
@@ -236,7 +236,7 @@ namespace Lansalin
         #endregion
 
         #region objectstouse
-        private bool erosioning, dilatiating, gausianing, graysfilter;
+        private bool sepiabool, erosionbool, gaussianbool, graybool;
         #endregion
 
         #region booleanstouseforlanguages
@@ -265,10 +265,10 @@ namespace Lansalin
 
         #region variablesfromthebackgroundworker
         /// <summary>
-        /// This and the writer named ko come from SharpAvi.Output, not SharpAviAudio.Output. Frames
+        /// This and the writer named aviwriter come from SharpAvi.Output, not SharpAviAudio.Output. Frames
         /// written through one writer's streams cannot go into a file opened by the other writer.
         /// </summary>
-        public SharpAvi.Output.IAviVideoStream stream3;
+        public SharpAvi.Output.IAviVideoStream avivideostream;
 
 
 
@@ -293,7 +293,7 @@ namespace Lansalin
         /// A SharpAvi AviWriter writes its index and final header sizes only when it is closed. A
         /// file whose writer is never closed is left incomplete.
         /// </summary>
-        public SharpAvi.Output.AviWriter ko;
+        public SharpAvi.Output.AviWriter aviwriter;
         private bool formatlocked;
         private float fps;
         private bool overridefile;
@@ -332,7 +332,7 @@ namespace Lansalin
 
         #region reandpositioningtheform
 
-        counterform counterFORM;
+        counterform countdownform;
 
         #endregion
 
@@ -383,7 +383,7 @@ namespace Lansalin
         /// Same threading rules as customworker. DoWork must not touch window controls.
         /// </summary>
         private BackgroundWorker mixerworker;
-        private WaveFormat waveFormaT;
+        private WaveFormat captureformat;
         /// <summary>
         /// Loopback capture records what the default playback device is rendering, in that device's
         /// shared mix format. Its WaveFormat can therefore differ from the microphone stream's.
@@ -443,7 +443,7 @@ namespace Lansalin
 
         #region alternative
 
-        private bool usd;
+        private bool framewriterwaiting;
 
 
 
@@ -462,26 +462,26 @@ namespace Lansalin
 
         private bool watermarklogobool;
         private bool watermarktextbool;
-        private bool existenteatermark;
+        private bool existentwatermark;
         private string logopath;
-        private Bitmap logbit;
+        private Bitmap logobitmap;
         private string mywatermarkstring;
 
         #endregion
 
         #region cropvariables
 
-        private bool cropingimage;
+        private bool croppingimage;
 
         #region ventana
 
-        private cropwindow hu;
+        private cropwindow cropform;
 
         #endregion
         private int cropwidth;
         private int cropheight;
         private bool cropimage;
-        private Crop cro;
+        private Crop cropfilter;
         #endregion
 
         #region changingresolution
@@ -507,7 +507,7 @@ namespace Lansalin
 
         #region useplayeraddon
         
-       public PelberixPlayeraddon playeer;
+       public PelberixPlayeraddon playerwindow;
         
        #endregion
 

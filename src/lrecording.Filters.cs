@@ -323,21 +323,21 @@ namespace Lansalin
                 rotatefilter = null;
                 rotatechannelsbtn.IsEnabled = true;
             }
-            if (dilatiationfilter != null)
+            if (erosionfilter != null)
             {
-                dilatiating = false;
-                dilatiationfilter = null;
-                dilatebtn.IsEnabled = true;
+                erosionbool = false;
+                erosionfilter = null;
+                erosionbtn.IsEnabled = true;
             }
-            if (gausianationfilter != null)
+            if (gaussianfilter != null)
             {
-                gausianing = false;
-                gausianationfilter = null;
+                gaussianbool = false;
+                gaussianfilter = null;
                 Gaussianbtn.IsEnabled = true;
             }
             if (grayfilter != null)
             {
-                graysfilter = false;
+                graybool = false;
                 grayfilter = null;
                 Grayscalebtn.IsEnabled = true;
             }
@@ -374,17 +374,14 @@ namespace Lansalin
             }
             // Choosing any real effect clears the "no filter" state that AddNoneFilter sets.
             nonefilterbool = false;
-            // The Sepia filter is kept in the erosionfilter field, flagged by erosioning, and the
-            // button disabled for it is erosionbtn. There is no reset block for erosionfilter
-            // above because it is overwritten here anyway.
-            erosionfilter = new AForge.Imaging.Filters.Sepia();
-            erosionbtn.IsEnabled = false;
-            erosioning = true;
+            // There is no reset block for sepiafilter above because it is overwritten here anyway.
+            sepiafilter = new AForge.Imaging.Filters.Sepia();
+            sepiabtn.IsEnabled = false;
+            sepiabool = true;
         }
 
         /// <summary>
-        /// Same reset-then-set pattern as AddSepiaFilter. Here the Erosion filter is stored in the
-        /// dilatiationfilter field and tied to dilatebtn.
+        /// Same reset-then-set pattern as AddSepiaFilter.
         /// </summary>
         public void AddErosionFilter()
         {
@@ -436,21 +433,21 @@ namespace Lansalin
                 rotatefilter = null;
                 rotatechannelsbtn.IsEnabled = true;
             }
-            if (erosionfilter != null)
+            if (sepiafilter != null)
             {
-                erosioning = false;
-                erosionfilter = null;
-                erosionbtn.IsEnabled = true;
+                sepiabool = false;
+                sepiafilter = null;
+                sepiabtn.IsEnabled = true;
             }
-            if (gausianationfilter != null)
+            if (gaussianfilter != null)
             {
-                gausianing = false;
-                gausianationfilter = null;
+                gaussianbool = false;
+                gaussianfilter = null;
                 Gaussianbtn.IsEnabled = true;
             }
             if (grayfilter != null)
             {
-                graysfilter = false;
+                graybool = false;
                 grayfilter = null;
                 Grayscalebtn.IsEnabled = true;
             }
@@ -485,11 +482,10 @@ namespace Lansalin
             }
 
             nonefilterbool = false;
-            // Erosion goes into dilatiationfilter and sets dilatiating, so the dilatiationfilter
-            // reset block is left out above.
-            dilatiationfilter = new AForge.Imaging.Filters.Erosion();
-            dilatebtn.IsEnabled = false;
-            dilatiating = true;
+            // The erosionfilter reset block is left out above.
+            erosionfilter = new AForge.Imaging.Filters.Erosion();
+            erosionbtn.IsEnabled = false;
+            erosionbool = true;
         }
 
         /// <summary>
@@ -540,21 +536,21 @@ namespace Lansalin
                 jitterbool = false;
                 jitterfilter = null;
             }
-            if (dilatiationfilter != null)
-            {
-                dilatiating = false;
-                dilatiationfilter = null;
-                dilatebtn.IsEnabled = true;
-            }
             if (erosionfilter != null)
             {
-                erosioning = false;
+                erosionbool = false;
                 erosionfilter = null;
                 erosionbtn.IsEnabled = true;
             }
+            if (sepiafilter != null)
+            {
+                sepiabool = false;
+                sepiafilter = null;
+                sepiabtn.IsEnabled = true;
+            }
             if (grayfilter != null)
             {
-                graysfilter = false;
+                graybool = false;
                 grayfilter = null;
                 Grayscalebtn.IsEnabled = true;
             }
@@ -598,9 +594,9 @@ namespace Lansalin
             // Sigma is 4 and the kernel size is 11, so each output pixel mixes the source pixels
             // up to 5 on each side of it, since 11 = 2 x 5 + 1. A larger size or sigma gives a
             // stronger blur and costs more work per frame.
-            gausianationfilter = new AForge.Imaging.Filters.GaussianBlur(4, 11);
+            gaussianfilter = new AForge.Imaging.Filters.GaussianBlur(4, 11);
             Gaussianbtn.IsEnabled = false;
-            gausianing = true;
+            gaussianbool = true;
         }
 
         /// <summary>
@@ -651,22 +647,22 @@ namespace Lansalin
                 jitterbool = false;
                 jitterfilter = null;
             }
-            if (dilatiationfilter != null)
-            {
-                dilatiating = false;
-                dilatiationfilter = null;
-                dilatebtn.IsEnabled = true;
-            }
             if (erosionfilter != null)
             {
-                erosioning = false;
+                erosionbool = false;
                 erosionfilter = null;
                 erosionbtn.IsEnabled = true;
             }
-            if (gausianationfilter != null)
+            if (sepiafilter != null)
             {
-                gausianing = false;
-                gausianationfilter = null;
+                sepiabool = false;
+                sepiafilter = null;
+                sepiabtn.IsEnabled = true;
+            }
+            if (gaussianfilter != null)
+            {
+                gaussianbool = false;
+                gaussianfilter = null;
                 Gaussianbtn.IsEnabled = true;
             }
 
@@ -711,7 +707,7 @@ namespace Lansalin
             // 200 + 0.0721 x 50 = 21.25 + 143.08 + 3.605, about 168.
             grayfilter = new AForge.Imaging.Filters.Grayscale(0.2125, 0.7154, 0.0721);
             Grayscalebtn.IsEnabled = false;
-            graysfilter = true;
+            graybool = true;
         }
 
         /// <summary>
@@ -769,27 +765,27 @@ namespace Lansalin
                 rotatefilter = null;
                 rotatechannelsbtn.IsEnabled = true;
             }
-            if (dilatiationfilter != null)
-            {
-                dilatiating = false;
-                dilatiationfilter = null;
-                dilatebtn.IsEnabled = true;
-            }
             if (erosionfilter != null)
             {
-                erosioning = false;
+                erosionbool = false;
                 erosionfilter = null;
                 erosionbtn.IsEnabled = true;
             }
-            if (gausianationfilter != null)
+            if (sepiafilter != null)
             {
-                gausianing = false;
-                gausianationfilter = null;
+                sepiabool = false;
+                sepiafilter = null;
+                sepiabtn.IsEnabled = true;
+            }
+            if (gaussianfilter != null)
+            {
+                gaussianbool = false;
+                gaussianfilter = null;
                 Gaussianbtn.IsEnabled = true;
             }
             if (grayfilter != null)
             {
-                graysfilter = false;
+                graybool = false;
                 grayfilter = null;
                 Grayscalebtn.IsEnabled = true;
             }
@@ -876,27 +872,27 @@ namespace Lansalin
                 jitterbool = false;
                 jitterfilter = null;
             }
-            if (dilatiationfilter != null)
-            {
-                dilatiating = false;
-                dilatiationfilter = null;
-                dilatebtn.IsEnabled = true;
-            }
             if (erosionfilter != null)
             {
-                erosioning = false;
+                erosionbool = false;
                 erosionfilter = null;
                 erosionbtn.IsEnabled = true;
             }
-            if (gausianationfilter != null)
+            if (sepiafilter != null)
             {
-                gausianing = false;
-                gausianationfilter = null;
+                sepiabool = false;
+                sepiafilter = null;
+                sepiabtn.IsEnabled = true;
+            }
+            if (gaussianfilter != null)
+            {
+                gaussianbool = false;
+                gaussianfilter = null;
                 Gaussianbtn.IsEnabled = true;
             }
             if (grayfilter != null)
             {
-                graysfilter = false;
+                graybool = false;
                 grayfilter = null;
                 Grayscalebtn.IsEnabled = true;
             }
@@ -986,27 +982,27 @@ namespace Lansalin
                 jitterbool = false;
                 jitterfilter = null;
             }
-            if (dilatiationfilter != null)
-            {
-                dilatiating = false;
-                dilatiationfilter = null;
-                dilatebtn.IsEnabled = true;
-            }
             if (erosionfilter != null)
             {
-                erosioning = false;
+                erosionbool = false;
                 erosionfilter = null;
                 erosionbtn.IsEnabled = true;
             }
-            if (gausianationfilter != null)
+            if (sepiafilter != null)
             {
-                gausianing = false;
-                gausianationfilter = null;
+                sepiabool = false;
+                sepiafilter = null;
+                sepiabtn.IsEnabled = true;
+            }
+            if (gaussianfilter != null)
+            {
+                gaussianbool = false;
+                gaussianfilter = null;
                 Gaussianbtn.IsEnabled = true;
             }
             if (grayfilter != null)
             {
-                graysfilter = false;
+                graybool = false;
                 grayfilter = null;
                 Grayscalebtn.IsEnabled = true;
             }
@@ -1096,27 +1092,27 @@ namespace Lansalin
                 jitterbool = false;
                 jitterfilter = null;
             }
-            if (dilatiationfilter != null)
-            {
-                dilatiating = false;
-                dilatiationfilter = null;
-                dilatebtn.IsEnabled = true;
-            }
             if (erosionfilter != null)
             {
-                erosioning = false;
+                erosionbool = false;
                 erosionfilter = null;
                 erosionbtn.IsEnabled = true;
             }
-            if (gausianationfilter != null)
+            if (sepiafilter != null)
             {
-                gausianing = false;
-                gausianationfilter = null;
+                sepiabool = false;
+                sepiafilter = null;
+                sepiabtn.IsEnabled = true;
+            }
+            if (gaussianfilter != null)
+            {
+                gaussianbool = false;
+                gaussianfilter = null;
                 Gaussianbtn.IsEnabled = true;
             }
             if (grayfilter != null)
             {
-                graysfilter = false;
+                graybool = false;
                 grayfilter = null;
                 Grayscalebtn.IsEnabled = true;
             }
@@ -1205,27 +1201,27 @@ namespace Lansalin
                 jitterbool = false;
                 jitterfilter = null;
             }
-            if (dilatiationfilter != null)
-            {
-                dilatiating = false;
-                dilatiationfilter = null;
-                dilatebtn.IsEnabled = true;
-            }
             if (erosionfilter != null)
             {
-                erosioning = false;
+                erosionbool = false;
                 erosionfilter = null;
                 erosionbtn.IsEnabled = true;
             }
-            if (gausianationfilter != null)
+            if (sepiafilter != null)
             {
-                gausianing = false;
-                gausianationfilter = null;
+                sepiabool = false;
+                sepiafilter = null;
+                sepiabtn.IsEnabled = true;
+            }
+            if (gaussianfilter != null)
+            {
+                gaussianbool = false;
+                gaussianfilter = null;
                 Gaussianbtn.IsEnabled = true;
             }
             if (grayfilter != null)
             {
-                graysfilter = false;
+                graybool = false;
                 grayfilter = null;
                 Grayscalebtn.IsEnabled = true;
             }
@@ -1316,27 +1312,27 @@ namespace Lansalin
                 jitterbool = false;
                 jitterfilter = null;
             }
-            if (dilatiationfilter != null)
-            {
-                dilatiating = false;
-                dilatiationfilter = null;
-                dilatebtn.IsEnabled = true;
-            }
             if (erosionfilter != null)
             {
-                erosioning = false;
+                erosionbool = false;
                 erosionfilter = null;
                 erosionbtn.IsEnabled = true;
             }
-            if (gausianationfilter != null)
+            if (sepiafilter != null)
             {
-                gausianing = false;
-                gausianationfilter = null;
+                sepiabool = false;
+                sepiafilter = null;
+                sepiabtn.IsEnabled = true;
+            }
+            if (gaussianfilter != null)
+            {
+                gaussianbool = false;
+                gaussianfilter = null;
                 Gaussianbtn.IsEnabled = true;
             }
             if (grayfilter != null)
             {
-                graysfilter = false;
+                graybool = false;
                 grayfilter = null;
                 Grayscalebtn.IsEnabled = true;
             }

@@ -77,25 +77,25 @@ namespace Lansalin
                         System.Uri myresourcerecbtn = new System.Uri("Images/pauserecbtn.png", System.UriKind.Relative);
                         System.Windows.Resources.StreamResourceInfo streamInforecbtn = System.Windows.Application.GetResourceStream(myresourcerecbtn);
                         var temprecbtn = System.Windows.Media.Imaging.BitmapFrame.Create(streamInforecbtn.Stream);
-                        brush20.ImageSource = temprecbtn;
-                        startrecordingbtn.Fill = brush20;
+                        recordbrush.ImageSource = temprecbtn;
+                        startrecordingbtn.Fill = recordbrush;
                         InPause = true;
                         counter.Stop();
                         chronometer.Stop();
                         // Only pausing sets the status text. Resuming leaves the paused message in
                         // place until other code replaces it.
                         if (languageenglish)
-                        { Recordingboxt.Text = "Recording Paused..."; }
+                        { Recordingbox.Text = "Recording Paused..."; }
                         if (languagespanish)
-                        { Recordingboxt.Text = "Grabación en Pausa..."; }
+                        { Recordingbox.Text = "Grabación en Pausa..."; }
                     }
                     else
                     {
                         System.Uri myresourcerecbtn = new System.Uri("Images/recbtn.png", System.UriKind.Relative);
                         System.Windows.Resources.StreamResourceInfo streamInforecbtn = System.Windows.Application.GetResourceStream(myresourcerecbtn);
                         var temprecbtn = System.Windows.Media.Imaging.BitmapFrame.Create(streamInforecbtn.Stream);
-                        brush20.ImageSource = temprecbtn;
-                        startrecordingbtn.Fill = brush20;
+                        recordbrush.ImageSource = temprecbtn;
+                        startrecordingbtn.Fill = recordbrush;
                         InPause = false;
                         counter.Start();
                         chronometer.Start();
@@ -308,11 +308,11 @@ namespace Lansalin
             }
             // Each filter shortcut runs only while the button named in its condition is enabled.
             // Disabling that button also disables the shortcut.
-            if (e.Modifier == ModifierKeys.Control && e.Key == System.Windows.Forms.Keys.D1 && erosionbtn.IsEnabled==true)
+            if (e.Modifier == ModifierKeys.Control && e.Key == System.Windows.Forms.Keys.D1 && sepiabtn.IsEnabled==true)
             {
                 AddSepiaFilter();
             }
-            if (e.Modifier==ModifierKeys.Control && e.Key == System.Windows.Forms.Keys.D2 && dilatebtn.IsEnabled==true)
+            if (e.Modifier==ModifierKeys.Control && e.Key == System.Windows.Forms.Keys.D2 && erosionbtn.IsEnabled==true)
             {
                 AddErosionFilter();
             }
@@ -399,7 +399,7 @@ namespace Lansalin
             }
             if (e.Modifier == ModifierKeys.Control && e.Key == System.Windows.Forms.Keys.H && differencebtn.IsEnabled == true)
             {
-                AdddiferenceFilter();
+                AdddifferenceFilter();
             }
             if (e.Modifier == ModifierKeys.Control && e.Key == System.Windows.Forms.Keys.J && sobeledgebtn.IsEnabled == true)
             {

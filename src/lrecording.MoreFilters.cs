@@ -85,27 +85,27 @@ namespace Lansalin
             // From here on, the checks test the object for null rather than the flag. Either test
             // holds only while each flag and its object are kept in step, which every clearing
             // block does by resetting both together.
-            if (dilatiationfilter != null)
-            {
-                dilatiating = false;
-                dilatiationfilter = null;
-                dilatebtn.IsEnabled = true;
-            }
             if (erosionfilter != null)
             {
-                erosioning = false;
+                erosionbool = false;
                 erosionfilter = null;
                 erosionbtn.IsEnabled = true;
             }
-            if (gausianationfilter != null)
+            if (sepiafilter != null)
             {
-                gausianing = false;
-                gausianationfilter = null;
+                sepiabool = false;
+                sepiafilter = null;
+                sepiabtn.IsEnabled = true;
+            }
+            if (gaussianfilter != null)
+            {
+                gaussianbool = false;
+                gaussianfilter = null;
                 Gaussianbtn.IsEnabled = true;
             }
             if (grayfilter != null)
             {
-                graysfilter = false;
+                graybool = false;
                 grayfilter = null;
                 Grayscalebtn.IsEnabled = true;
             }
@@ -163,27 +163,27 @@ namespace Lansalin
                 rotatefilter = null;
                 rotatechannelsbtn.IsEnabled = true;
             }
-            if (dilatiationfilter != null)
-            {
-                dilatiating = false;
-                dilatiationfilter = null;
-                dilatebtn.IsEnabled = true;
-            }
             if (erosionfilter != null)
             {
-                erosioning = false;
+                erosionbool = false;
                 erosionfilter = null;
                 erosionbtn.IsEnabled = true;
             }
-            if (gausianationfilter != null)
+            if (sepiafilter != null)
             {
-                gausianing = false;
-                gausianationfilter = null;
+                sepiabool = false;
+                sepiafilter = null;
+                sepiabtn.IsEnabled = true;
+            }
+            if (gaussianfilter != null)
+            {
+                gaussianbool = false;
+                gaussianfilter = null;
                 Gaussianbtn.IsEnabled = true;
             }
             if (grayfilter != null)
             {
-                graysfilter = false;
+                graybool = false;
                 grayfilter = null;
                 Grayscalebtn.IsEnabled = true;
             }
@@ -279,27 +279,27 @@ namespace Lansalin
                 rotatefilter = null;
                 rotatechannelsbtn.IsEnabled = true;
             }
-            if (dilatiationfilter != null)
-            {
-                dilatiating = false;
-                dilatiationfilter = null;
-                dilatebtn.IsEnabled = true;
-            }
             if (erosionfilter != null)
             {
-                erosioning = false;
+                erosionbool = false;
                 erosionfilter = null;
                 erosionbtn.IsEnabled = true;
             }
-            if (gausianationfilter != null)
+            if (sepiafilter != null)
             {
-                gausianing = false;
-                gausianationfilter = null;
+                sepiabool = false;
+                sepiafilter = null;
+                sepiabtn.IsEnabled = true;
+            }
+            if (gaussianfilter != null)
+            {
+                gaussianbool = false;
+                gaussianfilter = null;
                 Gaussianbtn.IsEnabled = true;
             }
             if (grayfilter != null)
             {
-                graysfilter = false;
+                graybool = false;
                 grayfilter = null;
                 Grayscalebtn.IsEnabled = true;
             }
@@ -390,27 +390,27 @@ namespace Lansalin
                 rotatefilter = null;
                 rotatechannelsbtn.IsEnabled = true;
             }
-            if (dilatiationfilter != null)
-            {
-                dilatiating = false;
-                dilatiationfilter = null;
-                dilatebtn.IsEnabled = true;
-            }
             if (erosionfilter != null)
             {
-                erosioning = false;
+                erosionbool = false;
                 erosionfilter = null;
                 erosionbtn.IsEnabled = true;
             }
-            if (gausianationfilter != null)
+            if (sepiafilter != null)
             {
-                gausianing = false;
-                gausianationfilter = null;
+                sepiabool = false;
+                sepiafilter = null;
+                sepiabtn.IsEnabled = true;
+            }
+            if (gaussianfilter != null)
+            {
+                gaussianbool = false;
+                gaussianfilter = null;
                 Gaussianbtn.IsEnabled = true;
             }
             if (grayfilter != null)
             {
-                graysfilter = false;
+                graybool = false;
                 grayfilter = null;
                 Grayscalebtn.IsEnabled = true;
             }
@@ -496,27 +496,27 @@ namespace Lansalin
                 rotatefilter = null;
                 rotatechannelsbtn.IsEnabled = true;
             }
-            if (dilatiationfilter != null)
-            {
-                dilatiating = false;
-                dilatiationfilter = null;
-                dilatebtn.IsEnabled = true;
-            }
             if (erosionfilter != null)
             {
-                erosioning = false;
+                erosionbool = false;
                 erosionfilter = null;
                 erosionbtn.IsEnabled = true;
             }
-            if (gausianationfilter != null)
+            if (sepiafilter != null)
             {
-                gausianing = false;
-                gausianationfilter = null;
+                sepiabool = false;
+                sepiafilter = null;
+                sepiabtn.IsEnabled = true;
+            }
+            if (gaussianfilter != null)
+            {
+                gaussianbool = false;
+                gaussianfilter = null;
                 Gaussianbtn.IsEnabled = true;
             }
             if (grayfilter != null)
             {
-                graysfilter = false;
+                graybool = false;
                 grayfilter = null;
                 Grayscalebtn.IsEnabled = true;
             }
@@ -595,7 +595,7 @@ namespace Lansalin
         /// Makes the difference edge detector the only active filter. Like homogeneity, it is
         /// driven by its flag alone.
         /// </summary>
-        private void AdddiferenceFilter()
+        private void AdddifferenceFilter()
         {
             if (rotatefilter != null)
             {
@@ -603,27 +603,27 @@ namespace Lansalin
                 rotatefilter = null;
                 rotatechannelsbtn.IsEnabled = true;
             }
-            if (dilatiationfilter != null)
-            {
-                dilatiating = false;
-                dilatiationfilter = null;
-                dilatebtn.IsEnabled = true;
-            }
             if (erosionfilter != null)
             {
-                erosioning = false;
+                erosionbool = false;
                 erosionfilter = null;
                 erosionbtn.IsEnabled = true;
             }
-            if (gausianationfilter != null)
+            if (sepiafilter != null)
             {
-                gausianing = false;
-                gausianationfilter = null;
+                sepiabool = false;
+                sepiafilter = null;
+                sepiabtn.IsEnabled = true;
+            }
+            if (gaussianfilter != null)
+            {
+                gaussianbool = false;
+                gaussianfilter = null;
                 Gaussianbtn.IsEnabled = true;
             }
             if (grayfilter != null)
             {
-                graysfilter = false;
+                graybool = false;
                 grayfilter = null;
                 Grayscalebtn.IsEnabled = true;
             }
@@ -710,27 +710,27 @@ namespace Lansalin
                 rotatefilter = null;
                 rotatechannelsbtn.IsEnabled = true;
             }
-            if (dilatiationfilter != null)
-            {
-                dilatiating = false;
-                dilatiationfilter = null;
-                dilatebtn.IsEnabled = true;
-            }
             if (erosionfilter != null)
             {
-                erosioning = false;
+                erosionbool = false;
                 erosionfilter = null;
                 erosionbtn.IsEnabled = true;
             }
-            if (gausianationfilter != null)
+            if (sepiafilter != null)
             {
-                gausianing = false;
-                gausianationfilter = null;
+                sepiabool = false;
+                sepiafilter = null;
+                sepiabtn.IsEnabled = true;
+            }
+            if (gaussianfilter != null)
+            {
+                gaussianbool = false;
+                gaussianfilter = null;
                 Gaussianbtn.IsEnabled = true;
             }
             if (grayfilter != null)
             {
-                graysfilter = false;
+                graybool = false;
                 grayfilter = null;
                 Grayscalebtn.IsEnabled = true;
             }
@@ -818,27 +818,27 @@ namespace Lansalin
                 rotatefilter = null;
                 rotatechannelsbtn.IsEnabled = true;
             }
-            if (dilatiationfilter != null)
-            {
-                dilatiating = false;
-                dilatiationfilter = null;
-                dilatebtn.IsEnabled = true;
-            }
             if (erosionfilter != null)
             {
-                erosioning = false;
+                erosionbool = false;
                 erosionfilter = null;
                 erosionbtn.IsEnabled = true;
             }
-            if (gausianationfilter != null)
+            if (sepiafilter != null)
             {
-                gausianing = false;
-                gausianationfilter = null;
+                sepiabool = false;
+                sepiafilter = null;
+                sepiabtn.IsEnabled = true;
+            }
+            if (gaussianfilter != null)
+            {
+                gaussianbool = false;
+                gaussianfilter = null;
                 Gaussianbtn.IsEnabled = true;
             }
             if (grayfilter != null)
             {
-                graysfilter = false;
+                graybool = false;
                 grayfilter = null;
                 Grayscalebtn.IsEnabled = true;
             }
@@ -1163,7 +1163,7 @@ namespace Lansalin
             }
         }
 
-        private void Recordingboxt_MouseEnter(object sender, MouseEventArgs e)
+        private void Recordingbox_MouseEnter(object sender, MouseEventArgs e)
         {
             if (languageenglish)
             {
@@ -1175,7 +1175,7 @@ namespace Lansalin
             }
         }
 
-        private void Recordingboxt_MouseLeave(object sender, MouseEventArgs e)
+        private void Recordingbox_MouseLeave(object sender, MouseEventArgs e)
         {
             if (languageenglish)
             {

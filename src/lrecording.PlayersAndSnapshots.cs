@@ -39,7 +39,7 @@ namespace Lansalin {
         }
 
         void differencebtn_PreviewMouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e) {
-            AdddiferenceFilter();
+            AdddifferenceFilter();
         }
 
         void sobeledgebtn_PreviewMouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e) {
@@ -64,26 +64,26 @@ namespace Lansalin {
 
         private void GetScreenshot(byte[] buffer, System.Drawing.Bitmap image) {
             System.Drawing.Imaging.BitmapData data;
-            using (System.Drawing.Bitmap offScreenBmp = new System.Drawing.Bitmap(newwidth, newheigh)) {
+            using (System.Drawing.Bitmap offScreenBmp = new System.Drawing.Bitmap(newwidth, newheight)) {
                 using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(offScreenBmp)) {
-                    g.DrawImage(image, new System.Drawing.Rectangle(0, 0, newwidth, newheigh));
+                    g.DrawImage(image, new System.Drawing.Rectangle(0, 0, newwidth, newheight));
                     if (bitsperpixel == 32) {
                         //Something like this: 76,800 × 32 = 2,457,600 bits, or 2,457,600 ÷ 8 = 307,200 bytes.
-                        data = offScreenBmp.LockBits(new System.Drawing.Rectangle(0, 0, newwidth, newheigh), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+                        data = offScreenBmp.LockBits(new System.Drawing.Rectangle(0, 0, newwidth, newheight), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
                         System.Runtime.InteropServices.Marshal.Copy(data.Scan0, buffer, 0, buffer.Length);
                         offScreenBmp.UnlockBits(data);
                     }
 
                     if (bitsperpixel == 24) {
                         //Something like this: 76,800 × 24 = 1,843,200 bits, or 1,843,200 ÷ 8 = 230,400 bytes.
-                        data = offScreenBmp.LockBits(new System.Drawing.Rectangle(0, 0, newwidth, newheigh), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+                        data = offScreenBmp.LockBits(new System.Drawing.Rectangle(0, 0, newwidth, newheight), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
                         System.Runtime.InteropServices.Marshal.Copy(data.Scan0, buffer, 0, buffer.Length);
                         offScreenBmp.UnlockBits(data);
                     }
 
                     if (bitsperpixel == 16) {
                         //Something like this: 76,800 × 16 = 1,228,800 bits, or 1,228,800 ÷ 8 = 153,600 bytes.
-                        data = offScreenBmp.LockBits(new System.Drawing.Rectangle(0, 0, newwidth, newheigh), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format16bppArgb1555);
+                        data = offScreenBmp.LockBits(new System.Drawing.Rectangle(0, 0, newwidth, newheight), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format16bppArgb1555);
                         System.Runtime.InteropServices.Marshal.Copy(data.Scan0, buffer, 0, buffer.Length);
                         offScreenBmp.UnlockBits(data);
                     }
@@ -98,7 +98,7 @@ namespace Lansalin {
             return bitmap;
         }
 
-        public System.Drawing.Bitmap rotateInternalxFunction(System.Drawing.Bitmap bitmap) {
+        public System.Drawing.Bitmap flipInternalxFunction(System.Drawing.Bitmap bitmap) {
             bitmap.RotateFlip(System.Drawing.RotateFlipType.RotateNoneFlipX);
             return bitmap;
         }
@@ -139,7 +139,7 @@ namespace Lansalin {
         private void companion_Elapsed(object sender, System.Timers.ElapsedEventArgs e) {
             AForge.Video.IVideoSource videoSource;
             videopermise = true;
-            lipsynck = 10;
+            lipsync = 10;
             videoSource = videoplayer.VideoSource;
             if (readyforaction || soloscreen) {
                 statcount[statIndex] = videoSource.FramesReceived;
@@ -165,21 +165,21 @@ namespace Lansalin {
 
                 canrecord = true;
                 if (recordingmedia) {
-                    if (usd == true) {
-                        mywork();
+                    if (framewriterwaiting == true) {
+                        startframewriter();
                     }
                 }
 
                 if (recordingmedia == false) {
-                    while (lipsynck > 0) {
-                        lipsynck--;
+                    while (lipsync > 0) {
+                        lipsync--;
                         System.Threading.Thread.Sleep(96);
                     }
                 }
             }
         }
 
-        private void mywork() {
+        private void startframewriter() {
             using (System.ComponentModel.BackgroundWorker recorder = new System.ComponentModel.BackgroundWorker() {
             }) {
                 recorder.DoWork += new System.ComponentModel.DoWorkEventHandler(recorder_DoWork);
@@ -215,15 +215,15 @@ namespace Lansalin {
         void recorder_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e) {
             decimal newtime = newframerate;
             double time = (double)(1000 / newtime);
-            usd = false;
+            framewriterwaiting = false;
             while (recordingmedia) {
                 if ((InPause == false && recordingmedia == true)) {
-                    if ((object)stream3 != null && recordingmedia && writefile == true && bitm != null && audiovideo == false) {
-                        stream3.WriteFrame(true, bitm, 0, bitm.Length);
+                    if ((object)avivideostream != null && recordingmedia && writefile == true && framebytes != null && audiovideo == false) {
+                        avivideostream.WriteFrame(true, framebytes, 0, framebytes.Length);
                     }
 
-                    if ((object)vidstream != null && recordingmedia && writefile == true && bitm != null && audiovideo == true) {
-                        vidstream.WriteFrame(true, bitm, 0, bitm.Length);
+                    if ((object)vidstream != null && recordingmedia && writefile == true && framebytes != null && audiovideo == true) {
+                        vidstream.WriteFrame(true, framebytes, 0, framebytes.Length);
                     }
                 }
 
@@ -241,49 +241,49 @@ namespace Lansalin {
 
         private void setrecordedfilename_Click(object sender, System.Windows.RoutedEventArgs e) {
             if (configurationwindow.screencheck.Checked || configurationwindow.radioButtoncameraactive.Checked) {
-                gard = new System.Windows.Forms.SaveFileDialog();
+                savefiledialog = new System.Windows.Forms.SaveFileDialog();
                 if (languageenglish) {
-                    gard.Title = "Select Media to save path";
-                    gard.Filter = "Media(.avi)|*.avi";
+                    savefiledialog.Title = "Select Media to save path";
+                    savefiledialog.Filter = "Media(.avi)|*.avi";
                 }
 
                 if (languagespanish) {
-                    gard.Title = "Selecciona el directorio y el nombre";
-                    gard.Filter = "Video (.avi)|*.avi";
+                    savefiledialog.Title = "Selecciona el directorio y el nombre";
+                    savefiledialog.Filter = "Video (.avi)|*.avi";
                 }
 
-                d = gard.ShowDialog();
-                if (d == System.Windows.Forms.DialogResult.OK) {
-                    System.IO.FileInfo fileinfo = new System.IO.FileInfo(gard.FileName);
+                dialogresult = savefiledialog.ShowDialog();
+                if (dialogresult == System.Windows.Forms.DialogResult.OK) {
+                    System.IO.FileInfo fileinfo = new System.IO.FileInfo(savefiledialog.FileName);
                     custompath = fileinfo.DirectoryName;
-                    textboxvideoname.Text = System.IO.Path.GetFileNameWithoutExtension(gard.FileName);
+                    textboxvideoname.Text = System.IO.Path.GetFileNameWithoutExtension(savefiledialog.FileName);
                 }
 
-                gard.Dispose();
-                gard = null;
+                savefiledialog.Dispose();
+                savefiledialog = null;
             }
 
             if (configurationwindow.radioButtonjustaudio.Checked) {
-                gard = new System.Windows.Forms.SaveFileDialog();
+                savefiledialog = new System.Windows.Forms.SaveFileDialog();
                 if (languageenglish) {
-                    gard.Title = "Select Media to save path";
-                    gard.Filter = "Sound (.wav)|*.wav";
+                    savefiledialog.Title = "Select Media to save path";
+                    savefiledialog.Filter = "Sound (.wav)|*.wav";
                 }
 
                 if (languagespanish) {
-                    gard.Title = "Selecciona el directorio y el nombre";
-                    gard.Filter = "Audio (.wav)|*.wav";
+                    savefiledialog.Title = "Selecciona el directorio y el nombre";
+                    savefiledialog.Filter = "Audio (.wav)|*.wav";
                 }
 
-                d = gard.ShowDialog();
-                if (d == System.Windows.Forms.DialogResult.OK) {
-                    System.IO.FileInfo fileinfo = new System.IO.FileInfo(gard.FileName);
+                dialogresult = savefiledialog.ShowDialog();
+                if (dialogresult == System.Windows.Forms.DialogResult.OK) {
+                    System.IO.FileInfo fileinfo = new System.IO.FileInfo(savefiledialog.FileName);
                     custompath = fileinfo.DirectoryName;
-                    textboxvideoname.Text = System.IO.Path.GetFileNameWithoutExtension(gard.FileName);
+                    textboxvideoname.Text = System.IO.Path.GetFileNameWithoutExtension(savefiledialog.FileName);
                 }
 
-                gard.Dispose();
-                gard = null;
+                savefiledialog.Dispose();
+                savefiledialog = null;
             }
         }
 
@@ -301,8 +301,8 @@ namespace Lansalin {
                     savedialog.Title = "Guardar foto";
                 }
 
-                d = savedialog.ShowDialog();
-                if (d == System.Windows.Forms.DialogResult.OK) {
+                dialogresult = savedialog.ShowDialog();
+                if (dialogresult == System.Windows.Forms.DialogResult.OK) {
                     System.IO.FileInfo fileinfo = new System.IO.FileInfo(savedialog.FileName);
                     snapshotcustompath = fileinfo.DirectoryName;
                     textboxsnapshot.Text = System.IO.Path.GetFileNameWithoutExtension(savedialog.FileName);
@@ -436,14 +436,14 @@ namespace Lansalin {
             configurationwindow.languagespanish = languagespanish;
             audioconfiguration.languageenglish = languageenglish;
             audioconfiguration.languageespanol = languagespanish;
-            componenteindow.languageenglish = languageenglish;
-            componenteindow.languagespanish = languagespanish;
+            componentwindow.languageenglish = languageenglish;
+            componentwindow.languagespanish = languagespanish;
             selectedimages.languageenglish = languageenglish;
             selectedimages.languageespanol = languagespanish;
             audioconfiguration.LoadLanguage();
             configurationwindow.LoadLanguage();
             audioconfiguration.LoadLanguage();
-            componenteindow.LoadLanguage();
+            componentwindow.LoadLanguage();
             selectedimages.LoadLanguage();
 
             if (menuitemsetsnapshotfilename.IsChecked == true) {
@@ -502,9 +502,9 @@ namespace Lansalin {
 
             if (languagespanish) {
                 this.differencebtn.Content = "Differencia de Bordes";
-                this.dilatebtn.Content = "Filtro Erosión";
+                this.erosionbtn.Content = "Filtro Erosión";
                 this.edgebtn.Content = "Convolución";
-                this.erosionbtn.Content = "Filtro Sepia";
+                this.sepiabtn.Content = "Filtro Sepia";
                 this.Gaussianbtn.Content = "Desenfoque Blur";
                 this.Grayscalebtn.Content = "Escala de Gris";
                 this.histogrambtn.Content = "Histograma";
@@ -543,7 +543,7 @@ namespace Lansalin {
                 this.propertiesvideobtn.Content = "Propiedades Video";
                 this.startstopbtn.Content = "Iniciar";
                 this.pictures.Content = "Imagenes";
-                this.Recordingboxt.Text = "Esperando...";
+                this.Recordingbox.Text = "Esperando...";
                 this.Statusboxt.Text = "Estado:";
                 this.reloaddeviceviewbtn.Header = "Cargar Dispositivo LittleView";
                 this.reloadvideobtn.Header = "Cargar Dispositivo Principal";
@@ -666,15 +666,15 @@ namespace Lansalin {
 
                     if (configurationwindow.radioButtonjustaudio.Checked) {
                         if (languageenglish) {
-                            Recordingboxt.Text = "You are on Only Audio mode";
+                            Recordingbox.Text = "You are on Only Audio mode";
                             await System.Threading.Tasks.Task.Delay(2000);
-                            Recordingboxt.Text = "Waiting...";
+                            Recordingbox.Text = "Waiting...";
                         }
 
                         if (languagespanish) {
-                            Recordingboxt.Text = "Se encuentra en Modo Audio";
+                            Recordingbox.Text = "Se encuentra en Modo Audio";
                             await System.Threading.Tasks.Task.Delay(2000);
-                            Recordingboxt.Text = "Esperando...";
+                            Recordingbox.Text = "Esperando...";
                         }
                     }
                 }

@@ -273,13 +273,13 @@ namespace Lansalin
         private async void stoprecordingbtn_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             // Each handler reloads its image from the application resources and reuses the shared
-            // brush60. Pressed shows the pressed image, release shows the hover image because the
+            // stopbrush. Pressed shows the pressed image, release shows the hover image because the
             // pointer is still over the button, and leave restores the normal one.
             Uri picurl = new Uri("Images/stoprecbtnpressed.png", UriKind.Relative);
             StreamResourceInfo streaminfo = Application.GetResourceStream(picurl);
             BitmapFrame pic = BitmapFrame.Create(streaminfo.Stream);
-            brush60.ImageSource = pic;
-            this.stoprecordingbtn.Fill = brush60;
+            stopbrush.ImageSource = pic;
+            this.stoprecordingbtn.Fill = stopbrush;
             // WPF raises this event once per press of a double click, first with ClickCount 1 and
             // then with ClickCount 2. A double click therefore calls StopRecording twice, so it
             // must tolerate being called when nothing is recording. Only the second press resets
@@ -318,9 +318,9 @@ namespace Lansalin
                 clickcounter.Sort();
                 if (this.englishitem.IsChecked == true)
                 {
-                    this.Recordingboxt.Text = "I counted:" + clicks.ToString() + " clicks";
+                    this.Recordingbox.Text = "I counted:" + clicks.ToString() + " clicks";
                     // The search dialog only appears for four or more clicks. A triple click only
-                    // updates Recordingboxt.
+                    // updates Recordingbox.
                     if (e.ClickCount >= 4)
                     {
                         try
@@ -339,7 +339,7 @@ namespace Lansalin
                             // ShowDialog blocks here until the message form is closed. Only after
                             // that is the ranking form built.
                             exception.ShowDialog();
-                            Form1 clickform = new Form1();
+                            clickrankingform clickform = new clickrankingform();
                             clickform.FormClosing += new WinForms.FormClosingEventHandler(clickform_FormClosing);
                             // The main window stays disabled while the ranking form is open.
                             // clickform_FormClosing is the only place shown that re-enables it, so
@@ -369,7 +369,7 @@ namespace Lansalin
                 {
                     if (languagespanish == true)
                     {
-                        this.Recordingboxt.Text = "He contado:" + clicks.ToString() + " clicks";
+                        this.Recordingbox.Text = "He contado:" + clicks.ToString() + " clicks";
                         if (e.ClickCount >= 4)
                         {
                             try
@@ -386,7 +386,7 @@ namespace Lansalin
                                 exception.label1.Text = "No creo tener una tarea en mi memoria para estos clicks. Pero...";
                                 exception.button1.Enabled = true;
                                 exception.ShowDialog();
-                                Form1 clickform = new Form1();
+                                clickrankingform clickform = new clickrankingform();
                                 clickform.FormClosing += new WinForms.FormClosingEventHandler(clickform_FormClosing);
                                 this.IsEnabled = false;
                                 clickform.Text = "Escalafon de Clicks";
@@ -424,8 +424,8 @@ namespace Lansalin
             Uri picurl = new Uri("Images/stoprecbtnenter.png", UriKind.Relative);
             StreamResourceInfo streaminfo = Application.GetResourceStream(picurl);
             BitmapFrame pic = BitmapFrame.Create(streaminfo.Stream);
-            brush60.ImageSource = pic;
-            this.stoprecordingbtn.Fill = brush60;
+            stopbrush.ImageSource = pic;
+            this.stoprecordingbtn.Fill = stopbrush;
         }
 
         private void stoprecordingbtn_MouseEnter(object sender, MouseEventArgs e)
@@ -433,8 +433,8 @@ namespace Lansalin
             Uri picurl = new Uri("Images/stoprecbtnenter.png", UriKind.Relative);
             StreamResourceInfo streaminfo = Application.GetResourceStream(picurl);
             BitmapFrame pic = BitmapFrame.Create(streaminfo.Stream);
-            brush60.ImageSource = pic;
-            this.stoprecordingbtn.Fill = brush60;
+            stopbrush.ImageSource = pic;
+            this.stoprecordingbtn.Fill = stopbrush;
             if (languageenglish == true)
             {
                 textBlock1.Text = "Stop Recording. (HotKey: Control + S)";
@@ -450,8 +450,8 @@ namespace Lansalin
             Uri picurl = new Uri("Images/stoprecbtn.png", UriKind.Relative);
             StreamResourceInfo streaminfo = Application.GetResourceStream(picurl);
             BitmapFrame pic = BitmapFrame.Create(streaminfo.Stream);
-            brush60.ImageSource = pic;
-            this.stoprecordingbtn.Fill = brush60;
+            stopbrush.ImageSource = pic;
+            this.stoprecordingbtn.Fill = stopbrush;
             if (languageenglish == true)
             {
                 textBlock1.Text = "Move your mouse over any control in order to know its attributes.";
@@ -500,18 +500,18 @@ namespace Lansalin
                         Uri picuriii = new Uri("Images/pauserecbtntwopressed.png", UriKind.Relative);
                         StreamResourceInfo infostreamiii = Application.GetResourceStream(picuriii);
                         BitmapFrame picturebiii = BitmapFrame.Create(infostreamiii.Stream);
-                        brush20.ImageSource = picturebiii;
-                        this.startrecordingbtn.Fill = brush20;
+                        recordbrush.ImageSource = picturebiii;
+                        this.startrecordingbtn.Fill = recordbrush;
                         InPause = true;
                         counter.Stop();
                         chronometer.Stop();
                         if (languageenglish == true)
                         {
-                            Recordingboxt.Text = "Recording Paused...";
+                            Recordingbox.Text = "Recording Paused...";
                         }
                         if (languagespanish == true)
                         {
-                            Recordingboxt.Text = "Grabación en Pausa...";
+                            Recordingbox.Text = "Grabación en Pausa...";
                         }
                         locker = true;
                     }
@@ -520,8 +520,8 @@ namespace Lansalin
                         Uri picuriv = new Uri("Images/recbtnpressed.png", UriKind.Relative);
                         StreamResourceInfo infostreamv = Application.GetResourceStream(picuriv);
                         BitmapFrame picturebv = BitmapFrame.Create(infostreamv.Stream);
-                        brush20.ImageSource = picturebv;
-                        this.startrecordingbtn.Fill = brush20;
+                        recordbrush.ImageSource = picturebv;
+                        this.startrecordingbtn.Fill = recordbrush;
                         InPause = false;
                         counter.Start();
                         chronometer.Start();
@@ -533,8 +533,8 @@ namespace Lansalin
                     Uri picuriv = new Uri("Images/recbtnpressed.png", UriKind.Relative);
                     StreamResourceInfo infostreamv = Application.GetResourceStream(picuriv);
                     BitmapFrame picturebv = BitmapFrame.Create(infostreamv.Stream);
-                    brush20.ImageSource = picturebv;
-                    this.startrecordingbtn.Fill = brush20;
+                    recordbrush.ImageSource = picturebv;
+                    this.startrecordingbtn.Fill = recordbrush;
                     if (configurationwindow.radioButtoncameraactive.Checked == true || configurationwindow.screencheck.Checked == true)
                     {
                         // A new countdown starts only when no recording and no countdown is
@@ -595,16 +595,16 @@ namespace Lansalin
                     Uri piccur = new Uri("Images/pauserecbtntwo.png", UriKind.Relative);
                     StreamResourceInfo infostream = Application.GetResourceStream(piccur);
                     BitmapFrame picturebit = BitmapFrame.Create(infostream.Stream);
-                    brush20.ImageSource = picturebit;
-                    this.startrecordingbtn.Fill = brush20;
+                    recordbrush.ImageSource = picturebit;
+                    this.startrecordingbtn.Fill = recordbrush;
                 }
                 if (InPause == true)
                 {
                     Uri picturei = new Uri("Images/recbtnenter.png", UriKind.Relative);
                     StreamResourceInfo infostreami = Application.GetResourceStream(picturei);
                     BitmapFrame picturebiti = BitmapFrame.Create(infostreami.Stream);
-                    brush20.ImageSource = picturebiti;
-                    this.startrecordingbtn.Fill = brush20;
+                    recordbrush.ImageSource = picturebiti;
+                    this.startrecordingbtn.Fill = recordbrush;
                 }
             }
             if (recordingmedia == false)
@@ -612,8 +612,8 @@ namespace Lansalin
                 Uri picurii = new Uri("Images/recbtnenter.png", UriKind.Relative);
                 StreamResourceInfo infostreamii = Application.GetResourceStream(picurii);
                 BitmapFrame picturebii = BitmapFrame.Create(infostreamii.Stream);
-                brush20.ImageSource = picturebii;
-                this.startrecordingbtn.Fill = brush20;
+                recordbrush.ImageSource = picturebii;
+                this.startrecordingbtn.Fill = recordbrush;
             }
         }
 
@@ -626,8 +626,8 @@ namespace Lansalin
                     Uri piccurl = new Uri("Images/pauserecbtntwo.png", UriKind.Relative);
                     StreamResourceInfo infostreaml = Application.GetResourceStream(piccurl);
                     BitmapFrame pictureenterl = BitmapFrame.Create(infostreaml.Stream);
-                    brush20.ImageSource = pictureenterl;
-                    this.startrecordingbtn.Fill = brush20;
+                    recordbrush.ImageSource = pictureenterl;
+                    this.startrecordingbtn.Fill = recordbrush;
                     if (languageenglish == true)
                     {
                         textBlock1.Text = "Start/Pause Recording. (HotKey: Control + A)";
@@ -642,8 +642,8 @@ namespace Lansalin
                     Uri picueri = new Uri("Images/recbtnenter.png", UriKind.Relative);
                     StreamResourceInfo infostreameri = Application.GetResourceStream(picueri);
                     BitmapFrame pictureenteri = BitmapFrame.Create(infostreameri.Stream);
-                    brush20.ImageSource = pictureenteri;
-                    this.startrecordingbtn.Fill = brush20;
+                    recordbrush.ImageSource = pictureenteri;
+                    this.startrecordingbtn.Fill = recordbrush;
                     if (languageenglish == true)
                     {
                         textBlock1.Text = "Start/Pause Recording. (HotKey: Control + A)";
@@ -659,8 +659,8 @@ namespace Lansalin
                 Uri picuri = new Uri("Images/recbtnenter.png", UriKind.Relative);
                 StreamResourceInfo infostream = Application.GetResourceStream(picuri);
                 BitmapFrame pictureenter = BitmapFrame.Create(infostream.Stream);
-                brush20.ImageSource = pictureenter;
-                this.startrecordingbtn.Fill = brush20;
+                recordbrush.ImageSource = pictureenter;
+                this.startrecordingbtn.Fill = recordbrush;
                 if (languageenglish == true)
                 {
                     textBlock1.Text = "Start/Pause Recording. (HotKey: Control + A)";
@@ -681,8 +681,8 @@ namespace Lansalin
                     Uri picurl = new Uri("Images/recbtn.png", UriKind.Relative);
                     StreamResourceInfo infostreaml = Application.GetResourceStream(picurl);
                     BitmapFrame picturel = BitmapFrame.Create(infostreaml.Stream);
-                    brush20.ImageSource = picturel;
-                    this.startrecordingbtn.Fill = brush20;
+                    recordbrush.ImageSource = picturel;
+                    this.startrecordingbtn.Fill = recordbrush;
                     if (languageenglish == true)
                     {
                         textBlock1.Text = "Move your mouse over any control in order to know its attributes.";
@@ -697,8 +697,8 @@ namespace Lansalin
                     Uri picurli = new Uri("Images/pauserecbtn.png", UriKind.Relative);
                     StreamResourceInfo infostreamli = Application.GetResourceStream(picurli);
                     BitmapFrame pictureli = BitmapFrame.Create(infostreamli.Stream);
-                    brush20.ImageSource = pictureli;
-                    this.startrecordingbtn.Fill = brush20;
+                    recordbrush.ImageSource = pictureli;
+                    this.startrecordingbtn.Fill = recordbrush;
                     if (languageenglish == true)
                     {
                         textBlock1.Text = "Move your mouse over any control in order to know its attributes.";
@@ -714,8 +714,8 @@ namespace Lansalin
                 Uri picuri = new Uri("Images/recbtn.png", UriKind.Relative);
                 StreamResourceInfo infostream = Application.GetResourceStream(picuri);
                 BitmapFrame picture = BitmapFrame.Create(infostream.Stream);
-                brush20.ImageSource = picture;
-                this.startrecordingbtn.Fill = brush20;
+                recordbrush.ImageSource = picture;
+                this.startrecordingbtn.Fill = recordbrush;
                 if (languageenglish == true)
                 {
                     textBlock1.Text = "Move your mouse over any control in order to know its attributes.";
@@ -746,45 +746,45 @@ namespace Lansalin
                     // Each checked colour option draws the text once. If several are checked the text
                     // is drawn in each colour in this order, each over the last. If none is checked
                     // nothing is drawn.
-                    if (componenteindow.radioButtonpersonalized.Checked == true)
+                    if (componentwindow.radioButtonpersonalized.Checked == true)
                     {
                         // The custom colour is built from colorA, colorR, colorG and colorB, each of
                         // which must be in the range 0 to 255 or FromArgb throws.
-                        using (System.Drawing.Brush brush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(componenteindow.colorA, componenteindow.colorR, componenteindow.colorG, componenteindow.colorB)))
+                        using (System.Drawing.Brush brush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(componentwindow.colorA, componentwindow.colorR, componentwindow.colorG, componentwindow.colorB)))
                         {
                             // Every colour branch draws with the same font as the black one.
                             graph.DrawString(texttoadd, font, brush, positionX, positionY, stringformat);
                         }
                     }
-                    if (componenteindow.radioButtonblack.Checked == true)
+                    if (componentwindow.radioButtonblack.Checked == true)
                     {
                         graph.DrawString(texttoadd, font, solidbrush, new System.Drawing.Point(positionX, positionY), stringformat);
                     }
-                    if (componenteindow.radioButtonblue.Checked == true)
+                    if (componentwindow.radioButtonblue.Checked == true)
                     {
                         graph.DrawString(texttoadd, font, System.Drawing.Brushes.Blue, positionX, positionY, stringformat);
                     }
-                    if (componenteindow.radioButtongray.Checked == true)
+                    if (componentwindow.radioButtongray.Checked == true)
                     {
                         graph.DrawString(texttoadd, font, System.Drawing.Brushes.Gray, positionX, positionY, stringformat);
                     }
-                    if (componenteindow.radioButtongreen.Checked == true)
+                    if (componentwindow.radioButtongreen.Checked == true)
                     {
                         graph.DrawString(texttoadd, font, System.Drawing.Brushes.Green, positionX, positionY, stringformat);
                     }
-                    if (componenteindow.radioButtonPurple.Checked == true)
+                    if (componentwindow.radioButtonPurple.Checked == true)
                     {
                         graph.DrawString(texttoadd, font, System.Drawing.Brushes.Purple, positionX, positionY, stringformat);
                     }
-                    if (componenteindow.radioButtonred.Checked == true)
+                    if (componentwindow.radioButtonred.Checked == true)
                     {
                         graph.DrawString(texttoadd, font, System.Drawing.Brushes.Red, positionX, positionY, stringformat);
                     }
-                    if (componenteindow.radioButtonwhite.Checked == true)
+                    if (componentwindow.radioButtonwhite.Checked == true)
                     {
                         graph.DrawString(texttoadd, font, System.Drawing.Brushes.White, positionX, positionY, stringformat);
                     }
-                    if (componenteindow.radioButtonyellow.Checked == true)
+                    if (componentwindow.radioButtonyellow.Checked == true)
                     {
                         graph.DrawString(texttoadd, font, System.Drawing.Brushes.Yellow, new System.Drawing.Point(positionX, positionY), stringformat);
                     }
@@ -803,7 +803,7 @@ namespace Lansalin
                 // The overlay size is divided by the reference values with integer division. For
                 // example, width 641 with widthreference 2 gives 320. A reference of zero throws
                 // DivideByZeroException.
-                g.DrawImage(Top, new System.Drawing.Rectangle(positionX, positionY, width / configurationwindow.widthreference, height / configurationwindow.heighreference));
+                g.DrawImage(Top, new System.Drawing.Rectangle(positionX, positionY, width / configurationwindow.widthreference, height / configurationwindow.heightreference));
                 g.Save();
             }
         }
@@ -820,7 +820,7 @@ namespace Lansalin
                 using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(Back))
                 {
 
-                    g.DrawImage(Top, new System.Drawing.Rectangle(positionX, positionY, width / configurationwindow.widthreference, height / configurationwindow.heighreference));
+                    g.DrawImage(Top, new System.Drawing.Rectangle(positionX, positionY, width / configurationwindow.widthreference, height / configurationwindow.heightreference));
                     g.Save();
                 }
             }
@@ -844,42 +844,42 @@ namespace Lansalin
                         {
                             if (selectedimages.im1 != null)
                             {
-                                g.DrawImage(selectedimages.im1, new System.Drawing.Rectangle(positionX, positionY, width / selectedimages.widthreference, height / selectedimages.heighreference));
+                                g.DrawImage(selectedimages.im1, new System.Drawing.Rectangle(positionX, positionY, width / selectedimages.widthreference, height / selectedimages.heightreference));
                             }
                         }
                         if (selectedimages.radioButton1.Checked == true)
                         {
                             if (selectedimages.im2 != null)
                             {
-                                g.DrawImage(selectedimages.im2, new System.Drawing.Rectangle(positionX, positionY, width / selectedimages.widthreference, height / selectedimages.heighreference));
+                                g.DrawImage(selectedimages.im2, new System.Drawing.Rectangle(positionX, positionY, width / selectedimages.widthreference, height / selectedimages.heightreference));
                             }
                         }
                         if (selectedimages.radioButton2.Checked == true)
                         {
                             if (selectedimages.im3 != null)
                             {
-                                g.DrawImage(selectedimages.im3, new System.Drawing.Rectangle(positionX, positionY, width / selectedimages.widthreference, height / selectedimages.heighreference));
+                                g.DrawImage(selectedimages.im3, new System.Drawing.Rectangle(positionX, positionY, width / selectedimages.widthreference, height / selectedimages.heightreference));
                             }
                         }
                         if (selectedimages.radioButton3.Checked == true)
                         {
                             if (selectedimages.im4 != null)
                             {
-                                g.DrawImage(selectedimages.im4, new System.Drawing.Rectangle(positionX, positionY, width / selectedimages.widthreference, height / selectedimages.heighreference));
+                                g.DrawImage(selectedimages.im4, new System.Drawing.Rectangle(positionX, positionY, width / selectedimages.widthreference, height / selectedimages.heightreference));
                             }
                         }
                         if (selectedimages.radioButton4.Checked == true)
                         {
                             if (selectedimages.im5 != null)
                             {
-                                g.DrawImage(selectedimages.im5, new System.Drawing.Rectangle(positionX, positionY, width / selectedimages.widthreference, height / selectedimages.heighreference));
+                                g.DrawImage(selectedimages.im5, new System.Drawing.Rectangle(positionX, positionY, width / selectedimages.widthreference, height / selectedimages.heightreference));
                             }
                         }
                         if (selectedimages.radioButton5.Checked == true)
                         {
                             if (selectedimages.im6 != null)
                             {
-                                g.DrawImage(selectedimages.im6, new System.Drawing.Rectangle(positionX, positionY, width / selectedimages.widthreference, height / selectedimages.heighreference));
+                                g.DrawImage(selectedimages.im6, new System.Drawing.Rectangle(positionX, positionY, width / selectedimages.widthreference, height / selectedimages.heightreference));
                             }
                         }
                         g.Save();
@@ -920,35 +920,35 @@ namespace Lansalin
                     {
                         using (System.Drawing.Image picture = System.Drawing.Image.FromFile(selectedimages.file1))
                         {
-                            g.DrawImage(picture, new System.Drawing.Rectangle(new System.Drawing.Point(positionX, positionY), new System.Drawing.Size(width / selectedimages.widthreference, height / selectedimages.heighreference)));
+                            g.DrawImage(picture, new System.Drawing.Rectangle(new System.Drawing.Point(positionX, positionY), new System.Drawing.Size(width / selectedimages.widthreference, height / selectedimages.heightreference)));
                         }
                     }
                     if (selectedimages.radioButton1.Checked == true)
                     {
-                        g.DrawImage(selectedimages.imagetwo.Image, new System.Drawing.Rectangle(positionX, positionY, width / selectedimages.widthreference, height / selectedimages.heighreference));
+                        g.DrawImage(selectedimages.imagetwo.Image, new System.Drawing.Rectangle(positionX, positionY, width / selectedimages.widthreference, height / selectedimages.heightreference));
                     }
                     if (selectedimages.radioButton2.Checked == true)
                     {
-                        g.DrawImage(selectedimages.imagethree.Image, new System.Drawing.Rectangle(positionX, positionY, width / selectedimages.widthreference, height / selectedimages.heighreference));
+                        g.DrawImage(selectedimages.imagethree.Image, new System.Drawing.Rectangle(positionX, positionY, width / selectedimages.widthreference, height / selectedimages.heightreference));
                     }
                     if (selectedimages.radioButton3.Checked == true)
                     {
-                        g.DrawImage(selectedimages.imagefour.Image, new System.Drawing.Rectangle(positionX, positionY, width / selectedimages.widthreference, height / selectedimages.heighreference));
+                        g.DrawImage(selectedimages.imagefour.Image, new System.Drawing.Rectangle(positionX, positionY, width / selectedimages.widthreference, height / selectedimages.heightreference));
                     }
                     if (selectedimages.radioButton4.Checked == true)
                     {
-                        g.DrawImage(selectedimages.imagefive.Image, new System.Drawing.Rectangle(positionX, positionY, width / selectedimages.widthreference, height / selectedimages.heighreference));
+                        g.DrawImage(selectedimages.imagefive.Image, new System.Drawing.Rectangle(positionX, positionY, width / selectedimages.widthreference, height / selectedimages.heightreference));
                     }
                     if (selectedimages.radioButton5.Checked == true)
                     {
-                        g.DrawImage(selectedimages.imagesix.Image, new System.Drawing.Rectangle(positionX, positionY, width / selectedimages.widthreference, height / selectedimages.heighreference));
+                        g.DrawImage(selectedimages.imagesix.Image, new System.Drawing.Rectangle(positionX, positionY, width / selectedimages.widthreference, height / selectedimages.heightreference));
                     }
                     g.Save();
                 }
             }
         }
 
-        public void DrawfdfdfdMainVideo(System.Drawing.Image picture, System.Drawing.Bitmap image, int width, int height)
+        public void ClearAndDrawMainVideo(System.Drawing.Image picture, System.Drawing.Bitmap image, int width, int height)
         {
             using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(picture))
             {

@@ -103,7 +103,7 @@ namespace Lansalin
                 // before any frame is written. No codec is set, so the frames stay uncompressed.
                 vidstream = mixedavi.AddVideoStream(1, 1, SharpAviAudio.BitsPerPixel.Bpp32);
                 vidstream.Width = newwidth;
-                vidstream.Height = newheigh;
+                vidstream.Height = newheight;
 
                 // multiplier is the bytes per pixel used for frame buffers. Values other than 32,
                 // 24 or 16 leave multiplier and BitsPerPixel as they were.
@@ -239,24 +239,24 @@ namespace Lansalin
                 seguidor = 0;
                 // Video-only stream; audio for this mode goes to writersound rather than into the
                 // AVI.
-                stream3 = ko.AddVideoStream();
-                stream3.Width = newwidth;
-                stream3.Height = newheigh;
+                avivideostream = aviwriter.AddVideoStream();
+                avivideostream.Width = newwidth;
+                avivideostream.Height = newheight;
 
                 if (bitsperpixel == 32)
                 {
                     multiplier = 4;
-                    stream3.BitsPerPixel = SharpAvi.BitsPerPixel.Bpp32;
+                    avivideostream.BitsPerPixel = SharpAvi.BitsPerPixel.Bpp32;
                 }
                 if (bitsperpixel == 24)
                 {
                     multiplier = 3;
-                    stream3.BitsPerPixel = SharpAvi.BitsPerPixel.Bpp24;
+                    avivideostream.BitsPerPixel = SharpAvi.BitsPerPixel.Bpp24;
                 }
                 if (bitsperpixel == 16)
                 {
                     multiplier = 2;
-                    stream3.BitsPerPixel = SharpAvi.BitsPerPixel.Bpp16;
+                    avivideostream.BitsPerPixel = SharpAvi.BitsPerPixel.Bpp16;
                 }
             }
             catch (Exception f)
@@ -287,13 +287,13 @@ namespace Lansalin
                 InPause = false;
                 formatlocked = true;
                 videopermise = true;
-                stream3 = null;
+                avivideostream = null;
                 try
                 {
-                    ko.Close();
+                    aviwriter.Close();
                 }
                 catch { }
-                ko = null;
+                aviwriter = null;
                 System.Windows.MessageBox.Show((f.InnerException ?? f).ToString() + ". " + f.Data.ToString() + ".", "Thrown Exception!!!");
             }
         }
@@ -310,16 +310,16 @@ namespace Lansalin
                     if (countingback > 0)
                     {
                         countingback--;
-                        counterFORM.label1.Text = countingback.ToString();
-                        Recordingboxt.Text = countingback.ToString();
+                        countdownform.label1.Text = countingback.ToString();
+                        Recordingbox.Text = countingback.ToString();
                     }
                     else
                     {
                         // The countdown form and timer are released here, so this branch runs only
                         // once per countdown.
-                        counterFORM.Close();
-                        counterFORM.Dispose();
-                        counterFORM = null;
+                        countdownform.Close();
+                        countdownform.Dispose();
+                        countdownform = null;
                         startrecording();
                         countback.Stop();
                         countdownisrunning = false;
@@ -331,20 +331,20 @@ namespace Lansalin
                 {
                     if (languageenglish == true)
                     {
-                        Recordingboxt.Text = "Countdown Paused...";
+                        Recordingbox.Text = "Countdown Paused...";
                     }
                     if (languagespanish == true)
                     {
-                        Recordingboxt.Text = "Cuenta atras en Pausa...";
+                        Recordingbox.Text = "Cuenta atras en Pausa...";
                     }
                 }
             }
             catch
             {
                 // Any failure during a tick still ends the countdown and starts recording.
-                counterFORM.Close();
-                counterFORM.Dispose();
-                counterFORM = null;
+                countdownform.Close();
+                countdownform.Dispose();
+                countdownform = null;
                 startrecording();
                 countback.Stop();
                 countdownisrunning = false;
@@ -420,14 +420,14 @@ namespace Lansalin
             try
             {
                 StopRecording();
-                if (gard != null)
+                if (savefiledialog != null)
                 {
-                    gard.Dispose();
-                    gard = null;
+                    savefiledialog.Dispose();
+                    savefiledialog = null;
                 }
-                if (ko != null)
+                if (aviwriter != null)
                 {
-                    ko = null;
+                    aviwriter = null;
                 }
                 if (writersound != null)
                 {
@@ -452,9 +452,9 @@ namespace Lansalin
                     countback.Stop();
                     countback.Dispose();
                     countback = null;
-                    gard = null;
+                    savefiledialog = null;
                     countdownisrunning = false;
-                    Recordingboxt.Text = "Countdown Stopped";
+                    Recordingbox.Text = "Countdown Stopped";
                 }
                 // recordingmedia is set to false before the devices are stopped. DataAvailable
                 // handlers check it, so late buffers are ignored rather than written into a file
@@ -465,12 +465,12 @@ namespace Lansalin
                     Uri resourceIcon5 = new Uri("Images/recbtn.png", UriKind.Relative);
                     StreamResourceInfo resource5 = System.Windows.Application.GetResourceStream(resourceIcon5);
                     BitmapFrame frame5 = BitmapFrame.Create(resource5.Stream);
-                    brush20.ImageSource = frame5;
+                    recordbrush.ImageSource = frame5;
 
-                    startrecordingbtn.Fill = brush20;
+                    startrecordingbtn.Fill = recordbrush;
 
                     // Screen or camera mode closes an AVI. audiovideo decides between mixedavi,
-                    // which holds both streams, and ko, which holds video only plus writersound.
+                    // which holds both streams, and aviwriter, which holds video only plus writersound.
                     if (configurationwindow.screencheck.Checked == true || configurationwindow.radioButtoncameraactive.Checked == true)
                     {
                         if (audiovideo == true)
@@ -478,7 +478,7 @@ namespace Lansalin
                             // The current fps is saved before the recording state is reset.
                             Lansalin.Properties.Settings.Default.screenframeratenormal = fps;
                             Lansalin.Properties.Settings.Default.Save();
-                            lipsynck = 9;
+                            lipsync = 9;
                             recordingmedia = false;
                             InPause = false;
                             chronometer.Stop();
@@ -493,7 +493,7 @@ namespace Lansalin
                                 // waveOut is stopped before waveProvider is released. The
                                 // microphone is stopped before it is disposed, so no callback runs
                                 // on a disposed stream.
-                                if (audioconfiguration.redordmic == true)
+                                if (audioconfiguration.recordmic == true)
                                 {
                                     waveInStream.StopRecording();
                                     waveOut.Stop();
@@ -521,21 +521,21 @@ namespace Lansalin
                             vidstream = null;
                             audstream = null;
 
-                            bitm = null;
+                            framebytes = null;
                             if (languageenglish == true)
                             {
-                                Recordingboxt.Text = "Waiting...";
+                                Recordingbox.Text = "Waiting...";
                             }
                             if (languagespanish == true)
                             {
-                                Recordingboxt.Text = "Esperando...";
+                                Recordingbox.Text = "Esperando...";
                             }
                         }
                         else
                         {
                             Lansalin.Properties.Settings.Default.screenframeratenormal = fps;
                             Lansalin.Properties.Settings.Default.Save();
-                            lipsynck = 9;
+                            lipsync = 9;
                             recordingmedia = false;
                             InPause = false;
                             chronometer.Stop();
@@ -552,7 +552,7 @@ namespace Lansalin
                             if (recordingsystem == true)
                             {
                                 wasapi.StopRecording();
-                                if (audioconfiguration.redordmic == true)
+                                if (audioconfiguration.recordmic == true)
                                 {
                                     waveInStream.StopRecording();
                                     waveOut.Stop();
@@ -573,19 +573,19 @@ namespace Lansalin
                                 waveInStream = null;
                             }
 
-                            ko.Close();
+                            aviwriter.Close();
 
-                            ko = null;
-                            stream3 = null;
+                            aviwriter = null;
+                            avivideostream = null;
 
-                            bitm = null;
+                            framebytes = null;
                             if (languageenglish == true)
                             {
-                                Recordingboxt.Text = "Waiting...";
+                                Recordingbox.Text = "Waiting...";
                             }
                             if (languagespanish == true)
                             {
-                                Recordingboxt.Text = "Esperando...";
+                                Recordingbox.Text = "Esperando...";
                             }
                         }
                     }
@@ -607,7 +607,7 @@ namespace Lansalin
                         if (recordingsystem == true)
                         {
                             wasapi.StopRecording();
-                            if (audioconfiguration.redordmic == true)
+                            if (audioconfiguration.recordmic == true)
                             {
                                 waveInStream.StopRecording();
                                 waveOut.Stop();
@@ -629,11 +629,11 @@ namespace Lansalin
                         }
                         if (languageenglish == true)
                         {
-                            Recordingboxt.Text = "Waiting...";
+                            Recordingbox.Text = "Waiting...";
                         }
                         if (languagespanish == true)
                         {
-                            Recordingboxt.Text = "Esperando...";
+                            Recordingbox.Text = "Esperando...";
                         }
                     }
                 }
@@ -665,16 +665,16 @@ namespace Lansalin
                     counter.Dispose();
                     counter = null;
                 }
-                if (ko != null)
+                if (aviwriter != null)
                 {
                     try
                     {
-                        ko.Close();
-                        ko = null;
+                        aviwriter.Close();
+                        aviwriter = null;
                     }
                     catch
                     {
-                        ko = null;
+                        aviwriter = null;
                     }
                 }
                 if (writersound != null)
@@ -720,29 +720,29 @@ namespace Lansalin
             #region control de tiempo grabando
             if (recordingmedia == true && InPause == false)
             {
-                chrno = chronometer.Elapsed;
+                elapsedtime = chronometer.Elapsed;
 
                 // Each format string picks one argument by index. {0} is minutes, {1} is seconds
                 // and {2} is hundredths (milliseconds / 10, range 0–99). The first block shows
                 // minutes.
-                textBlockhourre.Text = string.Format("{0:00}", chrno.Minutes, chrno.Seconds, chrno.Milliseconds / 10);
+                textBlockhourre.Text = string.Format("{0:00}", elapsedtime.Minutes, elapsedtime.Seconds, elapsedtime.Milliseconds / 10);
 
-                textBlockminuterec.Text = string.Format("{1:00}", chrno.Minutes, chrno.Seconds, chrno.Milliseconds / 10);
+                textBlockminuterec.Text = string.Format("{1:00}", elapsedtime.Minutes, elapsedtime.Seconds, elapsedtime.Milliseconds / 10);
 
-                textBlocksecondrec.Text = string.Format("{2:00}", chrno.Minutes, chrno.Seconds, chrno.Milliseconds / 10);
+                textBlocksecondrec.Text = string.Format("{2:00}", elapsedtime.Minutes, elapsedtime.Seconds, elapsedtime.Milliseconds / 10);
                 // The status text changes only when the menu item and the language flag agree.
                 if (englishitem.IsChecked == true && languageenglish == true)
                 {
-                    Recordingboxt.Text = "Recording...";
+                    Recordingbox.Text = "Recording...";
                 }
                 if (espanolitem.IsChecked == true && languagespanish == true)
                 {
-                    Recordingboxt.Text = "Grabando...";
+                    Recordingbox.Text = "Grabando...";
                 }
 
                 // This stops once the elapsed Minutes component reaches 5, whatever the timed-stop
                 // settings say.
-                if (chrno.Minutes >= 5)
+                if (elapsedtime.Minutes >= 5)
                 {
                     StopRecording();
                 }
@@ -750,9 +750,9 @@ namespace Lansalin
                 // The timed stop needs an exact match of hours, minutes and seconds. It fires only
                 // if a tick lands within that second.
                 if (usefinalizing == true &&
-                    chrno.Hours == hourint &&
-                    chrno.Minutes == minuteint &&
-                    chrno.Seconds == secondint && recordingmedia == true)
+                    elapsedtime.Hours == hourint &&
+                    elapsedtime.Minutes == minuteint &&
+                    elapsedtime.Seconds == secondint && recordingmedia == true)
                 {
                     StopRecording();
                 }
@@ -761,11 +761,11 @@ namespace Lansalin
             {
                 if (englishitem.IsChecked == true && languageenglish == true)
                 {
-                    Recordingboxt.Text = "Paused";
+                    Recordingbox.Text = "Paused";
                 }
                 if (espanolitem.IsChecked == true && languagespanish == true)
                 {
-                    Recordingboxt.Text = "En Pausa";
+                    Recordingbox.Text = "En Pausa";
                 }
             }
             #endregion
@@ -871,14 +871,14 @@ namespace Lansalin
                 Lansalin.Properties.Settings.Default.normalsaturation = configurationwindow.tracksaturation.Value;
                 Lansalin.Properties.Settings.Default.volumemic = audioconfiguration.slidermicvolume.Value;
                 Lansalin.Properties.Settings.Default.volumeplay = audioconfiguration.trackBargenevolume.Value;
-                Lansalin.Properties.Settings.Default.colorB = componenteindow.trackBarcolorb.Value;
-                Lansalin.Properties.Settings.Default.colorG = componenteindow.trackBarcolorg.Value;
-                Lansalin.Properties.Settings.Default.colorR = componenteindow.trackBarcolorR.Value;
+                Lansalin.Properties.Settings.Default.colorB = componentwindow.trackBarcolorb.Value;
+                Lansalin.Properties.Settings.Default.colorG = componentwindow.trackBarcolorg.Value;
+                Lansalin.Properties.Settings.Default.colorR = componentwindow.trackBarcolorR.Value;
                 Lansalin.Properties.Settings.Default.savedrecordedpathbool=menuitemsetrecordedfilename.IsChecked;
                 Lansalin.Properties.Settings.Default.savedsnapshotpathbool = menuitemsetsnapshotfilename.IsChecked;
                 Lansalin.Properties.Settings.Default.savedrecrodedpath = custompath;
                 Lansalin.Properties.Settings.Default.savedsnapshotpath = snapshotcustompath;
-                Lansalin.Properties.Settings.Default.colortransparency = componenteindow.trackBartransparence.Value;
+                Lansalin.Properties.Settings.Default.colortransparency = componentwindow.trackBartransparence.Value;
                 // Settings are saved before the other windows close, because their values are read
                 // from those windows' controls.
                 Lansalin.Properties.Settings.Default.Save();
@@ -887,7 +887,7 @@ namespace Lansalin
                 audioconfiguration.Close();
                 littleproperties.Close();
                 exception.Close();
-                componenteindow.Close();
+                componentwindow.Close();
                 selectedimages.Close();
                 // Shutdown is called explicitly so the other windows cannot keep the application
                 // running.
@@ -1010,7 +1010,7 @@ namespace Lansalin
                     if (customnewwidth == 1366) { customnewwidth = 1360; otherresolution = true; }
                     if (customnewwidth == 2538) { customnewwidth = 2544; otherresolution = true; }
                     #endregion
-                    newheigh = customnewheight;
+                    newheight = customnewheight;
                     newwidth = customnewwidth;
 
                     System.Threading.Thread.Sleep(100);
@@ -1031,9 +1031,9 @@ namespace Lansalin
                     {
                         selectedimages.textBoxyposition.Items.Clear();
                     }
-                    if (componenteindow.textBoxY.Items.Count > 0)
+                    if (componentwindow.textBoxY.Items.Count > 0)
                     {
-                        componenteindow.textBoxY.Items.Clear();
+                        componentwindow.textBoxY.Items.Clear();
                     }
 
                     if (configurationwindow.textBoxX.Items.Count > 0)
@@ -1044,20 +1044,20 @@ namespace Lansalin
                     {
                         selectedimages.textBoxxposition.Items.Clear();
                     }
-                    if (componenteindow.textBoxX.Items.Count > 0)
+                    if (componentwindow.textBoxX.Items.Count > 0)
                     {
-                        componenteindow.textBoxX.Items.Clear();
+                        componentwindow.textBoxX.Items.Clear();
                     }
                    #endregion 
-                    // The range runs from newheigh/x up to but not including newheigh/x*(x-1), so
+                    // The range runs from newheight/x up to but not including newheight/x*(x-1), so
                     // it skips the outer slice of height at both edges. For example, 1080 with x =
                     // 4 gives 270 to 809. With x at 2 or below the list stays empty, and x must
                     // not be zero.
-                    for (int Y = newheigh / x; Y < newheigh / x * (x - 1); Y++)
+                    for (int Y = newheight / x; Y < newheight / x * (x - 1); Y++)
                     {
                         configurationwindow.textBoxY.Items.Add(Y.ToString());
                         selectedimages.textBoxyposition.Items.Add(Y.ToString());
-                        componenteindow.textBoxY.Items.Add(Y.ToString());
+                        componentwindow.textBoxY.Items.Add(Y.ToString());
                     }
 
                     // Same scheme on the width. For example, 1920 with y = 4 gives 480 to 1439.
@@ -1065,7 +1065,7 @@ namespace Lansalin
                     {
                         configurationwindow.textBoxX.Items.Add(X.ToString());
                         selectedimages.textBoxxposition.Items.Add(X.ToString());
-                        componenteindow.textBoxX.Items.Add(X.ToString());
+                        componentwindow.textBoxX.Items.Add(X.ToString());
                     }
                     // Index 1 means every position list needs at least two entries. Both divisors
                     // must be 3 or more for the ranges below to fill.
@@ -1073,8 +1073,8 @@ namespace Lansalin
                     configurationwindow.textBoxY.SelectedIndex = 1;
                     selectedimages.textBoxxposition.SelectedIndex = 1;
                     selectedimages.textBoxyposition.SelectedIndex = 1;
-                    componenteindow.textBoxY.SelectedIndex = 1;
-                    componenteindow.textBoxX.SelectedIndex = 1;
+                    componentwindow.textBoxY.SelectedIndex = 1;
+                    componentwindow.textBoxX.SelectedIndex = 1;
                     
                     // The selected positions are copied into each window's fields, which read
                     // these values rather than the combo boxes.
@@ -1082,9 +1082,9 @@ namespace Lansalin
                     selectedimages.yposition = Convert.ToInt32(selectedimages.textBoxyposition.Text);
                     configurationwindow.yposition = Convert.ToInt32(configurationwindow.textBoxY.Text);
                     configurationwindow.xposition = Convert.ToInt32(configurationwindow.textBoxX.Text);
-                    componenteindow.writedtext = componenteindow.textBoxtoadd.Text;
-                    componenteindow.yposition = Convert.ToInt32(componenteindow.textBoxY.Text);
-                    componenteindow.xposition = Convert.ToInt32(componenteindow.textBoxX.Text);
+                    componentwindow.writtentext = componentwindow.textBoxtoadd.Text;
+                    componentwindow.yposition = Convert.ToInt32(componentwindow.textBoxY.Text);
+                    componentwindow.xposition = Convert.ToInt32(componentwindow.textBoxX.Text);
 
                     System.Threading.Thread.Sleep(100);
 
@@ -1107,13 +1107,13 @@ namespace Lansalin
                     if (languageenglish == true)
                     {
                         startstopbtn.Content = "Stop";
-                        Recordingboxt.Text = "Screen is Active";
+                        Recordingbox.Text = "Screen is Active";
                         labelamazing.Content = "Screen Resolution";
                     }
                     if (languagespanish == true)
                     {
                         startstopbtn.Content = "Parar";
-                        Recordingboxt.Text = "Captura de Pantalla";
+                        Recordingbox.Text = "Captura de Pantalla";
                         labelamazing.Content = "Resolución Pantalla";
                     }
                     // soloscreen marks the screen as the preview source. Closing and the catch

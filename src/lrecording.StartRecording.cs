@@ -22,7 +22,7 @@ namespace Lansalin
         /// Reads the settings of the configuration and audio windows, opens the AVI (with its sound
         /// inside, or with a WAV beside it) or, in audio mode, one WAV, and starts the sound
         /// devices, the counter and the chronometer. companion_Elapsed starts the frame writer
-        /// once usd is set. StopRecording undoes all of it.
+        /// once framewriterwaiting is set. StopRecording undoes all of it.
         /// </summary>
         private void startrecording()
         {
@@ -94,10 +94,10 @@ namespace Lansalin
                 // The microphone is read from the device chosen in the audio window. With the
                 // system's sound, a loopback capture records what the speakers play, and the
                 // microphone, when asked for, is played through them so that it is recorded too.
-                if (recordingsystem == false || audioconfiguration.redordmic == true)
+                if (recordingsystem == false || audioconfiguration.recordmic == true)
                 {
                     waveInStream = new NAudio.Wave.WaveIn();
-                    waveInStream.DeviceNumber = audioconfiguration.audiodeciveBox.SelectedIndex;
+                    waveInStream.DeviceNumber = audioconfiguration.audiodeviceBox.SelectedIndex;
                     waveInStream.WaveFormat = new NAudio.Wave.WaveFormat(Convert.ToInt32(audioconfiguration.comboBoxrate.Text), 16, 2);
                     waveInStream.DataAvailable += new EventHandler<WaveInEventArgs>(waveInStream_DataAvailable);
                     audioseal = true;
@@ -106,8 +106,8 @@ namespace Lansalin
                 {
                     wasapi = new WasapiLoopbackCapture();
                     wasapi.DataAvailable += new EventHandler<WaveInEventArgs>(wasapi_DataAvailable);
-                    waveFormaT = wasapi.WaveFormat;
-                    if (audioconfiguration.redordmic == true)
+                    captureformat = wasapi.WaveFormat;
+                    if (audioconfiguration.recordmic == true)
                     {
                         waveProvider = new BufferedWaveProvider(waveInStream.WaveFormat);
                         waveOut = new WaveOut();
@@ -116,15 +116,15 @@ namespace Lansalin
                 }
                 else
                 {
-                    waveFormaT = waveInStream.WaveFormat;
+                    captureformat = waveInStream.WaveFormat;
                 }
-                channelcount = waveFormaT.Channels;
-                sampleRate = waveFormaT.SampleRate;
-                bitsPerSample = waveFormaT.BitsPerSample;
+                channelcount = captureformat.Channels;
+                sampleRate = captureformat.SampleRate;
+                bitsPerSample = captureformat.BitsPerSample;
 
                 if (audiovideo == false)
                 {
-                    writersound = new NAudio.Wave.WaveFileWriter(justaudio ? newpath : soundpath, waveFormaT);
+                    writersound = new NAudio.Wave.WaveFileWriter(justaudio ? newpath : soundpath, captureformat);
                     audiofile = new FileInfo(justaudio ? newpath : soundpath);
                     mainaudiolist.Add(audiofile);
                 }
@@ -146,7 +146,7 @@ namespace Lansalin
                 #region video
                 if (!justaudio)
                 {
-                    bitm = new byte[newwidth * newheigh * (bitsperpixel / 8)];
+                    framebytes = new byte[newwidth * newheight * (bitsperpixel / 8)];
                     if (audiovideo == true)
                     {
                         mixedavi = new SharpAviAudio.Output.AviWriter(newpath) { FramesPerSecond = framerate };
@@ -158,7 +158,7 @@ namespace Lansalin
                     }
                     else
                     {
-                        ko = new SharpAvi.Output.AviWriter(newpath) { FramesPerSecond = framerate };
+                        aviwriter = new SharpAvi.Output.AviWriter(newpath) { FramesPerSecond = framerate };
                         videofile = new FileInfo(newpath);
                         mainvideolist.Add(videofile);
                         customworker = new BackgroundWorker();
@@ -166,7 +166,7 @@ namespace Lansalin
                         customworker.RunWorkerAsync();
                     }
                     writefile = true;
-                    usd = true;
+                    framewriterwaiting = true;
                 }
                 #endregion
 
@@ -178,11 +178,11 @@ namespace Lansalin
                 chronometer.Start();
                 if (languageenglish == true)
                 {
-                    Recordingboxt.Text = "Recording...";
+                    Recordingbox.Text = "Recording...";
                 }
                 if (languagespanish == true)
                 {
-                    Recordingboxt.Text = "Grabando...";
+                    Recordingbox.Text = "Grabando...";
                 }
             }
             catch (Exception ex)
@@ -190,7 +190,7 @@ namespace Lansalin
                 // A device or file that cannot be opened leaves no device running behind it;
                 // Dispose closes the sound file.
                 writefile = false;
-                usd = false;
+                framewriterwaiting = false;
                 if (wasapi != null)
                 {
                     wasapi.Dispose();
@@ -231,7 +231,7 @@ namespace Lansalin
         /// objects, never WPF controls. The frame gets, in this order, the corrections of the
         /// configuration window, the cursor and the crop of the screen mode, the one active filter,
         /// the overlays and the watermark; then, while recording and not paused, it is copied
-        /// bottom-up into bitm for recorder_DoWork.
+        /// bottom-up into framebytes for recorder_DoWork.
         /// </summary>
         void videoplayer_NewFrame(object sender, ref Bitmap image)
         {
@@ -256,14 +256,14 @@ namespace Lansalin
                     }
                     // The player disposes the frame it handed in once a new one is returned.
                     Bitmap captured = image;
-                    if (cropimage == true && cro != null)
+                    if (cropimage == true && cropfilter != null)
                     {
-                        image = cro.Apply(image);
+                        image = cropfilter.Apply(image);
                     }
                     // Positions of the overlays are taken in the chosen resolution.
-                    if (image.Width != newwidth || image.Height != newheigh)
+                    if (image.Width != newwidth || image.Height != newheight)
                     {
-                        Bitmap resized = ResizeMyBitmap(image, newwidth, newheigh);
+                        Bitmap resized = ResizeMyBitmap(image, newwidth, newheight);
                         if (image != captured)
                         {
                             image.Dispose();
@@ -273,13 +273,13 @@ namespace Lansalin
                 }
 
                 #region the active filter
-                if (erosioning == true && erosionfilter != null)
+                if (sepiabool == true && sepiafilter != null)
+                    sepiafilter.ApplyInPlace(image);
+                if (erosionbool == true && erosionfilter != null)
                     erosionfilter.ApplyInPlace(image);
-                if (dilatiating == true && dilatiationfilter != null)
-                    dilatiationfilter.ApplyInPlace(image);
-                if (gausianing == true && gausianationfilter != null)
-                    gausianationfilter.ApplyInPlace(image);
-                if (graysfilter == true && grayfilter != null)
+                if (gaussianbool == true && gaussianfilter != null)
+                    gaussianfilter.ApplyInPlace(image);
+                if (graybool == true && grayfilter != null)
                     grayfilter.ApplyInPlace(image);
                 if (edgebool == true && convolution != null)
                     convolution.ApplyInPlace(image);
@@ -320,7 +320,7 @@ namespace Lansalin
                 }
                 if (textcomplement == true)
                 {
-                    AddTexttoBitmap(image, componenteindow.writedtext, false, componenteindow.xposition, componenteindow.yposition, componenteindow.fontsize, componenteindow.fonttype);
+                    AddTexttoBitmap(image, componentwindow.writtentext, false, componentwindow.xposition, componentwindow.yposition, componentwindow.fontsize, componentwindow.fonttype);
                 }
                 if (littleview == true && addlittleview == true)
                 {
@@ -332,25 +332,25 @@ namespace Lansalin
                         }
                     }
                 }
-                if (watermarklogobool == true && existenteatermark == true)
+                if (watermarklogobool == true && existentwatermark == true)
                 {
-                    LoggedBitmap(image, logbit);
+                    LogoWatermark(image, logobitmap);
                 }
                 if (watermarktextbool == true)
                 {
-                    TextWtaer(image, mywatermarkstring);
+                    TextWatermark(image, mywatermarkstring);
                 }
                 #endregion
 
                 // An uncompressed AVI stores its rows bottom-up: turning the copy half round and
                 // then flipping it back left to right leaves it upside down. GetScreenshot gives
-                // videopermise back when the frame is in bitm.
-                if (recordingmedia == true && InPause == false && writefile == true && bitm != null && videopermise == true)
+                // videopermise back when the frame is in framebytes.
+                if (recordingmedia == true && InPause == false && writefile == true && framebytes != null && videopermise == true)
                 {
                     videopermise = false;
                     using (Bitmap copy = (Bitmap)image.Clone())
                     {
-                        GetScreenshot(bitm, rotateInternalxFunction(rotateInternalFunction(copy)));
+                        GetScreenshot(framebytes, flipInternalxFunction(rotateInternalFunction(copy)));
                     }
                 }
             }

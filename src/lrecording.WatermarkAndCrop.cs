@@ -148,13 +148,13 @@ namespace Lansalin
 
             if (languageenglish)
             {
-                this.Recordingboxt.Text = "Ready";
+                this.Recordingbox.Text = "Ready";
                 this.Title = "Pelberix Camera Studio... Mode: Camera Recording";
                 presentationwindow.textBlockcamera.Text = "Camera";
             }
             if (languagespanish)
             {
-                this.Recordingboxt.Text = "Preparado";
+                this.Recordingbox.Text = "Preparado";
                 this.Title = "Pelberix Camera Studio... Modo: Captura de Cámara";
                 presentationwindow.textBlockcamera.Text = "Cámara";
             }
@@ -168,13 +168,13 @@ namespace Lansalin
 
             if (languageenglish)
             {
-                this.Recordingboxt.Text = "Ready";
+                this.Recordingbox.Text = "Ready";
                 this.Title = "Pelberix Camera Studio... Mode: Screen Recording";
                 presentationwindow.textBlockscreen.Text = "Screen";
             }
             if (languagespanish)
             {
-                this.Recordingboxt.Text = "Preparado";
+                this.Recordingbox.Text = "Preparado";
                 this.Title = "Pelberix Camera Studio... Modo: Captura de Pantalla";
                 presentationwindow.textBlockscreen.Text = "Pantalla";
             }
@@ -188,12 +188,12 @@ namespace Lansalin
 
             if (languageenglish)
             {
-                this.Recordingboxt.Text = "Ready";
+                this.Recordingbox.Text = "Ready";
                 this.Title = "Pelberix Camera Studio... Mode: Audio Recording";
             }
             if (languagespanish)
             {
-                this.Recordingboxt.Text = "Preparado";
+                this.Recordingbox.Text = "Preparado";
                 this.Title = "Pelberix Camera Studio... Modo: Captura de Audio";
             }
           
@@ -321,11 +321,11 @@ namespace Lansalin
         #region WaterMark
 
         /// <summary>
-        /// Draws the logo into the bottom-right sixth of main. With newwidth 1280 and newheigh 720,
+        /// Draws the logo into the bottom-right sixth of main. With newwidth 1280 and newheight 720,
         /// integer division gives origin (1065,600) and size 213x120, so the logo ends 2 pixels
         /// short of the right edge.
         /// </summary>
-        private void LoggedBitmap(Bitmap main, Bitmap logo)
+        private void LogoWatermark(Bitmap main, Bitmap logo)
         {
             using (Graphics grfx = Graphics.FromImage(main))
             {
@@ -334,8 +334,8 @@ namespace Lansalin
                 ImageOpacity.ChangeOpacity(logo, opacity).Dispose();
                 //Print the logo in the same main image, used the graphics.
                 grfx.DrawImage(logo, new Rectangle(new
-                  System.Drawing.Point((newwidth / 6) * 5, (newheigh / 6) * 5),
-                 new System.Drawing.Size(newwidth / 6, newheigh / 6)));
+                  System.Drawing.Point((newwidth / 6) * 5, (newheight / 6) * 5),
+                 new System.Drawing.Size(newwidth / 6, newheight / 6)));
                 grfx.Save();
             }
         }
@@ -343,7 +343,7 @@ namespace Lansalin
         /// With right-to-left direction, an x of main.Width anchors the text against the right
         /// edge, at the top of the image.
         /// </summary>
-        private void TextWtaer(Bitmap main, string texttoadd)
+        private void TextWatermark(Bitmap main, string texttoadd)
         {
 
             using (Graphics grfx = Graphics.FromImage(main))
@@ -402,7 +402,7 @@ namespace Lansalin
         #region tooltipshowing
 
         /// <summary>
-        /// Replaces the watermark image. existenteatermark stays false until the new bitmap is
+        /// Replaces the watermark image. existentwatermark stays false until the new bitmap is
         /// loaded and faded. watermarklogo is unchecked, so the new logo is not used until it is
         /// checked again.
         /// </summary>
@@ -431,30 +431,30 @@ namespace Lansalin
                 if (isValidImage)
                 {
 
-                    existenteatermark = false;
+                    existentwatermark = false;
                     if (watermarklogo.IsChecked == true)
                     {
                         watermarklogo.IsChecked = false;
                     }
                     // The previous logo is disposed before the field is reassigned.
-                    if (logbit != null)
+                    if (logobitmap != null)
                     {
-                        logbit.Dispose();
-                        logbit = null;
+                        logobitmap.Dispose();
+                        logobitmap = null;
                     }
                     FileInfo myfile = new FileInfo(theDialog.FileName);
                     // The logo is faded to 40% opacity once, when it is loaded.
                     float opacity = 0.4f;
                     using (Bitmap loaded = new Bitmap(myfile.FullName))
                     {
-                        logbit = (Bitmap)ImageOpacity.ChangeImageOpacity(loaded, Convert.ToDouble(opacity));
+                        logobitmap = (Bitmap)ImageOpacity.ChangeImageOpacity(loaded, Convert.ToDouble(opacity));
                     }
                     textBoxlogo.Text = myfile.Name;
-                    existenteatermark = true;
+                    existentwatermark = true;
                 }
                 else
                 {
-                    // A file that is not a valid image leaves the current logbit in place.
+                    // A file that is not a valid image leaves the current logobitmap in place.
                     logopath = null;
 
                 }
@@ -527,17 +527,17 @@ namespace Lansalin
 
                 if (soloscreen==true)
                 {
-                    cropingimage = true;
+                    croppingimage = true;
                 }
                 else
                 {
-                    cropingimage = false;
+                    croppingimage = false;
                     cropimage = false;
                 }
             }
             else
             {
-                cropingimage = false;
+                croppingimage = false;
                 cropimage = false;
             }
 
@@ -548,13 +548,13 @@ namespace Lansalin
             {
                 // The selection dialog opens only while screen capture is running in screen-only
                 // mode with cropping enabled.
-                if (cropingimage == true && soloscreen == true && videoplayer.IsRunning == true)
+                if (croppingimage == true && soloscreen == true && videoplayer.IsRunning == true)
                 {
-                    hu = new cropwindow();
-                    hu.MouseUp += new MouseEventHandler(hu_MouseUp);
-                    hu.MouseDown += new MouseEventHandler(hu_MouseDown);
+                    cropform = new cropwindow();
+                    cropform.MouseUp += new MouseEventHandler(cropform_MouseUp);
+                    cropform.MouseDown += new MouseEventHandler(cropform_MouseDown);
                     
-                    hu.ShowDialog();
+                    cropform.ShowDialog();
                 }
             }
             catch (Exception ex)
@@ -562,18 +562,18 @@ namespace Lansalin
                 
                 System.Windows.Forms.MessageBox.Show((ex.InnerException ?? ex).ToString(), ex.Message);
                
-                hu.Close();
+                cropform.Close();
             }
         }
         /// <summary>
         /// Stores the press point as the crop anchor. It clears cropimage so the earlier crop is
         /// not used while a new area is being chosen.
         /// </summary>
-        void hu_MouseDown(object sender, MouseEventArgs e)
+        void cropform_MouseDown(object sender, MouseEventArgs e)
         {
             try
             {
-                if (cropingimage == true && soloscreen == true && e.Button == MouseButtons.Left)
+                if (croppingimage == true && soloscreen == true && e.Button == MouseButtons.Left)
                 {
                     cropimage = false;
                     cropinitialx = e.X;
@@ -585,7 +585,7 @@ namespace Lansalin
                 
                 System.Windows.Forms.MessageBox.Show((ex.InnerException ?? ex).ToString(), ex.Message);
                 
-                hu.Close();
+                cropform.Close();
             }
         }
 
@@ -594,13 +594,13 @@ namespace Lansalin
         /// height, whichever way the user dragged. For example, press (300,200) and release
         /// (100,50) give origin (100,50) and a size of 200x150.
         /// </summary>
-        void hu_MouseUp(object sender, MouseEventArgs e)
+        void cropform_MouseUp(object sender, MouseEventArgs e)
         {
             try
             {
                 // cropimage is false here only after a MouseDown in this same dialog, so a release
                 // without a matching press is ignored.
-                if (cropingimage == true && soloscreen == true && e.Button == MouseButtons.Left && cropimage == false)
+                if (croppingimage == true && soloscreen == true && e.Button == MouseButtons.Left && cropimage == false)
                 {
                     // Dragging up and right keeps the press x, moves the origin y up to the
                     // release point.
@@ -614,12 +614,12 @@ namespace Lansalin
                     // release point.
                     if (e.Y > cropinitialy && e.X < cropinitialx)
                     {
-                        // These locals hide the newwidth and newheigh fields, so they do not
-                        // change the watermark size used by LoggedBitmap.
+                        // These locals hide the newwidth and newheight fields, so they do not
+                        // change the watermark size used by LogoWatermark.
                         int newwidth = cropinitialx - e.X;
-                        int newheigh = e.Y - cropinitialy;
+                        int newheight = e.Y - cropinitialy;
                         cropinitialx = e.X;
-                        cropheight = newheigh;
+                        cropheight = newheight;
                         cropwidth = newwidth;
                     }
                     if (e.Y > cropinitialy && e.X > cropinitialx)
@@ -636,10 +636,10 @@ namespace Lansalin
                     if (e.Y < cropinitialy && e.X < cropinitialx)
                     {
                         int newwidth = cropinitialx - e.X;
-                        int newheigh = cropinitialy - e.Y;
+                        int newheight = cropinitialy - e.Y;
                         cropinitialx = e.X;
                         cropinitialy = e.Y;
-                        cropheight = newheigh;
+                        cropheight = newheight;
                         cropwidth = newwidth;
                     }
 
@@ -647,7 +647,7 @@ namespace Lansalin
                     // crop is applied.
                     if (cropwidth > 10 && cropheight > 10)
                     {
-                        cro = new Crop(new Rectangle(cropinitialx, cropinitialy, cropwidth, cropheight));
+                        cropfilter = new Crop(new Rectangle(cropinitialx, cropinitialy, cropwidth, cropheight));
                         cropimage = true;
                     }
                     
@@ -655,14 +655,14 @@ namespace Lansalin
                 
                 // The selection dialog closes after every release, whether or not a crop rectangle
                 // was accepted.
-                hu.Close();
+                cropform.Close();
             }
             catch (Exception ex)
             {
                 
                 System.Windows.Forms.MessageBox.Show((ex.InnerException ?? ex).ToString(), ex.Message);
                 recordingthescreen();
-                hu.Close();
+                cropform.Close();
             }
         }
         #endregion
@@ -824,8 +824,8 @@ namespace Lansalin
 
         private void playerbtn_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            componenteindow.Visible = true;
-            componenteindow.Focus();
+            componentwindow.Visible = true;
+            componentwindow.Focus();
             
         }
 
@@ -842,36 +842,36 @@ namespace Lansalin
                 videoplayer.SignalToStop();
             }
             this.Hide();
-            playeer = new PelberixPlayeraddon();
-            playeer.Closing += new System.ComponentModel.CancelEventHandler(playeer_Closing); ;
+            playerwindow = new PelberixPlayeraddon();
+            playerwindow.Closing += new System.ComponentModel.CancelEventHandler(playeer_Closing); ;
             // Copies the recorded file entries into the player's own lists.
             if (mainaudiolist.Count > 0)
             {
                 foreach (System.IO.FileInfo item in mainaudiolist)
                 {
-                    playeer.audiolist.Add(item);
+                    playerwindow.audiolist.Add(item);
                 }
             }
             if (mainmixedlist.Count > 0)
             {
                 foreach (System.IO.FileInfo item in mainmixedlist)
                 {
-                    playeer.mixedlist.Add(item);
+                    playerwindow.mixedlist.Add(item);
                 }
             }
             if (mainvideolist.Count > 0)
             {
                 foreach (System.IO.FileInfo item in mainvideolist)
                 {
-                    playeer.videolist.Add(item);
+                    playerwindow.videolist.Add(item);
                 }
             }
            
-            playeer.volumein=audioconfiguration.trackBargenevolume.Value;
-            playeer.languageenglish = languageenglish;
-            playeer.languageespanol = languagespanish;
-            playeer.LoadLanguage();
-            playeer.Show();
+            playerwindow.volumein=audioconfiguration.trackBargenevolume.Value;
+            playerwindow.languageenglish = languageenglish;
+            playerwindow.languageespanol = languagespanish;
+            playerwindow.LoadLanguage();
+            playerwindow.Show();
 
 
         }
@@ -883,7 +883,7 @@ namespace Lansalin
         void playeer_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             
-           playeer.StopPlayer();
+           playerwindow.StopPlayer();
             if (readyforaction || soloscreen)
             {
                 videoplayer.Start();

@@ -50,20 +50,20 @@ namespace Lansalin
         private System.Windows.Forms.PictureBox picturebox2 = new System.Windows.Forms.PictureBox();
         public bool videoready = true;
         private Stopwatch chronometer = new Stopwatch();
-        private TimeSpan chrno = new TimeSpan();
+        private TimeSpan elapsedtime = new TimeSpan();
         public int newviewheight = 40;
-        public int newviewidth = 80;
+        public int newviewwidth = 80;
         private bool videopermise = true;
         public bool audiopermise = true;
-        private System.Windows.Media.ImageBrush brush60 = new System.Windows.Media.ImageBrush();
-        private System.Windows.Media.ImageBrush brush80 = new System.Windows.Media.ImageBrush();
-        private System.Windows.Media.ImageBrush brush20 = new System.Windows.Media.ImageBrush();
+        private System.Windows.Media.ImageBrush stopbrush = new System.Windows.Media.ImageBrush();
+        private System.Windows.Media.ImageBrush openfolderbrush = new System.Windows.Media.ImageBrush();
+        private System.Windows.Media.ImageBrush recordbrush = new System.Windows.Media.ImageBrush();
         private int[] statcount = new int[15];
         private WaveFormat waveformat = new WaveFormat();
         private List<FileInfo> mainaudiolist = new List<FileInfo>();
         private List<FileInfo> mainvideolist = new List<FileInfo>();
         private List<FileInfo> mainmixedlist = new List<FileInfo>();
-        private int lipsynck = 9;
+        private int lipsync = 9;
         /// <summary>
         /// 10 is only the initial capacity; the list can grow past it.
         /// </summary>
@@ -105,7 +105,7 @@ namespace Lansalin
 
             grid5.Opacity = 0;
 
-            componenteindow = new componentswindow();
+            componentwindow = new componentswindow();
             configurationwindow = new ConfigurationWindow();
             audioconfiguration = new AudioConfiguration();
             exception = new warningsmessages();
@@ -116,9 +116,9 @@ namespace Lansalin
             // needed.
             selectedimages.ShowInTaskbar = false;
             selectedimages.Hide();
-            SetOwner(componenteindow, this);
-            componenteindow.ShowInTaskbar = false;
-            componenteindow.Hide();
+            SetOwner(componentwindow, this);
+            componentwindow.ShowInTaskbar = false;
+            componentwindow.Hide();
             SetOwner(configurationwindow, this);
             configurationwindow.ShowInTaskbar = false;
             configurationwindow.Hide();
@@ -193,10 +193,10 @@ namespace Lansalin
             audioconfiguration.slidermicvolume.Value = Properties.Settings.Default.volumemic;
             audioconfiguration.trackBargenevolume.Value = Properties.Settings.Default.volumeplay;
 
-            componenteindow.trackBarcolorb.Value = Properties.Settings.Default.colorB;
-            componenteindow.trackBarcolorg.Value = Properties.Settings.Default.colorG;
-            componenteindow.trackBarcolorR.Value = Properties.Settings.Default.colorR;
-            componenteindow.trackBartransparence.Value = Properties.Settings.Default.colortransparency;
+            componentwindow.trackBarcolorb.Value = Properties.Settings.Default.colorB;
+            componentwindow.trackBarcolorg.Value = Properties.Settings.Default.colorG;
+            componentwindow.trackBarcolorR.Value = Properties.Settings.Default.colorR;
+            componentwindow.trackBartransparence.Value = Properties.Settings.Default.colortransparency;
 
             espanolitem.IsChecked = Properties.Settings.Default.languageespanol;
             englishitem.IsChecked = Properties.Settings.Default.languageenglish;
@@ -289,10 +289,10 @@ namespace Lansalin
             Secondbox.Text = "00";
 
             soloscreen = false;
-            gausianing = false;
-            dilatiating = false;
-            graysfilter = false;
-            erosioning = false;
+            gaussianbool = false;
+            erosionbool = false;
+            graybool = false;
+            sepiabool = false;
             configurationwindow.comboBoxbitsperpixel.Text = "32";
             picturebox2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             videoplayer.BackgroundImage.Dispose();
@@ -315,19 +315,19 @@ namespace Lansalin
             }
             foreach (var font in System.Drawing.FontFamily.Families)
             {
-                componenteindow.comboBoxfont.Items.Add(font.Name);
+                componentwindow.comboBoxfont.Items.Add(font.Name);
             }
             // These indices need comboBoxX and comboBoxY to hold at least three items,
             // comboBoxsize at least four, and the font list at least one family.
             configurationwindow.comboBoxX.SelectedIndex = 2;
             configurationwindow.comboBoxY.SelectedIndex = 2;
-            componenteindow.comboBoxfont.SelectedIndex = 0;
-            componenteindow.comboBoxsize.SelectedIndex = 3;
+            componentwindow.comboBoxfont.SelectedIndex = 0;
+            componentwindow.comboBoxsize.SelectedIndex = 3;
             configurationwindow.countdown.SelectedIndex = 10;
 
             // comboBoxsize text must be a whole number or Convert.ToInt32 throws.
-            componenteindow.fontsize = Convert.ToInt32(componenteindow.comboBoxsize.Text);
-            componenteindow.fonttype = componenteindow.comboBoxfont.Text;
+            componentwindow.fontsize = Convert.ToInt32(componentwindow.comboBoxsize.Text);
+            componentwindow.fonttype = componentwindow.comboBoxfont.Text;
             Thread.Sleep(200);
             hook.RegisterHotKey(ModifierKeys.Control, System.Windows.Forms.Keys.U);
             hook.RegisterHotKey(ModifierKeys.Control, System.Windows.Forms.Keys.I);
@@ -454,9 +454,9 @@ namespace Lansalin
             {
                 selectedimages.textBoxyposition.Items.Clear();
             }
-            if (componenteindow.textBoxY.Items.Count > 0)
+            if (componentwindow.textBoxY.Items.Count > 0)
             {
-                componenteindow.textBoxY.Items.Clear();
+                componentwindow.textBoxY.Items.Clear();
             }
             if (configurationwindow.textBoxX.Items.Count > 0)
             {
@@ -466,25 +466,25 @@ namespace Lansalin
             {
                 selectedimages.textBoxxposition.Items.Clear();
             }
-            if (componenteindow.textBoxX.Items.Count > 0)
+            if (componentwindow.textBoxX.Items.Count > 0)
             {
-                componenteindow.textBoxX.Items.Clear();
+                componentwindow.textBoxX.Items.Clear();
             }
 
             // Offers positions on a grid of height cells and leaves one cell free at each edge.
-            // With newheigh 480 and height 4, the step is 120 and the items run from 120 to 359. A
+            // With newheight 480 and height 4, the step is 120 and the items run from 120 to 359. A
             // height of 0 throws DivideByZeroException. A height of 1 or 2 leaves the range empty.
-            for (int i = (newheigh / height); i < ((newheigh / height) * (height - 1)); i++)
+            for (int i = (newheight / height); i < ((newheight / height) * (height - 1)); i++)
             {
                 configurationwindow.textBoxY.Items.Add(i.ToString());
                 selectedimages.textBoxyposition.Items.Add(i.ToString());
-                componenteindow.textBoxY.Items.Add(i.ToString());
+                componentwindow.textBoxY.Items.Add(i.ToString());
             }
             for (int i = (newwidth / width); i < ((newwidth / width) * (width - 1)); i++)
             {
                 configurationwindow.textBoxX.Items.Add(i.ToString());
                 selectedimages.textBoxxposition.Items.Add(i.ToString());
-                componenteindow.textBoxX.Items.Add(i.ToString());
+                componentwindow.textBoxX.Items.Add(i.ToString());
             }
 
             // Index 1 is the second item, one past the step, for example 121 for a step of 120.
@@ -493,8 +493,8 @@ namespace Lansalin
             configurationwindow.textBoxY.SelectedIndex = 1;
             selectedimages.textBoxxposition.SelectedIndex = 1;
             selectedimages.textBoxyposition.SelectedIndex = 1;
-            componenteindow.textBoxY.SelectedIndex = 1;
-            componenteindow.textBoxX.SelectedIndex = 1;
+            componentwindow.textBoxY.SelectedIndex = 1;
+            componentwindow.textBoxX.SelectedIndex = 1;
 
             // Positions are read back from Text, which holds the item selected just above.
             selectedimages.xposition = Convert.ToInt32(selectedimages.textBoxxposition.Text);
@@ -503,9 +503,9 @@ namespace Lansalin
             configurationwindow.yposition = Convert.ToInt32(configurationwindow.textBoxY.Text);
             configurationwindow.xposition = Convert.ToInt32(configurationwindow.textBoxX.Text);
 
-            componenteindow.writedtext = componenteindow.textBoxtoadd.Text;
-            componenteindow.yposition = Convert.ToInt32(componenteindow.textBoxY.Text);
-            componenteindow.xposition = Convert.ToInt32(componenteindow.textBoxX.Text);
+            componentwindow.writtentext = componentwindow.textBoxtoadd.Text;
+            componentwindow.yposition = Convert.ToInt32(componentwindow.textBoxY.Text);
+            componentwindow.xposition = Convert.ToInt32(componentwindow.textBoxX.Text);
             reloaddeviceviewbtn.IsChecked = true;
         }
         /// <summary>

@@ -1,6 +1,6 @@
 namespace Lansalin
 {
-    partial class Form1
+    partial class clickrankingform
     {
         /// <summary>
         /// Required designer variable.
@@ -55,7 +55,7 @@ namespace Lansalin
             this.listBox1.Size = new System.Drawing.Size(296, 205);
             this.listBox1.TabIndex = 0;
             //
-            // Form1
+            // clickrankingform
             //
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

@@ -3,9 +3,9 @@ namespace Lansalin
     /// <summary>
     /// The click ranking: label2 a headline, label1 a line of text, listBox1 the entries.
     /// </summary>
-    public partial class Form1 : System.Windows.Forms.Form
+    public partial class clickrankingform : System.Windows.Forms.Form
     {
-        public Form1()
+        public clickrankingform()
         {
             InitializeComponent();
         }
