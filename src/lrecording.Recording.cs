@@ -1094,8 +1094,8 @@ namespace Lansalin
                     fpscompanion.Interval = 1000;
                     fpscompanion.Elapsed += new ElapsedEventHandler(companion_Elapsed);
                     fpscompanion.Start();
-                    MiscNativeMethods.SetThreadExecutionState(0x80000000u);
-                    MiscNativeMethods.SetThreadExecutionState(0x00000001u);
+                    MiscNativeMethods.SetThreadExecutionState((uint)MiscNativeMethods.EXECUTION_STATE.ES_CONTINUOUS);
+                    MiscNativeMethods.SetThreadExecutionState((uint)MiscNativeMethods.EXECUTION_STATE.ES_SYSTEM_REQUIRED);
                     // The screen saver timeout is rewritten only when the screen saver is already
                     // active.
                     if (ScreenSaver.GetScreenSaverActive() == true)

@@ -58,14 +58,15 @@ namespace Lansalin
         private System.Windows.Media.ImageBrush stopbrush = new System.Windows.Media.ImageBrush();
         private System.Windows.Media.ImageBrush openfolderbrush = new System.Windows.Media.ImageBrush();
         private System.Windows.Media.ImageBrush recordbrush = new System.Windows.Media.ImageBrush();
-        private int[] statcount = new int[15];
+        private int[] statcount = new int[statLength];
         private WaveFormat waveformat = new WaveFormat();
         private List<FileInfo> mainaudiolist = new List<FileInfo>();
         private List<FileInfo> mainvideolist = new List<FileInfo>();
         private List<FileInfo> mainmixedlist = new List<FileInfo>();
         private int lipsync = 9;
         /// <summary>
-        /// 10 is only the initial capacity; the list can grow past it.
+        /// The click ranking holds at most 10 entries: the press handler drops one when Count reaches
+        /// Capacity.
         /// </summary>
         public List<string> clickcounter = new List<string>(10);
         private bool nonefilterbool = true;

@@ -53,7 +53,7 @@ namespace SharpAvi.Output
             {
                 this.file = file;
                 this.track = track;
-                track.bitsperpixel = 32;
+                track.bitsperpixel = (int)BitsPerPixel.Bpp32;
             }
 
             public int Width { get { return track.width; } set { track.width = value; } }
