@@ -77,10 +77,7 @@ namespace Lansalin
         /// </summary>
         private void openfolderbtn_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
             {
-            Uri imageUri_1 = new Uri("Images/openfolderenter.png", UriKind.Relative);
-            StreamResourceInfo streamInfo_1 = System.Windows.Application.GetResourceStream(imageUri_1);
-            BitmapFrame frame_1 = BitmapFrame.Create(streamInfo_1.Stream);
-            openfolderbrush.ImageSource = frame_1;
+            openfolderbrush.ImageSource = BitmapFrame.Create(System.Windows.Application.GetResourceStream(new Uri("Images/openfolderenter.png", UriKind.Relative)).Stream);
             openfolderbtn.Fill = openfolderbrush;
             if (languageenglish == true)
                 {
@@ -94,10 +91,7 @@ namespace Lansalin
 
         private void openfolderbtn_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e)
             {
-            Uri imageUri_1 = new Uri("Images/openfolderleave.png", UriKind.Relative);
-            StreamResourceInfo streamInfo_1 = System.Windows.Application.GetResourceStream(imageUri_1);
-            BitmapFrame frame_1 = BitmapFrame.Create(streamInfo_1.Stream);
-            openfolderbrush.ImageSource = frame_1;
+            openfolderbrush.ImageSource = BitmapFrame.Create(System.Windows.Application.GetResourceStream(new Uri("Images/openfolderleave.png", UriKind.Relative)).Stream);
             openfolderbtn.Fill = openfolderbrush;
             if (languageenglish == true)
                 {
@@ -115,10 +109,7 @@ namespace Lansalin
         /// </summary>
         private void openfolderbtn_MouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
             {
-            Uri imageUri_1 = new Uri("Images/openfolderpressed.png", UriKind.Relative);
-            StreamResourceInfo streamInfo_1 = System.Windows.Application.GetResourceStream(imageUri_1);
-            BitmapFrame frame_1 = BitmapFrame.Create(streamInfo_1.Stream);
-            openfolderbrush.ImageSource = frame_1;
+            openfolderbrush.ImageSource = BitmapFrame.Create(System.Windows.Application.GetResourceStream(new Uri("Images/openfolderpressed.png", UriKind.Relative)).Stream);
             openfolderbtn.Fill = openfolderbrush;
             openmydocuments();
             }
@@ -172,9 +163,7 @@ namespace Lansalin
                             // replaced by its directory, so later calls use the directory.
                             if (System.IO.Path.HasExtension(custompath))
                                 {
-                                FileInfo d = new FileInfo(custompath);
-                                custompath = d.DirectoryName;
-                                d = null;
+                                custompath = new FileInfo(custompath).DirectoryName;
                                 }
                             // The path is wrapped in quotes so that explorer gets it as a single
                             // argument even when it contains spaces.
@@ -218,10 +207,7 @@ namespace Lansalin
         /// </summary>
         private void openfolderbtn_MouseLeftButtonUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
             {
-            Uri imageUri_1 = new Uri("Images/openfolderenter.png", UriKind.Relative);
-            StreamResourceInfo streamInfo_1 = System.Windows.Application.GetResourceStream(imageUri_1);
-            BitmapFrame frame_1 = BitmapFrame.Create(streamInfo_1.Stream);
-            openfolderbrush.ImageSource = frame_1;
+            openfolderbrush.ImageSource = BitmapFrame.Create(System.Windows.Application.GetResourceStream(new Uri("Images/openfolderenter.png", UriKind.Relative)).Stream);
             openfolderbtn.Fill = openfolderbrush;
             }
         /// <summary>
@@ -801,7 +787,7 @@ namespace Lansalin
             System.Drawing.Imaging.ImageLockMode.ReadWrite, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             int stride = bmData.Stride;
             System.IntPtr Scan0 = bmData.Scan0;
-            byte* p = (byte*)(void*)Scan0;
+            byte* p = (byte*)Scan0;
             // Each row in memory is Stride bytes long, and only the first Width * 3 of them are
             // pixels. The rest is row padding that must be skipped. For example, a width of 10
             // gives 30 pixel bytes, a stride of 32 and an nOffset of 2.
@@ -857,10 +843,9 @@ namespace Lansalin
         /// </summary>
         private void TryGetVolumeControl(Int32 DeviceNumber)
             {
-            int line = DeviceNumber;
             if (Environment.OSVersion.Version.Major >= 6) // Vista and 7 use the WaveIn Mixer API
                 {
-                MixerLine mixerLine = new MixerLine((IntPtr)line, 0, MixerFlags.WaveIn);
+                MixerLine mixerLine = new MixerLine((IntPtr)DeviceNumber, 0, MixerFlags.WaveIn);
                 foreach (MixerControl control in mixerLine.Controls)
                     {
                     if (control.ControlType == MixerControlType.Volume)
@@ -878,7 +863,7 @@ namespace Lansalin
                 {
                 // The older path walks the whole mixer device: wave-in destinations, then
                 // microphone sources, then their volume controls.
-                Mixer mixer = new Mixer(line);
+                Mixer mixer = new Mixer(DeviceNumber);
                 foreach (MixerLine destination in mixer.Destinations)
                     {
                     if (destination.ComponentType == MixerLineComponentType.DestinationWaveIn)

@@ -74,10 +74,7 @@ namespace Lansalin
                 {
                     if (!InPause)
                     {
-                        System.Uri myresourcerecbtn = new System.Uri("Images/pauserecbtn.png", System.UriKind.Relative);
-                        System.Windows.Resources.StreamResourceInfo streamInforecbtn = System.Windows.Application.GetResourceStream(myresourcerecbtn);
-                        var temprecbtn = System.Windows.Media.Imaging.BitmapFrame.Create(streamInforecbtn.Stream);
-                        recordbrush.ImageSource = temprecbtn;
+                        recordbrush.ImageSource = System.Windows.Media.Imaging.BitmapFrame.Create(System.Windows.Application.GetResourceStream(new System.Uri("Images/pauserecbtn.png", System.UriKind.Relative)).Stream);
                         startrecordingbtn.Fill = recordbrush;
                         InPause = true;
                         counter.Stop();
@@ -91,10 +88,7 @@ namespace Lansalin
                     }
                     else
                     {
-                        System.Uri myresourcerecbtn = new System.Uri("Images/recbtn.png", System.UriKind.Relative);
-                        System.Windows.Resources.StreamResourceInfo streamInforecbtn = System.Windows.Application.GetResourceStream(myresourcerecbtn);
-                        var temprecbtn = System.Windows.Media.Imaging.BitmapFrame.Create(streamInforecbtn.Stream);
-                        recordbrush.ImageSource = temprecbtn;
+                        recordbrush.ImageSource = System.Windows.Media.Imaging.BitmapFrame.Create(System.Windows.Application.GetResourceStream(new System.Uri("Images/recbtn.png", System.UriKind.Relative)).Stream);
                         startrecordingbtn.Fill = recordbrush;
                         InPause = false;
                         counter.Start();
@@ -766,24 +760,18 @@ namespace Lansalin
                 saturationfilter = null;
             }
             saturationnormal = configurationwindow.tracksaturation.Value;
-            var valuesaturation = 0f;
-            float tempvolumen = 100f;
             configurationwindow.labelsaturation.Text = Convert.ToString(configurationwindow.tracksaturation.Value);
-            // Float division because tempvolumen is a float, so 25 / 100 gives 0.25 rather than 0.
-            valuesaturation = (float)(saturationnormal / tempvolumen);
-            saturationfilter = new SaturationCorrection(valuesaturation);
+            // Float division, so 25 / 100f gives 0.25 rather than 0.
+            saturationfilter = new SaturationCorrection(saturationnormal / 100f);
 
             if (gamafilter != null)
             {
                 gamafilter = null;
             }
             gamanormal = configurationwindow.trackGama.Value;
-            double valuegama = 0;
-            double valuegamatemporal = 100;
             configurationwindow.labelgama.Text = Convert.ToString(configurationwindow.trackGama.Value);
             // Double division: a slider value of 80 gives a gamma of 0.8.
-            valuegama = (double)(gamanormal / valuegamatemporal);
-            gamafilter = new AForge.Imaging.Filters.GammaCorrection(valuegama);
+            gamafilter = new AForge.Imaging.Filters.GammaCorrection(gamanormal / 100.0);
             
             if (contrastfilter != null)
             {
@@ -816,22 +804,16 @@ namespace Lansalin
                 saturationviewfilter = null;
             }
             saturationnormal = littleproperties.slidersaturation.Value;
-            var valuesaturation = 0f;
-            float tempvolumen = 100f;
             littleproperties.labelsaturation.Text = Convert.ToString(littleproperties.slidersaturation.Value);
-            valuesaturation = (float)(saturationnormal / tempvolumen);
-            saturationviewfilter = new SaturationCorrection(valuesaturation);
+            saturationviewfilter = new SaturationCorrection(saturationnormal / 100f);
 
             if (gammaviewfilter != null)
             {
                 gammaviewfilter = null;
             }
             gamaview = littleproperties.sliderGama.Value;
-            double valuegama = 0;
-            double valuegamatemporal = 100;
             littleproperties.labelgama.Text = Convert.ToString(littleproperties.sliderGama.Value);
-            valuegama = (double)(gamaview / valuegamatemporal);
-            gammaviewfilter = new AForge.Imaging.Filters.GammaCorrection(valuegama);
+            gammaviewfilter = new AForge.Imaging.Filters.GammaCorrection(gamaview / 100.0);
 
             if (contrastviewfilter != null)
             {
@@ -864,11 +846,8 @@ namespace Lansalin
                 saturationviewfilter = null;
             }
             saturationnormal = littleproperties.slidersaturation.Value;
-            var valuesaturation = 0f;
-            float tempvolumen = 100f;
             littleproperties.labelsaturation.Text = Convert.ToString(littleproperties.slidersaturation.Value);
-            valuesaturation = (float)(saturationnormal / tempvolumen);
-            saturationviewfilter = new SaturationCorrection(valuesaturation);
+            saturationviewfilter = new SaturationCorrection(saturationnormal / 100f);
         }
         private void sliderGama_ValueChanged(object sender, EventArgs e)
         {
@@ -877,11 +856,8 @@ namespace Lansalin
                 gammaviewfilter = null;
             }
             gamaview = littleproperties.sliderGama.Value;
-            double valuegama = 0;
-            double valuegamatemporal = 100;
             littleproperties.labelgama.Text = Convert.ToString(littleproperties.sliderGama.Value);
-            valuegama = (double)(gamaview / valuegamatemporal);
-            gammaviewfilter = new AForge.Imaging.Filters.GammaCorrection(valuegama);
+            gammaviewfilter = new AForge.Imaging.Filters.GammaCorrection(gamaview / 100.0);
         }
         private void slidercontrast_ValueChanged(object sender, EventArgs e)
         {
@@ -915,11 +891,8 @@ namespace Lansalin
                 saturationfilter = null;
             }
             saturationnormal = configurationwindow.tracksaturation.Value;
-            var valuesaturation = 0f;
-            float tempvolumen = 100f;
             configurationwindow.labelsaturation.Text = Convert.ToString(configurationwindow.tracksaturation.Value);
-            valuesaturation = (float)(saturationnormal / tempvolumen);
-            saturationfilter = new SaturationCorrection(valuesaturation);
+            saturationfilter = new SaturationCorrection(saturationnormal / 100f);
         }
         private void trackGama_ValueChanged(object sender, EventArgs e)
         {
@@ -928,11 +901,8 @@ namespace Lansalin
                 gamafilter = null;
             }
             gamanormal = configurationwindow.trackGama.Value;
-            double valuegama = 0;
-            double valuegamatemporal = 100;
             configurationwindow.labelgama.Text = Convert.ToString(configurationwindow.trackGama.Value);
-            valuegama = (double)(gamanormal / valuegamatemporal);
-            gamafilter = new AForge.Imaging.Filters.GammaCorrection(valuegama);
+            gamafilter = new AForge.Imaging.Filters.GammaCorrection(gamanormal / 100.0);
         }
         /// <summary>
         /// Shows the little view properties form and brings it to the front.

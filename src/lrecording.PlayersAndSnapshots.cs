@@ -213,16 +213,15 @@ namespace Lansalin {
         }
 
         void recorder_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e) {
-            decimal newtime = newframerate;
-            double time = (double)(1000 / newtime);
+            double time = (double)(1000 / newframerate);
             framewriterwaiting = false;
             while (recordingmedia) {
                 if ((InPause == false && recordingmedia == true)) {
-                    if ((object)avivideostream != null && recordingmedia && writefile == true && framebytes != null && audiovideo == false) {
+                    if (avivideostream != null && recordingmedia && writefile == true && framebytes != null && audiovideo == false) {
                         avivideostream.WriteFrame(true, framebytes, 0, framebytes.Length);
                     }
 
-                    if ((object)vidstream != null && recordingmedia && writefile == true && framebytes != null && audiovideo == true) {
+                    if (vidstream != null && recordingmedia && writefile == true && framebytes != null && audiovideo == true) {
                         vidstream.WriteFrame(true, framebytes, 0, framebytes.Length);
                     }
                 }
@@ -254,8 +253,7 @@ namespace Lansalin {
 
                 dialogresult = savefiledialog.ShowDialog();
                 if (dialogresult == System.Windows.Forms.DialogResult.OK) {
-                    System.IO.FileInfo fileinfo = new System.IO.FileInfo(savefiledialog.FileName);
-                    custompath = fileinfo.DirectoryName;
+                    custompath = new System.IO.FileInfo(savefiledialog.FileName).DirectoryName;
                     textboxvideoname.Text = System.IO.Path.GetFileNameWithoutExtension(savefiledialog.FileName);
                 }
 
@@ -277,8 +275,7 @@ namespace Lansalin {
 
                 dialogresult = savefiledialog.ShowDialog();
                 if (dialogresult == System.Windows.Forms.DialogResult.OK) {
-                    System.IO.FileInfo fileinfo = new System.IO.FileInfo(savefiledialog.FileName);
-                    custompath = fileinfo.DirectoryName;
+                    custompath = new System.IO.FileInfo(savefiledialog.FileName).DirectoryName;
                     textboxvideoname.Text = System.IO.Path.GetFileNameWithoutExtension(savefiledialog.FileName);
                 }
 
@@ -303,8 +300,7 @@ namespace Lansalin {
 
                 dialogresult = savedialog.ShowDialog();
                 if (dialogresult == System.Windows.Forms.DialogResult.OK) {
-                    System.IO.FileInfo fileinfo = new System.IO.FileInfo(savedialog.FileName);
-                    snapshotcustompath = fileinfo.DirectoryName;
+                    snapshotcustompath = new System.IO.FileInfo(savedialog.FileName).DirectoryName;
                     textboxsnapshot.Text = System.IO.Path.GetFileNameWithoutExtension(savedialog.FileName);
                 }
             }
@@ -409,7 +405,6 @@ namespace Lansalin {
                     picturebox2.Image = ((System.Drawing.Image)(bmp.Clone()));
                     picturebox2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
                     bmp.Dispose();
-                    bmp = null;
                 }
             }
             catch (System.Exception ex) {
@@ -468,8 +463,7 @@ namespace Lansalin {
                         textboxsnapshot.Text = System.IO.Path.GetFileNameWithoutExtension(snapshotcustompath);
                     }
 
-                    System.IO.FileInfo fileinfo = new System.IO.FileInfo(snapshotcustompath);
-                    snapshotcustompath = fileinfo.DirectoryName;
+                    snapshotcustompath = new System.IO.FileInfo(snapshotcustompath).DirectoryName;
                 }
             }
 
@@ -495,8 +489,7 @@ namespace Lansalin {
                         textboxvideoname.Text = System.IO.Path.GetFileNameWithoutExtension(custompath);
                     }
 
-                    System.IO.FileInfo fileinfo = new System.IO.FileInfo(custompath);
-                    custompath = fileinfo.DirectoryName;
+                    custompath = new System.IO.FileInfo(custompath).DirectoryName;
                 }
             }
 
@@ -712,7 +705,7 @@ namespace Lansalin {
                         StopRecording();
                     }
 
-                    if ((object)videoplayer.VideoSource == (object)videoSource) {
+                    if (videoplayer.VideoSource == videoSource) {
                         otherresolution = false;
                         activateimageaddon.IsChecked = false;
                         activatelittleview.IsChecked = false;
@@ -732,7 +725,7 @@ namespace Lansalin {
                         }
                     }
 
-                    if ((object)videoplayer.VideoSource == (object)stream) {
+                    if (videoplayer.VideoSource == stream) {
                         otherresolution = false;
                         canrecord = false;
                         videoplayer.Stop();

@@ -275,10 +275,7 @@ namespace Lansalin
             // Each handler reloads its image from the application resources and reuses the shared
             // stopbrush. Pressed shows the pressed image, release shows the hover image because the
             // pointer is still over the button, and leave restores the normal one.
-            Uri picurl = new Uri("Images/stoprecbtnpressed.png", UriKind.Relative);
-            StreamResourceInfo streaminfo = Application.GetResourceStream(picurl);
-            BitmapFrame pic = BitmapFrame.Create(streaminfo.Stream);
-            stopbrush.ImageSource = pic;
+            stopbrush.ImageSource = BitmapFrame.Create(Application.GetResourceStream(new Uri("Images/stoprecbtnpressed.png", UriKind.Relative)).Stream);
             this.stoprecordingbtn.Fill = stopbrush;
             // WPF raises this event once per press of a double click, first with ClickCount 1 and
             // then with ClickCount 2. A double click therefore calls StopRecording twice, so it
@@ -421,19 +418,13 @@ namespace Lansalin
 
         private void stoprecordingbtn_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            Uri picurl = new Uri("Images/stoprecbtnenter.png", UriKind.Relative);
-            StreamResourceInfo streaminfo = Application.GetResourceStream(picurl);
-            BitmapFrame pic = BitmapFrame.Create(streaminfo.Stream);
-            stopbrush.ImageSource = pic;
+            stopbrush.ImageSource = BitmapFrame.Create(Application.GetResourceStream(new Uri("Images/stoprecbtnenter.png", UriKind.Relative)).Stream);
             this.stoprecordingbtn.Fill = stopbrush;
         }
 
         private void stoprecordingbtn_MouseEnter(object sender, MouseEventArgs e)
         {
-            Uri picurl = new Uri("Images/stoprecbtnenter.png", UriKind.Relative);
-            StreamResourceInfo streaminfo = Application.GetResourceStream(picurl);
-            BitmapFrame pic = BitmapFrame.Create(streaminfo.Stream);
-            stopbrush.ImageSource = pic;
+            stopbrush.ImageSource = BitmapFrame.Create(Application.GetResourceStream(new Uri("Images/stoprecbtnenter.png", UriKind.Relative)).Stream);
             this.stoprecordingbtn.Fill = stopbrush;
             if (languageenglish == true)
             {
@@ -447,10 +438,7 @@ namespace Lansalin
 
         private void stoprecordingbtn_MouseLeave(object sender, MouseEventArgs e)
         {
-            Uri picurl = new Uri("Images/stoprecbtn.png", UriKind.Relative);
-            StreamResourceInfo streaminfo = Application.GetResourceStream(picurl);
-            BitmapFrame pic = BitmapFrame.Create(streaminfo.Stream);
-            stopbrush.ImageSource = pic;
+            stopbrush.ImageSource = BitmapFrame.Create(Application.GetResourceStream(new Uri("Images/stoprecbtn.png", UriKind.Relative)).Stream);
             this.stoprecordingbtn.Fill = stopbrush;
             if (languageenglish == true)
             {
@@ -497,10 +485,7 @@ namespace Lansalin
                     {
                         // While recording and not paused, the button stands for pause and shows
                         // pause images. When paused or not recording, it shows record images.
-                        Uri picuriii = new Uri("Images/pauserecbtntwopressed.png", UriKind.Relative);
-                        StreamResourceInfo infostreamiii = Application.GetResourceStream(picuriii);
-                        BitmapFrame picturebiii = BitmapFrame.Create(infostreamiii.Stream);
-                        recordbrush.ImageSource = picturebiii;
+                        recordbrush.ImageSource = BitmapFrame.Create(Application.GetResourceStream(new Uri("Images/pauserecbtntwopressed.png", UriKind.Relative)).Stream);
                         this.startrecordingbtn.Fill = recordbrush;
                         InPause = true;
                         counter.Stop();
@@ -517,10 +502,7 @@ namespace Lansalin
                     }
                     if (InPause == true && locker == false)
                     {
-                        Uri picuriv = new Uri("Images/recbtnpressed.png", UriKind.Relative);
-                        StreamResourceInfo infostreamv = Application.GetResourceStream(picuriv);
-                        BitmapFrame picturebv = BitmapFrame.Create(infostreamv.Stream);
-                        recordbrush.ImageSource = picturebv;
+                        recordbrush.ImageSource = BitmapFrame.Create(Application.GetResourceStream(new Uri("Images/recbtnpressed.png", UriKind.Relative)).Stream);
                         this.startrecordingbtn.Fill = recordbrush;
                         InPause = false;
                         counter.Start();
@@ -530,10 +512,7 @@ namespace Lansalin
                 }
                 else
                 {
-                    Uri picuriv = new Uri("Images/recbtnpressed.png", UriKind.Relative);
-                    StreamResourceInfo infostreamv = Application.GetResourceStream(picuriv);
-                    BitmapFrame picturebv = BitmapFrame.Create(infostreamv.Stream);
-                    recordbrush.ImageSource = picturebv;
+                    recordbrush.ImageSource = BitmapFrame.Create(Application.GetResourceStream(new Uri("Images/recbtnpressed.png", UriKind.Relative)).Stream);
                     this.startrecordingbtn.Fill = recordbrush;
                     if (configurationwindow.radioButtoncameraactive.Checked == true || configurationwindow.screencheck.Checked == true)
                     {
@@ -592,27 +571,18 @@ namespace Lansalin
             {
                 if (!InPause)
                 {
-                    Uri piccur = new Uri("Images/pauserecbtntwo.png", UriKind.Relative);
-                    StreamResourceInfo infostream = Application.GetResourceStream(piccur);
-                    BitmapFrame picturebit = BitmapFrame.Create(infostream.Stream);
-                    recordbrush.ImageSource = picturebit;
+                    recordbrush.ImageSource = BitmapFrame.Create(Application.GetResourceStream(new Uri("Images/pauserecbtntwo.png", UriKind.Relative)).Stream);
                     this.startrecordingbtn.Fill = recordbrush;
                 }
                 if (InPause == true)
                 {
-                    Uri picturei = new Uri("Images/recbtnenter.png", UriKind.Relative);
-                    StreamResourceInfo infostreami = Application.GetResourceStream(picturei);
-                    BitmapFrame picturebiti = BitmapFrame.Create(infostreami.Stream);
-                    recordbrush.ImageSource = picturebiti;
+                    recordbrush.ImageSource = BitmapFrame.Create(Application.GetResourceStream(new Uri("Images/recbtnenter.png", UriKind.Relative)).Stream);
                     this.startrecordingbtn.Fill = recordbrush;
                 }
             }
             if (recordingmedia == false)
             {
-                Uri picurii = new Uri("Images/recbtnenter.png", UriKind.Relative);
-                StreamResourceInfo infostreamii = Application.GetResourceStream(picurii);
-                BitmapFrame picturebii = BitmapFrame.Create(infostreamii.Stream);
-                recordbrush.ImageSource = picturebii;
+                recordbrush.ImageSource = BitmapFrame.Create(Application.GetResourceStream(new Uri("Images/recbtnenter.png", UriKind.Relative)).Stream);
                 this.startrecordingbtn.Fill = recordbrush;
             }
         }
@@ -623,10 +593,7 @@ namespace Lansalin
             {
                 if (!InPause)
                 {
-                    Uri piccurl = new Uri("Images/pauserecbtntwo.png", UriKind.Relative);
-                    StreamResourceInfo infostreaml = Application.GetResourceStream(piccurl);
-                    BitmapFrame pictureenterl = BitmapFrame.Create(infostreaml.Stream);
-                    recordbrush.ImageSource = pictureenterl;
+                    recordbrush.ImageSource = BitmapFrame.Create(Application.GetResourceStream(new Uri("Images/pauserecbtntwo.png", UriKind.Relative)).Stream);
                     this.startrecordingbtn.Fill = recordbrush;
                     if (languageenglish == true)
                     {
@@ -639,10 +606,7 @@ namespace Lansalin
                 }
                 if (InPause == true)
                 {
-                    Uri picueri = new Uri("Images/recbtnenter.png", UriKind.Relative);
-                    StreamResourceInfo infostreameri = Application.GetResourceStream(picueri);
-                    BitmapFrame pictureenteri = BitmapFrame.Create(infostreameri.Stream);
-                    recordbrush.ImageSource = pictureenteri;
+                    recordbrush.ImageSource = BitmapFrame.Create(Application.GetResourceStream(new Uri("Images/recbtnenter.png", UriKind.Relative)).Stream);
                     this.startrecordingbtn.Fill = recordbrush;
                     if (languageenglish == true)
                     {
@@ -656,10 +620,7 @@ namespace Lansalin
             }
             if (recordingmedia == false)
             {
-                Uri picuri = new Uri("Images/recbtnenter.png", UriKind.Relative);
-                StreamResourceInfo infostream = Application.GetResourceStream(picuri);
-                BitmapFrame pictureenter = BitmapFrame.Create(infostream.Stream);
-                recordbrush.ImageSource = pictureenter;
+                recordbrush.ImageSource = BitmapFrame.Create(Application.GetResourceStream(new Uri("Images/recbtnenter.png", UriKind.Relative)).Stream);
                 this.startrecordingbtn.Fill = recordbrush;
                 if (languageenglish == true)
                 {
@@ -678,10 +639,7 @@ namespace Lansalin
             {
                 if (InPause == true)
                 {
-                    Uri picurl = new Uri("Images/recbtn.png", UriKind.Relative);
-                    StreamResourceInfo infostreaml = Application.GetResourceStream(picurl);
-                    BitmapFrame picturel = BitmapFrame.Create(infostreaml.Stream);
-                    recordbrush.ImageSource = picturel;
+                    recordbrush.ImageSource = BitmapFrame.Create(Application.GetResourceStream(new Uri("Images/recbtn.png", UriKind.Relative)).Stream);
                     this.startrecordingbtn.Fill = recordbrush;
                     if (languageenglish == true)
                     {
@@ -694,10 +652,7 @@ namespace Lansalin
                 }
                 if (!InPause)
                 {
-                    Uri picurli = new Uri("Images/pauserecbtn.png", UriKind.Relative);
-                    StreamResourceInfo infostreamli = Application.GetResourceStream(picurli);
-                    BitmapFrame pictureli = BitmapFrame.Create(infostreamli.Stream);
-                    recordbrush.ImageSource = pictureli;
+                    recordbrush.ImageSource = BitmapFrame.Create(Application.GetResourceStream(new Uri("Images/pauserecbtn.png", UriKind.Relative)).Stream);
                     this.startrecordingbtn.Fill = recordbrush;
                     if (languageenglish == true)
                     {
@@ -711,10 +666,7 @@ namespace Lansalin
             }
             if (recordingmedia == false)
             {
-                Uri picuri = new Uri("Images/recbtn.png", UriKind.Relative);
-                StreamResourceInfo infostream = Application.GetResourceStream(picuri);
-                BitmapFrame picture = BitmapFrame.Create(infostream.Stream);
-                recordbrush.ImageSource = picture;
+                recordbrush.ImageSource = BitmapFrame.Create(Application.GetResourceStream(new Uri("Images/recbtn.png", UriKind.Relative)).Stream);
                 this.startrecordingbtn.Fill = recordbrush;
                 if (languageenglish == true)
                 {

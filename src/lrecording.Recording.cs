@@ -462,10 +462,7 @@ namespace Lansalin
                 if (recordingmedia == true)
                 {
                     writefile = false;
-                    Uri resourceIcon5 = new Uri("Images/recbtn.png", UriKind.Relative);
-                    StreamResourceInfo resource5 = System.Windows.Application.GetResourceStream(resourceIcon5);
-                    BitmapFrame frame5 = BitmapFrame.Create(resource5.Stream);
-                    recordbrush.ImageSource = frame5;
+                    recordbrush.ImageSource = BitmapFrame.Create(System.Windows.Application.GetResourceStream(new Uri("Images/recbtn.png", UriKind.Relative)).Stream);
 
                     startrecordingbtn.Fill = recordbrush;
 

@@ -354,7 +354,7 @@ namespace Lansalin
                 using (SolidBrush solidBrush = new SolidBrush(Color.FloralWhite))
                 using (Font font = new Font(fontFamily, 12, System.Drawing.FontStyle.Regular, GraphicsUnit.Point))
                 {
-                    grfx.DrawString(texttoadd, font, solidBrush, (float)main.Width, 0, format);
+                    grfx.DrawString(texttoadd, font, solidBrush, main.Width, 0, format);
                 }
                 grfx.Save();
             }
@@ -422,13 +422,11 @@ namespace Lansalin
           
             theDialog.Multiselect = false;
 
-            System.Windows.Forms.DialogResult result = theDialog.ShowDialog();
             /*OK button was pressed.*/
-            if (result == System.Windows.Forms.DialogResult.OK && System.IO.File.Exists(theDialog.FileName))
+            if (theDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK && System.IO.File.Exists(theDialog.FileName))
             {
 
-                bool isValidImage = ImageUtils.IsValidImage(theDialog.FileName);
-                if (isValidImage)
+                if (ImageUtils.IsValidImage(theDialog.FileName))
                 {
 
                     existentwatermark = false;
@@ -447,7 +445,7 @@ namespace Lansalin
                     float opacity = 0.4f;
                     using (Bitmap loaded = new Bitmap(myfile.FullName))
                     {
-                        logobitmap = (Bitmap)ImageOpacity.ChangeImageOpacity(loaded, Convert.ToDouble(opacity));
+                        logobitmap = (Bitmap)ImageOpacity.ChangeImageOpacity(loaded, opacity);
                     }
                     textBoxlogo.Text = myfile.Name;
                     existentwatermark = true;
@@ -461,7 +459,6 @@ namespace Lansalin
                 
             }
             theDialog.Dispose();
-            theDialog = null;
         }
 
         private void textBoxwatermark_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
@@ -626,10 +623,8 @@ namespace Lansalin
                     {
                         
                 
-                        int tn = e.X - cropinitialx;
-                        int tno = e.Y - cropinitialy;
-                        cropheight = tno;
-                        cropwidth = tn;
+                        cropheight = e.Y - cropinitialy;
+                        cropwidth = e.X - cropinitialx;
                     }
                     // A release exactly level with or in line with the press point matches none of
                     // these branches, so cropwidth and cropheight keep their earlier values.

@@ -232,7 +232,7 @@ namespace Lansalin
 
             // For the same reason, the mic label and volumein are set here from the sliders rather
             // than left to the handlers.
-            desiredVolume = Convert.ToDouble(audioconfiguration.slidermicvolume.Value);
+            desiredVolume = audioconfiguration.slidermicvolume.Value;
             audioconfiguration.labelmicvolume.Text = desiredVolume.ToString() + "%";
             volumein = audioconfiguration.trackBargenevolume.Value;
             int percent = 0;
@@ -305,9 +305,8 @@ namespace Lansalin
             littleviewvideoproperties();
             cameravideoproperties();
 
-            // Opacity is the trackbar value as a fraction, so 75 becomes 0.75. Parsing the
-            // integer's own text cannot fail.
-            opacitylittleviewvalue = float.Parse(littleproperties.trackBaropacity.Value.ToString()) / 100;
+            // Opacity is the trackbar value as a fraction, so 75 becomes 0.75.
+            opacitylittleviewvalue = littleproperties.trackBaropacity.Value / 100f;
             littleproperties.labelopacity.Text = opacitylittleviewvalue.ToString();
             // Countdown choices are 0 to 99, so index 10 selected below is the value 10.
             for (int i = 0; i < 100; i++)
@@ -404,7 +403,7 @@ namespace Lansalin
         {
             try
             {
-                desiredVolume = Convert.ToDouble(audioconfiguration.slidermicvolume.Value);
+                desiredVolume = audioconfiguration.slidermicvolume.Value;
                 audioconfiguration.labelmicvolume.Text = desiredVolume.ToString() + "%";
                 if (recordingmedia)
                 {
@@ -514,7 +513,7 @@ namespace Lansalin
         /// </summary>
         private void trackBaropacity_ValueChanged(object sender, EventArgs e)
         {
-            opacitylittleviewvalue = float.Parse(littleproperties.trackBaropacity.Value.ToString()) / 100;
+            opacitylittleviewvalue = littleproperties.trackBaropacity.Value / 100f;
             littleproperties.labelopacity.Text = opacitylittleviewvalue.ToString();
         }
         #endregion
