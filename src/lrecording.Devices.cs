@@ -205,9 +205,9 @@ namespace Lansalin
                                 }
                                 if (viewSource.VideoCapabilities.Length > 0)
                                 {
-                                    foreach (VideoCapabilities videoCapabilitye in viewSource.VideoCapabilities)
+                                    foreach (VideoCapabilities videoCapability in viewSource.VideoCapabilities)
                                     {
-                                        configurationwindow.Boxresolutionview.Items.Add(String.Format("{0}x{1}", videoCapabilitye.FrameSize.Width, videoCapabilitye.FrameSize.Height));
+                                        configurationwindow.Boxresolutionview.Items.Add(String.Format("{0}x{1}", videoCapability.FrameSize.Width, videoCapability.FrameSize.Height));
                                     }
                                     configurationwindow.Boxresolutionview.SelectedIndex = 0;
                                     littleprepare = true;
@@ -223,9 +223,9 @@ namespace Lansalin
                                 }
                                 if (viewSource.VideoCapabilities.Length > 0)
                                 {
-                                    foreach (VideoCapabilities videoCapabilitye in viewSource.VideoCapabilities)
+                                    foreach (VideoCapabilities videoCapability in viewSource.VideoCapabilities)
                                     {
-                                        configurationwindow.Boxresolutionview.Items.Add(String.Format("{0}x{1}", videoCapabilitye.FrameSize.Width, videoCapabilitye.FrameSize.Height));
+                                        configurationwindow.Boxresolutionview.Items.Add(String.Format("{0}x{1}", videoCapability.FrameSize.Width, videoCapability.FrameSize.Height));
                                     }
                                     configurationwindow.Boxresolutionview.SelectedIndex = 0;
                                     littleprepare = true;
@@ -263,9 +263,9 @@ namespace Lansalin
                         }
                         if (viewSource.VideoCapabilities.Length > 0)
                         {
-                            foreach (VideoCapabilities videoCapabilitye in viewSource.VideoCapabilities)
+                            foreach (VideoCapabilities videoCapability in viewSource.VideoCapabilities)
                             {
-                                configurationwindow.Boxresolutionview.Items.Add(String.Format("{0}x{1}", videoCapabilitye.FrameSize.Width, videoCapabilitye.FrameSize.Height));
+                                configurationwindow.Boxresolutionview.Items.Add(String.Format("{0}x{1}", videoCapability.FrameSize.Width, videoCapability.FrameSize.Height));
                             }
                             configurationwindow.Boxresolutionview.SelectedIndex = 0;
                             littleprepare = true;
@@ -333,10 +333,10 @@ namespace Lansalin
                       highestwidth = "0;0";
                       highestheight = "0;0";
                             configurationwindow.resolutionbox.Items.Clear();
-                            foreach (VideoCapabilities videoCapabilitye in videoSource.VideoCapabilities)
+                            foreach (VideoCapabilities videoCapability in videoSource.VideoCapabilities)
                             {
                                 configurationwindow.resolutionbox.Items.Add(String.Format("{0}x{1}",
-                                videoCapabilitye.FrameSize.Width, videoCapabilitye.FrameSize.Height));
+                                videoCapability.FrameSize.Width, videoCapability.FrameSize.Height));
 
                             }
                             configurationwindow.resolutionbox.SelectedIndex = 0;
@@ -675,7 +675,7 @@ namespace Lansalin
                         componentwindow.xposition = Convert.ToInt32(componentwindow.textBoxX.Text);
 
                         // The labels show the height and width taken from the same "WxH" text.
-                        textBlockheigh.Text = configurationwindow.resolutionbox.Text.Split('x')[1];
+                        textBlockheight.Text = configurationwindow.resolutionbox.Text.Split('x')[1];
                         textBlockwidth.Text = configurationwindow.resolutionbox.Text.Split('x')[0];
 
                         // The widths 1366 and 2538 are swapped for 1360 (85 × 16) and 2544 (159 ×
@@ -709,13 +709,13 @@ namespace Lansalin
                         {
                             startstopbtn.Content = "Stop";
                             Recordingbox.Text = "Primary Camera is Active";
-                            labelamazing.Content = "Camera Resolution";
+                            labelresolutiontitle.Content = "Camera Resolution";
                         }
                         if (this.languagespanish == true)
                         {
                             startstopbtn.Content = "Parar";
                             Recordingbox.Text = "Captura de Cámara";
-                            labelamazing.Content = "Resolución Cámara";
+                            labelresolutiontitle.Content = "Resolución Cámara";
                         }
                         //Screen Saver stuff:
                         MiscNativeMethods.SetThreadExecutionState((uint)(MiscNativeMethods.EXECUTION_STATE.ES_AWAYMODE_REQUIRED | MiscNativeMethods.EXECUTION_STATE.ES_CONTINUOUS));
@@ -781,7 +781,7 @@ namespace Lansalin
                         componentwindow.yposition = Convert.ToInt32(componentwindow.textBoxY.Text);
                         componentwindow.xposition = Convert.ToInt32(componentwindow.textBoxX.Text);
 
-                        textBlockheigh.Text = newheight.ToString();
+                        textBlockheight.Text = newheight.ToString();
                         textBlockwidth.Text = newwidth.ToString();
 
                         if (customnewwidth == 1366)
@@ -804,13 +804,13 @@ namespace Lansalin
                         {
                             startstopbtn.Content = "Stop";
                             Recordingbox.Text = "Primary Camera is Active";
-                            labelamazing.Content = "Camera Resolution";
+                            labelresolutiontitle.Content = "Camera Resolution";
                         }
                         if (this.languagespanish == true)
                         {
                             startstopbtn.Content = "Parar";
                             Recordingbox.Text = "Captura de Cámara";
-                            labelamazing.Content = "Resolución Cámara";
+                            labelresolutiontitle.Content = "Resolución Cámara";
                         }
                         readyforaction = true;
                         //fps checker

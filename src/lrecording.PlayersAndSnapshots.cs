@@ -120,7 +120,7 @@ namespace Lansalin {
         }
 
         private DirectShowLib.IBaseFilter GetVideoCompressor(string sName) {
-            DirectShowLib.IBaseFilter funk = null;
+            DirectShowLib.IBaseFilter compressor = null;
             foreach (DirectShowLib.DsDevice device in DirectShowLib.DsDevice.GetDevicesOfCat(DirectShowLib.FilterCategory.VideoCompressorCategory)) {
                 if (device.Name == sName) {
                     System.Runtime.InteropServices.ComTypes.IBindCtx context = null;
@@ -128,12 +128,12 @@ namespace Lansalin {
                     System.Guid filterId = typeof(DirectShowLib.IBaseFilter).GUID;
                     object filterObject;
                     moniker.BindToObject(context, null, ref filterId, out filterObject);
-                    funk = (filterObject as DirectShowLib.IBaseFilter);
+                    compressor = (filterObject as DirectShowLib.IBaseFilter);
                     break;
                 }
             }
 
-            return funk;
+            return compressor;
         }
 
         private void companion_Elapsed(object sender, System.Timers.ElapsedEventArgs e) {
@@ -537,7 +537,7 @@ namespace Lansalin {
                 this.startstopbtn.Content = "Iniciar";
                 this.pictures.Content = "Imagenes";
                 this.Recordingbox.Text = "Esperando...";
-                this.Statusboxt.Text = "Estado:";
+                this.Statusbox.Text = "Estado:";
                 this.reloaddeviceviewbtn.Header = "Cargar Dispositivo LittleView";
                 this.reloadvideobtn.Header = "Cargar Dispositivo Principal";
                 this.textBlock10.Text = "Nombre Foto";

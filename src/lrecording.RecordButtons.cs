@@ -132,7 +132,7 @@ namespace Lansalin
                         this.Title = "Pelberix Camera Studio... Modo: Grabación de Audio";
                     }
                 }
-                this.labelamazing.Content = "";
+                this.labelresolutiontitle.Content = "";
             }
             if(recordingmedia == true)
             {
@@ -284,7 +284,7 @@ namespace Lansalin
             if (e.ClickCount == 2)
             {
                 StopRecording();
-                this.textBlockhourre.Text = "00";
+                this.textBlockhourrec.Text = "00";
                 this.textBlockminuterec.Text = "00";
                 this.textBlocksecondrec.Text = "00";
             }

@@ -722,7 +722,7 @@ namespace Lansalin
                 // Each format string picks one argument by index. {0} is minutes, {1} is seconds
                 // and {2} is hundredths (milliseconds / 10, range 0–99). The first block shows
                 // minutes.
-                textBlockhourre.Text = string.Format("{0:00}", elapsedtime.Minutes, elapsedtime.Seconds, elapsedtime.Milliseconds / 10);
+                textBlockhourrec.Text = string.Format("{0:00}", elapsedtime.Minutes, elapsedtime.Seconds, elapsedtime.Milliseconds / 10);
 
                 textBlockminuterec.Text = string.Format("{1:00}", elapsedtime.Minutes, elapsedtime.Seconds, elapsedtime.Milliseconds / 10);
 
@@ -926,9 +926,9 @@ namespace Lansalin
                 configurationwindow.resolutionbox.SelectedIndex = 0;
                 // The capture area is the union of all monitors. Starting from Rectangle.Empty
                 // means the union also always covers the point (0,0).
-                foreach (var s3 in System.Windows.Forms.Screen.AllScreens)
+                foreach (var screen in System.Windows.Forms.Screen.AllScreens)
                 {
-                    screenArea = System.Drawing.Rectangle.Union(screenArea, s3.Bounds);
+                    screenArea = System.Drawing.Rectangle.Union(screenArea, screen.Bounds);
                 }
 
                 stream = new ScreenCaptureStream(screenArea);
@@ -1105,19 +1105,19 @@ namespace Lansalin
                     {
                         startstopbtn.Content = "Stop";
                         Recordingbox.Text = "Screen is Active";
-                        labelamazing.Content = "Screen Resolution";
+                        labelresolutiontitle.Content = "Screen Resolution";
                     }
                     if (languagespanish == true)
                     {
                         startstopbtn.Content = "Parar";
                         Recordingbox.Text = "Captura de Pantalla";
-                        labelamazing.Content = "Resolución Pantalla";
+                        labelresolutiontitle.Content = "Resolución Pantalla";
                     }
                     // soloscreen marks the screen as the preview source. Closing and the catch
                     // below use it to stop the player.
                     soloscreen = true;
                     labeldevice.Content = stream.Source;
-                    textBlockheigh.Text = customnewheight.ToString();
+                    textBlockheight.Text = customnewheight.ToString();
                     textBlockwidth.Text = customnewwidth.ToString();
                 }
             }
