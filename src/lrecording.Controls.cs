@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.IO;
-using WinFormspointer = System.Windows.Forms.Cursors;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -19,7 +18,6 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Timers;
 using Point = System.Drawing.Point;
-using Pointer = System.Drawing.Point;
 using Rectangle = System.Drawing.Rectangle;
 using System.Security.Permissions;
 using System.Media;
@@ -255,7 +253,7 @@ namespace Lansalin
                         countdownform = new counterform();
                         // Places the counter window at the bottom-right corner of the primary
                         // screen.
-                        countdownform.Location = new Pointer(System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width - (countdownform.Width),
+                        countdownform.Location = new Point(System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width - (countdownform.Width),
                         System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height - (countdownform.Height));
                         countdownform.label1.Text = countingback.ToString();
                         countdownform.Show();

@@ -28,7 +28,6 @@ using Color = System.Drawing.Color;
 using DialogResult = System.Windows.Forms.DialogResult;
 using MessageBox = System.Windows.MessageBox;
 using System.Windows.Forms.Integration;
-using Timer1 = System.Windows.Forms.Timer;
 using MouseEventArgs = System.Windows.Input.MouseEventArgs;
 using FolderBrowserDialog = System.Windows.Forms.FolderBrowserDialog;
 
@@ -46,7 +45,7 @@ namespace Lansalin
         /// This is a Windows Forms timer, so its Tick runs on the UI thread, unlike the
         /// System.Timers type behind the Timer alias.
         /// </summary>
-        private Timer1 counter = new Timer1();
+        private System.Windows.Forms.Timer counter = new System.Windows.Forms.Timer();
         private System.Windows.Forms.PictureBox picturebox2 = new System.Windows.Forms.PictureBox();
         public bool videoready = true;
         private Stopwatch chronometer = new Stopwatch();
