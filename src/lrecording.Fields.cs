@@ -279,7 +279,7 @@ namespace Lansalin
         private int statIndex;
         #endregion
 
-        #region variablesaddedfromthesharpaviexample
+        #region variablesforthesharpaviwriter
         private string newpath;
         /// <summary>
         /// Declared decimal, the same type as SharpAvi's AviWriter.FramesPerSecond, so it can be
@@ -336,7 +336,7 @@ namespace Lansalin
 
         #endregion
 
-        #region newvariablestomixaudios
+        #region variablestomixaudios
 
         private bool audioseal;
         FileInfo videofile;
@@ -421,7 +421,7 @@ namespace Lansalin
 
         #endregion
 
-        #region variablesfornewfilters
+        #region variablesformorefilters
 
         private bool ycbcrbool;
         private bool sharpenbool;
@@ -441,7 +441,7 @@ namespace Lansalin
 
         #endregion
 
-        #region alternative
+        #region framewriter
 
         private bool framewriterwaiting;
 
@@ -496,12 +496,6 @@ namespace Lansalin
         #region showcursor
 
         private bool showcursor;
-
-        #endregion
-
-        #region setseparatedsizesforaudioandvideo
-
-        
 
         #endregion
 
