@@ -426,7 +426,7 @@ namespace Lansalin
         private bool ycbcrbool;
         private bool sharpenbool;
         private bool differencebool;
-        private bool homogenitybool;
+        private bool homogeneitybool;
         private bool mirrorbool;
         private bool jitterbool;
         private bool ycbcrbooltwo;

@@ -287,12 +287,12 @@ namespace Lansalin
                 sharpenbool = false;
                 sharpenfilter = null;
             }
-            // Homogenity and difference only have their flag cleared and their button re-enabled
+            // Homogeneity and difference only have their flag cleared and their button re-enabled
             // here. No filter object is dropped for them.
-            if (homogenitybool)
+            if (homogeneitybool)
             {
-                homogenitybtn.IsEnabled = true;
-                homogenitybool = false;
+                homogeneitybtn.IsEnabled = true;
+                homogeneitybool = false;
             }
             if (differencebool)
             {
@@ -404,10 +404,10 @@ namespace Lansalin
                 sharpenbool = false;
                 sharpenfilter = null;
             }
-            if (homogenitybool)
+            if (homogeneitybool)
             {
-                homogenitybtn.IsEnabled = true;
-                homogenitybool = false;
+                homogeneitybtn.IsEnabled = true;
+                homogeneitybool = false;
             }
             if (differencebool)
             {
@@ -513,10 +513,10 @@ namespace Lansalin
                 sharpenbool = false;
                 sharpenfilter = null;
             }
-            if (homogenitybool)
+            if (homogeneitybool)
             {
-                homogenitybtn.IsEnabled = true;
-                homogenitybool = false;
+                homogeneitybtn.IsEnabled = true;
+                homogeneitybool = false;
             }
             if (differencebool)
             {
@@ -624,10 +624,10 @@ namespace Lansalin
                 sharpenbool = false;
                 sharpenfilter = null;
             }
-            if (homogenitybool)
+            if (homogeneitybool)
             {
-                homogenitybtn.IsEnabled = true;
-                homogenitybool = false;
+                homogeneitybtn.IsEnabled = true;
+                homogeneitybool = false;
             }
             if (differencebool)
             {
@@ -736,10 +736,10 @@ namespace Lansalin
                 sharpenbool = false;
                 sharpenfilter = null;
             }
-            if (homogenitybool)
+            if (homogeneitybool)
             {
-                homogenitybtn.IsEnabled = true;
-                homogenitybool = false;
+                homogeneitybtn.IsEnabled = true;
+                homogeneitybool = false;
             }
             if (differencebool)
             {
@@ -849,10 +849,10 @@ namespace Lansalin
                 sharpenbool = false;
                 sharpenfilter = null;
             }
-            if (homogenitybool)
+            if (homogeneitybool)
             {
-                homogenitybtn.IsEnabled = true;
-                homogenitybool = false;
+                homogeneitybtn.IsEnabled = true;
+                homogeneitybool = false;
             }
             if (differencebool)
             {
@@ -959,10 +959,10 @@ namespace Lansalin
                 sharpenbool = false;
                 sharpenfilter = null;
             }
-            if (homogenitybool)
+            if (homogeneitybool)
             {
-                homogenitybtn.IsEnabled = true;
-                homogenitybool = false;
+                homogeneitybtn.IsEnabled = true;
+                homogeneitybool = false;
             }
             if (differencebool)
             {
@@ -1069,10 +1069,10 @@ namespace Lansalin
                 sharpenbool = false;
                 sharpenfilter = null;
             }
-            if (homogenitybool)
+            if (homogeneitybool)
             {
-                homogenitybtn.IsEnabled = true;
-                homogenitybool = false;
+                homogeneitybtn.IsEnabled = true;
+                homogeneitybool = false;
             }
             if (differencebool)
             {
@@ -1178,10 +1178,10 @@ namespace Lansalin
                 sharpenbool = false;
                 sharpenfilter = null;
             }
-            if (homogenitybool)
+            if (homogeneitybool)
             {
-                homogenitybtn.IsEnabled = true;
-                homogenitybool = false;
+                homogeneitybtn.IsEnabled = true;
+                homogeneitybool = false;
             }
             if (differencebool)
             {
@@ -1289,10 +1289,10 @@ namespace Lansalin
                 sharpenbool = false;
                 sharpenfilter = null;
             }
-            if (homogenitybool)
+            if (homogeneitybool)
             {
-                homogenitybtn.IsEnabled = true;
-                homogenitybool = false;
+                homogeneitybtn.IsEnabled = true;
+                homogeneitybool = false;
             }
             if (differencebool)
             {

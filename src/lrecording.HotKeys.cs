@@ -387,9 +387,9 @@ namespace Lansalin
             {
                 AddsharpenFilter();
             }
-            if (e.Modifier == ModifierKeys.Control && e.Key == System.Windows.Forms.Keys.P && homogenitybtn.IsEnabled == true)
+            if (e.Modifier == ModifierKeys.Control && e.Key == System.Windows.Forms.Keys.P && homogeneitybtn.IsEnabled == true)
             {
-                AddhomogenityFilter();
+                AddhomogeneityFilter();
             }
             if (e.Modifier == ModifierKeys.Control && e.Key == System.Windows.Forms.Keys.H && differencebtn.IsEnabled == true)
             {

@@ -58,10 +58,10 @@ namespace Lansalin
             }
             // Homogeneity and difference have only a flag in this class and no filter object to
             // release. Their blocks therefore reset just the flag and the button.
-            if (homogenitybool == true)
+            if (homogeneitybool == true)
             {
-                homogenitybtn.IsEnabled = true;
-                homogenitybool = false;
+                homogeneitybtn.IsEnabled = true;
+                homogeneitybool = false;
             }
             if (differencebool == true)
             {
@@ -222,10 +222,10 @@ namespace Lansalin
                 sharpenbool = false;
                 sharpenfilter = null;
             }
-            if (homogenitybool == true)
+            if (homogeneitybool == true)
             {
-                homogenitybtn.IsEnabled = true;
-                homogenitybool = false;
+                homogeneitybtn.IsEnabled = true;
+                homogeneitybool = false;
             }
             if (differencebool == true)
             {
@@ -338,10 +338,10 @@ namespace Lansalin
                 ycbcrbool = false;
                 ycbcrfilter = null;
             }
-            if (homogenitybool == true)
+            if (homogeneitybool == true)
             {
-                homogenitybtn.IsEnabled = true;
-                homogenitybool = false;
+                homogeneitybtn.IsEnabled = true;
+                homogeneitybool = false;
             }
             if (differencebool == true)
             {
@@ -456,10 +456,10 @@ namespace Lansalin
                 ycbcrbool = false;
                 ycbcrfilter = null;
             }
-            if (homogenitybool == true)
+            if (homogeneitybool == true)
             {
-                homogenitybtn.IsEnabled = true;
-                homogenitybool = false;
+                homogeneitybtn.IsEnabled = true;
+                homogeneitybool = false;
             }
             if (differencebool == true)
             {
@@ -488,7 +488,7 @@ namespace Lansalin
         /// Makes the homogeneity edge detector the only active filter. This method changes state
         /// only and builds no object.
         /// </summary>
-        private void AddhomogenityFilter()
+        private void AddhomogeneityFilter()
         {
             if (rotatefilter != null)
             {
@@ -587,8 +587,8 @@ namespace Lansalin
             }
             nonefilterbool = false;
             // No filter object is created; the flag alone selects this filter.
-            homogenitybool = true;
-            homogenitybtn.IsEnabled = false;
+            homogeneitybool = true;
+            homogeneitybtn.IsEnabled = false;
         }
 
         /// <summary>
@@ -656,10 +656,10 @@ namespace Lansalin
                 convolution = null;
                 edgebtn.IsEnabled = true;
             }
-            if (homogenitybool == true)
+            if (homogeneitybool == true)
             {
-                homogenitybtn.IsEnabled = true;
-                homogenitybool = false;
+                homogeneitybtn.IsEnabled = true;
+                homogeneitybool = false;
             }
             if (ycbcrbooltwo == true)
             {
@@ -782,10 +782,10 @@ namespace Lansalin
                 sharpenbool = false;
                 sharpenfilter = null;
             }
-            if (homogenitybool == true)
+            if (homogeneitybool == true)
             {
-                homogenitybtn.IsEnabled = true;
-                homogenitybool = false;
+                homogeneitybtn.IsEnabled = true;
+                homogeneitybool = false;
             }
             if (differencebool == true)
             {
@@ -890,10 +890,10 @@ namespace Lansalin
                 sharpenbool = false;
                 sharpenfilter = null;
             }
-            if (homogenitybool == true)
+            if (homogeneitybool == true)
             {
-                homogenitybtn.IsEnabled = true;
-                homogenitybool = false;
+                homogeneitybtn.IsEnabled = true;
+                homogeneitybool = false;
             }
             if (differencebool == true)
             {
@@ -1297,7 +1297,7 @@ namespace Lansalin
             }
         }
 
-        private void homogenitybtn_MouseEnter(object sender, MouseEventArgs e)
+        private void homogeneitybtn_MouseEnter(object sender, MouseEventArgs e)
         {
             if (languageenglish)
             {
@@ -1309,7 +1309,7 @@ namespace Lansalin
             }
         }
 
-        private void homogenitybtn_MouseLeave(object sender, MouseEventArgs e)
+        private void homogeneitybtn_MouseLeave(object sender, MouseEventArgs e)
         {
             if (languageenglish)
             {

@@ -34,8 +34,8 @@ namespace Lansalin {
             AddsharpenFilter();
         }
 
-        void homogenitybtn_PreviewMouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e) {
-            AddhomogenityFilter();
+        void homogeneitybtn_PreviewMouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e) {
+            AddhomogeneityFilter();
         }
 
         void differencebtn_PreviewMouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e) {
@@ -501,7 +501,7 @@ namespace Lansalin {
                 this.Gaussianbtn.Content = "Desenfoque Blur";
                 this.Grayscalebtn.Content = "Escala de Gris";
                 this.histogrambtn.Content = "Histograma";
-                this.homogenitybtn.Content = "Homogeneidad de Bordes";
+                this.homogeneitybtn.Content = "Homogeneidad de Bordes";
                 this.huemodifierbtn.Content = "Modificador de Tono";
                 this.invertbtn.Content = "Filtro Negativo";
                 this.inverttwobtn.Content = "Inversión de Colores";

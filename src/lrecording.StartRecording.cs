@@ -303,7 +303,7 @@ namespace Lansalin
                     jitterfilter.ApplyInPlace(image);
                 if (invertfilter == true)
                     Invert(image);
-                if (homogenitybool == true)
+                if (homogeneitybool == true)
                     new HomogenityEdgeDetector().ApplyInPlace(image);
                 if (differencebool == true)
                     new DifferenceEdgeDetector().ApplyInPlace(image);
